@@ -1,0 +1,55 @@
+using System.Collections;
+using System.Collections.Generic;
+using App.Net;
+using App.Net.Login;
+
+namespace App
+{
+	/// <summary>
+	/// Logs in again on the stored server, then moves to the state that matches the protocol state.
+	/// </summary>
+	public sealed class AppStateReLogin : AppStateLogin
+    {
+		public AppStateReLogin(IAppStateTransitionView transitionView) : base(transitionView)
+		{
+		}
+		
+		public override IAppState Next
+		{
+			get
+			{
+				return IsCompletedSuccessfull ? GameProtocol.State.ToAppState() : null;
+			}
+		}
+
+		public override IEnumerator Load()
+		{
+			IsDone = null;
+
+			UICamera.ignoreAllEvents = true;
+
+			RegisterEventsLogin();
+
+			Protocol.Login(true);
+			// Polls once per frame until the connection ends as connected or failed.
+			while (Protocol.State != ConnectionStatus.Connected && Protocol.State != ConnectionStatus.Failed)
+			{
+				yield return null;
+			}
+
+			UnRegisterEventsLogin();
+
+			if(Protocol.State == ConnectionStatus.Failed)
+			{
+				IsDone = false;
+				yield break;
+			}
+
+            yield return GameProtocol.AppStateWaiting();
+
+			view.ActiveProgressPanel = false;
+
+			IsDone = true;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+namespace App.Game.Arena.View {
+    /// <summary>
+    /// Seed view with no behaviour of its own.
+    /// </summary>
+    public sealed class CageView : SeedView { 
+    }
+}

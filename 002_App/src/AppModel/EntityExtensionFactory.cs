@@ -1,0 +1,79 @@
+using UnityEngine;
+namespace AppModel
+{
+/// <summary>
+/// Every overload returns null. Subclasses override only the entity types they extend, and entities
+/// skip a null extension.
+/// </summary>
+public class EntityExtensionFactory: MILELOR.EntityExtensionFactoryBase
+{
+	public virtual MILELOR.IEntityExtension createForEntity(Account entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Avatar entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Blob entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Bullet entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Login entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Mine entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(MovingBody entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Portal entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(SeedController entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Vortex entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Wall entity)
+	{
+		return null;
+	}
+
+	public virtual MILELOR.IEntityExtension createForEntity(Wave entity)
+	{
+		return null;
+	}
+
+	/// <summary>
+	/// Returns whatever extension sits in this factory's slot on the entity, or whatever
+	/// extensionInSlot gives for an empty slot.
+	/// </summary>
+	public MILELOR.IEntityExtension getForEntity(MILELOR.Entity entity)
+	{
+		return entity.extensionInSlot(this.slot);
+	}
+}
+}

@@ -1,0 +1,8 @@
+namespace Fish2.UI.Common.Notifications.Base
+{
+  public interface ITurnable
+  {
+    void TurnOn();
+    void TurnOff();
+  }
+}

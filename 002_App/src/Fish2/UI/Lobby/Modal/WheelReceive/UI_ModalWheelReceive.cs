@@ -1,0 +1,16 @@
+using Fish2.UI.Common;
+using Fish2.UI.Lobby.Common.Screens;
+using Middleware.Features.Gameplay.Effects;
+using UI.Model.Commercy.Loans.Loanables;
+using UnityEngine;
+
+namespace Fish2.UI.Lobby.Modal.WheelReceive
+{
+    /// <summary>
+    /// Modal with no behaviour beyond the base modal.
+    /// </summary>
+    public class UI_ModalWheelReceive : UI_Modal
+    {
+
+    }
+}

@@ -1,0 +1,14 @@
+using Fish2.UI.Lobby.Common.Buttons.Currency;
+using Fish2.UI.Lobby.Common.Windows.Roulette;
+using UI.Model;
+
+namespace Fish2.UI.Lobby.Roulette
+{
+	/// <summary>
+	/// Adds no behaviour beyond UI_BuyButton.
+	/// </summary>
+	public class UI_RouletteLotBuyButton : UI_BuyButton
+    {
+        
+	}
+}

@@ -1,0 +1,14 @@
+using Spine;
+
+/// <summary>
+/// Handlers receive the sender, so one method can serve several skeletons.
+/// </summary>
+public delegate void UpdateBonesDelegate(ISkeletonAnimation skeletonRenderer);
+
+public interface ISkeletonAnimation {
+    event UpdateBonesDelegate UpdateLocal;
+    event UpdateBonesDelegate UpdateWorld;
+    event UpdateBonesDelegate UpdateComplete;
+    void LateUpdate();
+    Skeleton Skeleton { get; }
+}

@@ -1,0 +1,7 @@
+namespace Spine
+{
+	public interface IUpdatable
+	{
+		void Update ();
+	}
+}

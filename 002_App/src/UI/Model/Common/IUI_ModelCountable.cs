@@ -1,0 +1,11 @@
+namespace UI.Model.Common
+{
+	public interface IUI_ModelCountable
+	{
+		int Amount { get; }
+
+		UI_ModelVisualData VisualData { get; }
+
+		void UpdateDataWithoutLoans(int amount);
+	}
+}

@@ -1,0 +1,29 @@
+using Fish2.UI.Common.Elements.Tags;
+using UI.Model;
+using Fish2.UI.Common;
+using Fish2.UI.Common.Elements;
+using Fish2.UI.Common.Screen;
+using Fish2.UI.Common.Screen.Providers;
+using UI.Model.Blobs;
+using UI.Model.Social;
+using Security.Memory.Safe;
+using Security;
+using Security.Events.Attributes;
+using UnityEngine;
+using AudioToolkitHelpers;
+
+/// <summary>
+/// The target screen is set in the inspector and defaults to ScreenMe.
+/// </summary>
+public class UI_ButtonSwitchTag : MonoBehaviour
+{
+    [SerializeField]
+    private UI_Tag targetTag = UI_Tag.ScreenMe;
+
+    private void OnClick()
+    {
+        UI_TagTree.Open(targetTag);
+
+        AudioToolkitHelpers.AudioControllerHandler.BtnClickProcessor.Play("c_btn_click");
+    }
+}
