@@ -25,6 +25,7 @@ namespace MILELOR
    {
       Unreliable,
       Driver,
+      Reliable = Driver, // the name the generated mailboxes use (BigWorld RELIABLE_DRIVER)
       Passenger,
       Critical
    };

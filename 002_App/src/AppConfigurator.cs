@@ -1,5 +1,4 @@
 using App;
-using App.AppsFlyerEvents;
 using App.Game;
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;
@@ -20,6 +19,7 @@ using System.Linq;
 using UI.Model;
 using UI.Model.Quests;
 using UnityEngine;
+using Ads = App.Ads;
 
 public class AppConfigurator : ScriptableSingleton<AppConfigurator> {
     private const  string             MARKET_ANDROID                    = "market://details?id=";
@@ -222,7 +222,7 @@ public class AppConfigurator : ScriptableSingleton<AppConfigurator> {
         // Gizmo init.
         HashSet<RegionEnum> regions = new HashSet<RegionEnum>();
         regions.Add(RegionEnum.RU);
-        RegionEnum regioDefault = SupportedRegions.RegionDefault;
+        RegionEnum regioDefault = (RegionEnum)SupportedRegions.RegionDefault; // App.Region and RegionEnum share names and values
         int logLevel = int.MaxValue;
         if(logLevel != int.MaxValue) {
             throw new System.Exception("logLevel is not correct for release build!");

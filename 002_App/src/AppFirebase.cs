@@ -5,7 +5,6 @@ using Firebase;
 using Firebase.Analytics;
 using Firebase.Auth;
 using Firebase.Messaging;
-using UECommon;
 using UnityEngine;
 using UnityEngine.Events;
 using Facebook.Unity;

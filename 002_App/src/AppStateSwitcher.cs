@@ -1,4 +1,3 @@
-using ArenaGame;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -2,6 +2,7 @@ using MILELOR;
 using MILELOR.Types;
 using System;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 public class EntityBehaviour : MonoBehaviour
 {

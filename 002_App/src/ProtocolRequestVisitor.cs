@@ -36,7 +36,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
     {
         if (Avatar.IsPlayer)
         {
-            Avatar.ServerAvatar.cellMB.activateConsumable(request.ConsumableId);
+            Avatar.ServerAvatar.cellMB.activateConsumable((ushort)request.ConsumableId);
         }
         else
         {
@@ -105,12 +105,12 @@ public class ProtocolRequestVisitor : IRequestVisitor
     #region Marketing
 
     /// <summary>
-    /// Only an existing failure is passed on here; when Result is Success nothing is sent and the
-    /// request is not completed.
+    /// Only a Result set before the visit is passed on here; a fresh request (None) sends nothing
+    /// and is not completed.
     /// </summary>
     public void VisitRequest(R_MarketingConversionData request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
         }
@@ -118,7 +118,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
 
     public void VisitRequest(R_MarketingConversionDataUpload request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
             return;
@@ -138,7 +138,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
 
     public void VisitRequest(R_MarketRated request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
             return;
@@ -158,7 +158,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
 
     public void VisitRequest(R_SetPushTokenFCM request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
             return;
@@ -179,7 +179,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
 
     public void VisitRequest(R_AdsWatchingEnd requestAds)
     {
-        if (requestAds.Result != eRequestResult.Success)
+        if (requestAds.Result != eRequestResult.None)
         {
             requestAds.Complete(requestAds.Result);
             return;
@@ -210,7 +210,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
 
     public void VisitRequest(R_AdsWatchingStart requestAds)
     {
-        if (requestAds.Result != eRequestResult.Success)
+        if (requestAds.Result != eRequestResult.None)
         {
             requestAds.Complete(requestAds.Result);
             return;
@@ -243,7 +243,7 @@ public class ProtocolRequestVisitor : IRequestVisitor
     /// </summary>
     public void VisitRequest(R_TutorialCompleteStep request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
             return;
@@ -267,13 +267,13 @@ public class ProtocolRequestVisitor : IRequestVisitor
     public AccountModel Account { get; set; }
 
     /// <summary>
-    /// Shared guard for account commands. A request whose Result is already not Success is
-    /// completed with that Result unchanged; otherwise it is cancelled when the account is not the
-    /// player. Returns true only when the caller may send.
+    /// Shared guard for account commands. A request that already has a Result (set before the
+    /// visit, e.g. Failure) is completed with it; a fresh one (None) is cancelled when the account
+    /// is not the player. Returns true only when the caller may send.
     /// </summary>
     private bool ValidateRequest(IRequest request)
     {
-        if (request.Result != eRequestResult.Success)
+        if (request.Result != eRequestResult.None)
         {
             request.Complete(request.Result);
             return false;

@@ -1,6 +1,5 @@
 using Fish2.UI.Common.Elements;
 using UnityEngine;
-using BelteDex.FlashPrefs;
 using Requests = App.Game.Requesting.Requests;
 using App.Game.Requesting;
 using BelteDex;

@@ -2,13 +2,8 @@ using Fish2.UI.Common.Elements.Tags;
 using UI.Model;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
-using Fish2.UI.Common.Screen;
-using Fish2.UI.Common.Screen.Providers;
 using UI.Model.Blobs;
 using UI.Model.Social;
-using Security.Memory.Safe;
-using Security;
-using Security.Events.Attributes;
 using UnityEngine;
 using AudioToolkitHelpers;
 

@@ -1,11 +1,9 @@
 using App;
-using App.Game.Blobs;
 using ConfigLadderDivisions;
 using Fish2.UI.Common.Style;
 using Fish2.UI.Lobby.FishAnimator;
 using UI.Model.Blobs;
 using UI.Model.Ladders;
-using UI.Model.UI_Data;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using App.Net.Protocol;
 using UnityEngine;
 
 namespace App{

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Common;
-using Common.Debug;
 using App.Game;
-using App.Game.Arena.ArenaScenes;
 using App.Net;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System.Collections;
 using BelteDex;
 using System.Collections.Generic;
 using UnityEngine;
-using App.Net.Login;
 
 namespace App
 {

@@ -109,8 +109,8 @@ namespace App
         private eTipType GetTipType()
         {
             uint battles = UI_Model.Account.Stats.StaticData.BattlesCount;
-            // Fewer than 5 battles gives Tip1. Five or more gives Tip2.
-            eTipType eType = battles < 5 ? eTipType.Tip1 : eTipType.Tip2;
+            // Fewer than 5 battles gives the device-handling tip. Five or more gives the fish ability tip.
+            eTipType eType = battles < 5 ? eTipType.eHandleDevice : eTipType.eFishAbility;
             return eType;
         }
 

@@ -3,7 +3,6 @@ using BelteDex;
 using UI.Model;
 using UnityEngine;
 using App.Net;
-using App.Net.Login;
 using App.UI.Native;
 
 namespace App

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using App.Net;
-using App.Net.Login;
 
 namespace App
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using App.Net.Login;
 using UI.Model;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Firebase.Messaging;
-using UECommon;
 using UnityEngine;
 using UTNotifications;
 

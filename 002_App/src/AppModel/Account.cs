@@ -1,6 +1,5 @@
 using MILELOR;
 using MILELOR.Types;
-using BW.Generic.CodeGenerator;
 using AppModel.CellMB;
 using BaseAccount = AppModel.BaseMB.Account;
 
@@ -89,7 +88,7 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        Blob data = default(Blob);
+                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
                         stream.read(ref data);
                         onCmdResponse(cmdID, status, data);
                         break;
@@ -100,16 +99,16 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        Blob data = default(Blob);
+                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
                         stream.read(ref data);
-                        Blob dataEx = default(Blob);
+                        MILELOR.Types.Blob dataEx = default(MILELOR.Types.Blob);
                         stream.read(ref dataEx);
                         onCmdResponseExt(cmdID, status, data, dataEx);
                         break;
                     }
 
                 case 5: { // sendClientDiff
-                        Blob pdata = default(Blob);
+                        MILELOR.Types.Blob pdata = default(MILELOR.Types.Blob);
                         stream.read(ref pdata);
                         ushort isFull = default(ushort);
                         stream.read(ref isFull);
@@ -136,7 +135,7 @@ namespace AppModel
                     }
 
                 case 4: { // onShowNotification
-                        Blob notification = default(Blob);
+                        MILELOR.Types.Blob notification = default(MILELOR.Types.Blob);
                         stream.read(ref notification);
                         onShowNotification(notification);
                         break;
@@ -207,19 +206,19 @@ namespace AppModel
                 }
             }
         }
-        void onCmdResponse(short arg0, short arg1, Blob arg2) {
+        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponse(arg0, arg1, arg2);
             }
         }
-        void onCmdResponseExt(short arg0, short arg1, Blob arg2, Blob arg3) {
+        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponseExt(arg0, arg1, arg2, arg3);
             }
         }
-        void sendClientDiff(Blob pdata, ushort isFull, ushort isBattleResults) {
+        void sendClientDiff(MILELOR.Types.Blob pdata, ushort isFull, ushort isBattleResults) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.sendClientDiff(pdata, isFull, isBattleResults);
@@ -237,7 +236,7 @@ namespace AppModel
                 callee.onJoinArenaFailure();
             }
         }
-        void onShowNotification(Blob notification) {
+        void onShowNotification(MILELOR.Types.Blob notification) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onShowNotification(notification);

@@ -1,7 +1,6 @@
 using System;
 using MILELOR;
 using MILELOR.Types;
-using BW.Generic.CodeGenerator;
 using AppModel.CellMB;
 using BaseAvatar = AppModel.BaseMB.Avatar;
 using CellAvatar = AppModel.CellMB.Avatar;
@@ -167,7 +166,7 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        Blob data = default(Blob);
+                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
                         stream.read(ref data);
                         onCmdResponse(cmdID, status, data);
                         break;
@@ -178,9 +177,9 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        Blob data = default(Blob);
+                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
                         stream.read(ref data);
-                        Blob dataEx = default(Blob);
+                        MILELOR.Types.Blob dataEx = default(MILELOR.Types.Blob);
                         stream.read(ref dataEx);
                         onCmdResponseExt(cmdID, status, data, dataEx);
                         break;
@@ -201,7 +200,7 @@ namespace AppModel
                     }
 
                 case 14: { // updateArena
-                        Blob message = default(Blob);
+                        MILELOR.Types.Blob message = default(MILELOR.Types.Blob);
                         stream.read(ref message);
                         updateArena(message);
                         break;
@@ -229,7 +228,7 @@ namespace AppModel
                     }
 
                 case 12: { // askForContinue
-                        Blob request = default(Blob);
+                        MILELOR.Types.Blob request = default(MILELOR.Types.Blob);
                         stream.read(ref request);
                         askForContinue(request);
                         break;
@@ -283,7 +282,7 @@ namespace AppModel
                     }
 
                 case 13: { // updateLeftTime
-                        Blob message = default(Blob);
+                        MILELOR.Types.Blob message = default(MILELOR.Types.Blob);
                         stream.read(ref message);
                         updateLeftTime(message);
                         break;
@@ -388,13 +387,13 @@ namespace AppModel
                 }
             }
         }
-        void onCmdResponse(short arg0, short arg1, Blob arg2) {
+        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponse(arg0, arg1, arg2);
             }
         }
-        void onCmdResponseExt(short arg0, short arg1, Blob arg2, Blob arg3) {
+        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponseExt(arg0, arg1, arg2, arg3);
@@ -412,7 +411,7 @@ namespace AppModel
                 callee.updateJointInfo(jointIdx, direction);
             }
         }
-        void updateArena(Blob message) {
+        void updateArena(MILELOR.Types.Blob message) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.updateArena(message);
@@ -436,7 +435,7 @@ namespace AppModel
                 callee.showEarnings(position, earnings);
             }
         }
-        void askForContinue(Blob request) {
+        void askForContinue(MILELOR.Types.Blob request) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.askForContinue(request);
@@ -472,7 +471,7 @@ namespace AppModel
                 callee.showCompletedQuest(questTypeID, percents);
             }
         }
-        void updateLeftTime(Blob message) {
+        void updateLeftTime(MILELOR.Types.Blob message) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.updateLeftTime(message);

@@ -8,9 +8,9 @@ namespace AppModel
     /// </summary>
     public interface IAvatarExtension : IEntityExtension, IEntityStateCallbacks
     {
-        void onCmdResponse(short arg0, short arg1, Blob arg2);
+        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2);
 
-        void onCmdResponseExt(short arg0, short arg1, Blob arg2, Blob arg3);
+        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3);
 
         void onLowPlayersCount();
 
@@ -19,7 +19,7 @@ namespace AppModel
         /// </summary>
         void updateJointInfo(short jointIdx, ushort direction);
 
-        void updateArena(Blob message);
+        void updateArena(MILELOR.Types.Blob message);
 
         void pong();
 
@@ -27,7 +27,7 @@ namespace AppModel
 
         void showEarnings(Vector2 position, StreamList<Earning> earnings);
 
-        void askForContinue(Blob request);
+        void askForContinue(MILELOR.Types.Blob request);
 
         /// <summary>
         /// Reply to a continue request, with the session time left and the limit.
@@ -45,7 +45,7 @@ namespace AppModel
 
         void showCompletedQuest(ushort questTypeID, ushort percents);
 
-        void updateLeftTime(Blob message);
+        void updateLeftTime(MILELOR.Types.Blob message);
 
         void onPropertyChange(string propertyName);
     }

@@ -8,7 +8,7 @@ namespace AppModel
     /// </summary>
     public interface IBlobExtension : IEntityExtension, IEntityStateCallbacks
     {
-        void ateBlob(Blob message);
+        void ateBlob(MILELOR.Types.Blob message);
 
         void onLightning(Vector2 targetPosition, ushort lightningType);
 

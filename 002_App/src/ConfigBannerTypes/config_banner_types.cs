@@ -21,15 +21,15 @@ namespace ConfigBannerTypes {
             // types and property names by position.
             byte[] descriptorData = global::System.Convert.FromBase64String(
                 string.Concat(
-                    "Chtjb25maWdfYmFubmVyX3R5cGVzLnByb3RvEhVjb25maWdfYmFubmVyX3R5",
-                    "cGVzcyprCgtCYW5uZXJUeXBlEhAKCFJFU09VUkNFGAEgASgJEhEKCUJHX0NP",
-                    "TE9SGAIgASgNEhAKCFVJX1RFWFRTGAMgAygJEhEKCVVJX0JVVFRPThgEIAEo",
-                    "CRIPCgdBU1NFVF9JRBgFIAEoCSLFAQoTQ29uZmlnQmFubmVyVHlwZXMSUQoL",
-                    "YmFubmVyVHlwZXMYASADKAsyPC5jb25maWdfYmFubmVyX3R5cGVzLkNvbmZp",
-                    "Z0Jhbm5lclR5cGVzLkJhbm5lclR5cGVzRW50cnkaUAoQQmFubmVyVHlwZXNF",
-                    "bnRyeRILCgNrZXkYASABKA0SLgoFdmFsdWUYAiABKAsyHy5jb25maWdfYmFu",
-                    "bmVyX3R5cGVzLkJhbm5lclR5cGU6AjgBQh+qAhxDb25maWdCYW5uZXJUeXBl",
-                    "cy5Db25maWdCYW5uZXJUeXBlYgZwcm90bzM="));
+                    "Chljb25maWdfYmFubmVyX3R5cGVzLnByb3RvEhNjb25maWdfYmFubmVyX3R5",
+                    "cGVzImcKCkJhbm5lclR5cGUSEAoIUkVTT1VSQ0UYASABKAkSEAoIQkdfQ09M",
+                    "T1IYAiABKA0SEAoIVUlfVEVYVFMYAyADKAkSEQoJVUlfQlVUVE9OGAQgASgJ",
+                    "EhAKCEFTU0VUX0lEGAUgASgJIrYBChFDb25maWdCYW5uZXJUeXBlcxJMCgti",
+                    "YW5uZXJUeXBlcxgBIAMoCzI3LmNvbmZpZ19iYW5uZXJfdHlwZXMuQ29uZmln",
+                    "QmFubmVyVHlwZXMuQmFubmVyVHlwZXNFbnRyeRpTChBCYW5uZXJUeXBlc0Vu",
+                    "dHJ5EgsKA2tleRgBIAEoDRIuCgV2YWx1ZRgCIAEoCzIfLmNvbmZpZ19iYW5u",
+                    "ZXJfdHlwZXMuQmFubmVyVHlwZToCOAFCFKoCEUNvbmZpZ0Jhbm5lclR5cGVz",
+                    "YgZwcm90bzM="));
             // The file has no dependencies. The final one-element null array stands for the map
             // entry type of BannerTypes, which has no CLR class of its own.
             descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,

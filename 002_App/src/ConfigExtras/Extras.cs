@@ -64,10 +64,10 @@ namespace ConfigExtras {
     /// <summary>Field number for the "objectName" field.</summary>
     public const int ObjectNameFieldNumber = 1;
     /// <summary>
-    /// Bullethole is the default throughout: it is never written, hashed or merged over another
+    /// Split is the default throughout: it is never written, hashed or merged over another
     /// value.
     /// </summary>
-    private global::ConfigExtras.ExtraObjectName objectName_ = global::ConfigExtras.ExtraObjectName.Bullethole;
+    private global::ConfigExtras.ExtraObjectName objectName_ = global::ConfigExtras.ExtraObjectName.Split;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::ConfigExtras.ExtraObjectName ObjectName {
       get { return objectName_; }
@@ -89,7 +89,7 @@ namespace ConfigExtras {
 
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 5;
-    private global::ConfigExtras.ExtraType type_ = global::ConfigExtras.ExtraType.ExtraTypeInstant;
+    private global::ConfigExtras.ExtraType type_ = global::ConfigExtras.ExtraType.Passive;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::ConfigExtras.ExtraType Type {
       get { return type_; }
@@ -208,11 +208,11 @@ namespace ConfigExtras {
       // Default-valued fields add nothing to the hash, consistent with Equals treating them like
       // any other value.
       int hash = 1;
-      if (ObjectName != global::ConfigExtras.ExtraObjectName.Bullethole) hash ^= ObjectName.GetHashCode();
+      if (ObjectName != global::ConfigExtras.ExtraObjectName.Split) hash ^= ObjectName.GetHashCode();
       if (Duration != 0F) hash ^= Duration.GetHashCode();
       if (Cooldown != 0F) hash ^= Cooldown.GetHashCode();
       hash ^= Data.GetHashCode();
-      if (Type != global::ConfigExtras.ExtraType.ExtraTypeInstant) hash ^= Type.GetHashCode();
+      if (Type != global::ConfigExtras.ExtraType.Passive) hash ^= Type.GetHashCode();
       if (IsRestartable != false) hash ^= IsRestartable.GetHashCode();
       if (uiData_ != null) hash ^= UiData.GetHashCode();
       hash ^= Overrides.GetHashCode();
@@ -226,13 +226,13 @@ namespace ConfigExtras {
     }
 
     /// <summary>
-    /// Default values are omitted: Bullethole, 0, ExtraTypeInstant, false, null UiData, and empty
+    /// Default values are omitted: Split, 0, Passive, false, null UiData, and empty
     /// maps or list. A reader cannot tell a zero duration from an absent one. Any tag or condition
     /// changed here must also change in CalculateSize and in the parse switch.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
-      if (ObjectName != global::ConfigExtras.ExtraObjectName.Bullethole) {
+      if (ObjectName != global::ConfigExtras.ExtraObjectName.Split) {
         output.WriteRawTag(8);
         output.WriteEnum((int) ObjectName);
       }
@@ -245,7 +245,7 @@ namespace ConfigExtras {
         output.WriteFloat(Cooldown);
       }
       data_.WriteTo(output, _map_data_codec);
-      if (Type != global::ConfigExtras.ExtraType.ExtraTypeInstant) {
+      if (Type != global::ConfigExtras.ExtraType.Passive) {
         output.WriteRawTag(40);
         output.WriteEnum((int) Type);
       }
@@ -264,7 +264,7 @@ namespace ConfigExtras {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
-      if (ObjectName != global::ConfigExtras.ExtraObjectName.Bullethole) {
+      if (ObjectName != global::ConfigExtras.ExtraObjectName.Split) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ObjectName);
       }
       if (Duration != 0F) {
@@ -276,7 +276,7 @@ namespace ConfigExtras {
         size += 1 + 4;
       }
       size += data_.CalculateSize(_map_data_codec);
-      if (Type != global::ConfigExtras.ExtraType.ExtraTypeInstant) {
+      if (Type != global::ConfigExtras.ExtraType.Passive) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
       if (IsRestartable != false) {
@@ -293,14 +293,14 @@ namespace ConfigExtras {
 
     /// <summary>
     /// Scalars are copied only when the other item's value is non-default. Merging therefore cannot
-    /// reset a field to Bullethole, 0, ExtraTypeInstant or false.
+    /// reset a field to Split, 0, Passive or false.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(Extra other) {
       if (other == null) {
         return;
       }
-      if (other.ObjectName != global::ConfigExtras.ExtraObjectName.Bullethole) {
+      if (other.ObjectName != global::ConfigExtras.ExtraObjectName.Split) {
         ObjectName = other.ObjectName;
       }
       if (other.Duration != 0F) {
@@ -312,7 +312,7 @@ namespace ConfigExtras {
       // Add rejects keys already present, so merging an item that shares a data key with this one
       // throws instead of overwriting that entry.
       data_.Add(other.data_);
-      if (other.Type != global::ConfigExtras.ExtraType.ExtraTypeInstant) {
+      if (other.Type != global::ConfigExtras.ExtraType.Passive) {
         Type = other.Type;
       }
       if (other.IsRestartable != false) {

@@ -7,11 +7,11 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace PData {
 
-  /// <summary>Holder for reflection information generated from BattleResults.proto</summary>
+  /// <summary>Holder for reflection information generated from battle_results.proto</summary>
   internal static class BattleResultsReflection {
 
     #region Descriptor
-    /// <summary>File descriptor for BattleResults.proto</summary>
+    /// <summary>File descriptor for battle_results.proto</summary>
     public static pbr::FileDescriptor Descriptor {
       get { return descriptor; }
     }
@@ -23,31 +23,32 @@ namespace PData {
       // rather than changing this by hand.
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChNCYXR0bGVSZXN1bHRzLnByb3RvEgVQRGF0YRoRQ29uZmlnUmV3YXJkcy5w",
-            "cm90bxoaQ29uZmlnTGFkZGVyRGl2aXNpb25zLnByb3RvIr8FCgxCYXR0bGVS",
-            "ZXN1bHRzEhAKCE1heE1hc3MYASABKA0SGAoQTWF4UmF0aW5nUG9zaXRpb24Y",
-            "AiABKAUSDQoFS2lsbHMYAyABKA0SEwoLRWF0ZW5TZWVkcxgGIAEoDRIxChFV",
-            "c2VkQ29uc3VtYWJsZXMYByADKAsyFi5QRGF0YS5Db25zdW1hYmxlRW50cnkS",
-            "EQoJRWF0ZW5NaW5lcxgIIAEoDRIQCghNYXhTY29yZRgJIAEoDRISCgpJc0Jl",
-            "c3RTY29yZRgKIAEoDRIXCg9Jc0Jlc3RXZWVrbHlTY29yZRgLIAEoDRI3Cgtv",
-            "bGREaXZpc2lvbhgMIAEoDjIiLlBEYXRhLkxhZGRlckRpdmlzaW9ucy5EaXZp",
-            "c2lvbnBRILALINAoQb2xkV2Vla2x5RGl2aXNpb24YDSABKA4yIi5QRGF0YS5MYWRk",
-            "ZXJEaXZpc2lvbnMuRGl2aXNpb25zEjcKC25ld0RpdmlzaW9uGA4gASgOMiIu",
-            "UERhdGEuTGFkZGVyRGl2aXNpb25zLkRpdmlzaW9ucxI8ChBuZXdXZWVrbHlE",
-            "aXZpc2lvbhgPIAEoDjIiLlBEYXRhLkxhZGRlckRpdmlzaW9ucy5EaXZpc2lv",
-            "bnMSGAoQY29tcGxldGVkQWNoaWV2ZW1lbnRzGBAgAygNEhUKDWNvbXBsZXRl",
-            "ZE1pc3Npb25zGBEgAygNEhMKC2NvbXBsZXRlZFF1ZXN0cxgSIAMoDRIaChJB",
-            "ZGRpdGlvbmFsUmV3YXJkSUQYEyABKA0SEgoKSW5CYXR0bGVUaW1lGBQgASgC",
-            "EhkKEVNjb3JlTXVsdGlwbGllchgVIAEoAhIUCgxSb3VsZXR0ZUxldmVsGBYg",
-            "ASgNEhMKC0lzQmVzdE1hc3MYFyABKAgSGwoTU2lsdmVyTXVsdGlwbGllchgY",
-            "IAEoAhISCglTZXNzaW9uSUQYGSABKAMSIgoaRGFpbHlCb251c1NpbHZlck11",
-            "bHRpcGxpZXIYGiABKAISJwoGUmV3YXJkGBsgASgLMhcuUFJld2FyZHMuUmV3",
-            "YXJkLlJld2FyZBISCgpCbG9iVHlwZUlEGBwgASgNYgZwcm90bzM="));
-      // The dependency array lists the reward and ladder-division descriptors, because the Reward
-      // and division fields refer to types from those files. The CLR property-name array must
+            "ChRiYXR0bGVfcmVzdWx0cy5wcm90bxIFcGRhdGEaFGNvbmZpZ19yZXdhcmRz",
+            "LnByb3RvGh1jb25maWdfbGFkZGVyX2RpdmlzaW9ucy5wcm90bxoPaW52ZW50",
+            "b3J5LnByb3RvIqsGCg1CYXR0bGVSZXN1bHRzEg8KB21heE1hc3MYASABKA0S",
+            "GQoRbWF4UmF0aW5nUG9zaXRpb24YAiABKAUSDQoFa2lsbHMYAyABKA0SEgoK",
+            "ZWF0ZW5TZWVkcxgGIAEoDRIvCg91c2VkQ29uc3VtYWJsZXMYByADKAsyFi5w",
+            "ZGF0YS5Db25zdW1hYmxlRW50cnkSEgoKZWF0ZW5NaW5lcxgIIAEoDRIQCght",
+            "YXhTY29yZRgJIAEoDRITCgtpc0Jlc3RTY29yZRgKIAEoDRIZChFpc0Jlc3RX",
+            "ZWVrbHlTY29yZRgLIAEoDRI3CgtvbGREaXZpc2lvbhgMIAEoDjIiLmNvbmZp",
+            "Z19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9ucxI9ChFvbGRXZWVrbHlEaXZp",
+            "c2lvbhgNIAEoDjIiLmNvbmZpZ19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9u",
+            "cxI3CgtuZXdEaXZpc2lvbhgOIAEoDjIiLmNvbmZpZ19sYWRkZXJfZGl2aXNp",
+            "b25zLkRpdmlzaW9ucxI9ChFuZXdXZWVrbHlEaXZpc2lvbhgPIAEoDjIiLmNv",
+            "bmZpZ19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9ucxIdChVjb21wbGV0ZWRB",
+            "Y2hpZXZlbWVudHMYECADKA0SGQoRY29tcGxldGVkTWlzc2lvbnMYESADKA0S",
+            "FwoPY29tcGxldGVkUXVlc3RzGBIgAygNEhoKEmFkZGl0aW9uYWxSZXdhcmRJ",
+            "RBgTIAEoDRIUCgxpbkJhdHRsZVRpbWUYFCABKAISFwoPc2NvcmVNdWx0aXBs",
+            "aWVyGBUgASgCEhUKDXJvdWxldHRlTGV2ZWwYFiABKA0SEgoKaXNCZXN0TWFz",
+            "cxgXIAEoCBIYChBzaWx2ZXJNdWx0aXBsaWVyGBggASgCEhEKCXNlc3Npb25J",
+            "RBgZIAEoAxIiChpkYWlseUJvbnVzU2lsdmVyTXVsdGlwbGllchgaIAEoAhIm",
+            "CgZyZXdhcmQYGyABKAsyFi5jb25maWdfcmV3YXJkcy5SZXdhcmQSEgoKYmxv",
+            "YlR5cGVJRBgcIAEoDUIIqgIFUERhdGFiBnByb3RvMw=="));
+      // The dependency array lists the reward, ladder-division and inventory descriptors, because
+      // the Reward, division and UsedConsumables fields refer to types from those files. The CLR property-name array must
       // follow the schema's field order so reflection maps each field to the right property.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::PData.ConfigRewardsReflection.Descriptor, global::PData.ConfigLadderDivisionsReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::ConfigRewards.ConfigRewardsReflection.Descriptor, global::ConfigLadderDivisions.ConfigLadderDivisionsReflection.Descriptor, global::PData.InventoryReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::PData.BattleResults), global::PData.BattleResults.Parser, new[]{ "MaxMass", "MaxRatingPosition", "Kills", "EatenSeeds", "UsedConsumables", "EatenMines", "MaxScore", "IsBestScore", "IsBestWeeklyScore", "OldDivision", "OldWeeklyDivision", "NewDivision", "NewWeeklyDivision", "CompletedAchievements", "CompletedMissions", "CompletedQuests", "AdditionalRewardID", "InBattleTime", "ScoreMultiplier", "RouletteLevel", "IsBestMass", "SilverMultiplier", "SessionID", "DailyBonusSilverMultiplier", "Reward", "BlobTypeID" }, null, null, null)
           }));
@@ -251,9 +252,9 @@ namespace PData {
     /// Enum fields can hold numbers outside the declared members, because the parser casts the raw
     /// wire value without checking it.
     /// </summary>
-    private global::PData.ConfigLadderDivisions.Divisions oldDivision_;
+    private global::ConfigLadderDivisions.Divisions oldDivision_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::PData.ConfigLadderDivisions.Divisions OldDivision {
+    public global::ConfigLadderDivisions.Divisions OldDivision {
       get { return oldDivision_; }
       set {
         oldDivision_ = value;
@@ -262,9 +263,9 @@ namespace PData {
 
     /// <summary>Field number for the "oldWeeklyDivision" field.</summary>
     public const int OldWeeklyDivisionFieldNumber = 13;
-    private global::PData.ConfigLadderDivisions.Divisions oldWeeklyDivision_;
+    private global::ConfigLadderDivisions.Divisions oldWeeklyDivision_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::PData.ConfigLadderDivisions.Divisions OldWeeklyDivision {
+    public global::ConfigLadderDivisions.Divisions OldWeeklyDivision {
       get { return oldWeeklyDivision_; }
       set {
         oldWeeklyDivision_ = value;
@@ -273,9 +274,9 @@ namespace PData {
 
     /// <summary>Field number for the "newDivision" field.</summary>
     public const int NewDivisionFieldNumber = 14;
-    private global::PData.ConfigLadderDivisions.Divisions newDivision_;
+    private global::ConfigLadderDivisions.Divisions newDivision_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::PData.ConfigLadderDivisions.Divisions NewDivision {
+    public global::ConfigLadderDivisions.Divisions NewDivision {
       get { return newDivision_; }
       set {
         newDivision_ = value;
@@ -284,9 +285,9 @@ namespace PData {
 
     /// <summary>Field number for the "newWeeklyDivision" field.</summary>
     public const int NewWeeklyDivisionFieldNumber = 15;
-    private global::PData.ConfigLadderDivisions.Divisions newWeeklyDivision_;
+    private global::ConfigLadderDivisions.Divisions newWeeklyDivision_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::PData.ConfigLadderDivisions.Divisions NewWeeklyDivision {
+    public global::ConfigLadderDivisions.Divisions NewWeeklyDivision {
       get { return newWeeklyDivision_; }
       set {
         newWeeklyDivision_ = value;
@@ -407,9 +408,9 @@ namespace PData {
 
     /// <summary>Field number for the "Reward" field.</summary>
     public const int RewardFieldNumber = 27;
-    private global::PData.ConfigRewards.Reward reward_;
+    private global::ConfigRewards.Reward reward_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::PData.ConfigRewards.Reward Reward {
+    public global::ConfigRewards.Reward Reward {
       get { return reward_; }
       set {
         reward_ = value;
@@ -792,7 +793,7 @@ namespace PData {
       // missing one is created first.
       if (other.reward_ != null) {
         if (reward_ == null) {
-          reward_ = new global::PData.ConfigRewards.Reward();
+          reward_ = new global::ConfigRewards.Reward();
         }
         Reward.MergeFrom(other.Reward);
       }
@@ -851,19 +852,19 @@ namespace PData {
           // The enum is assigned straight to the backing field, so any integer on the wire is
           // accepted.
           case 96: {
-            oldDivision_ = (global::PData.ConfigLadderDivisions.Divisions) input.ReadEnum();
+            oldDivision_ = (global::ConfigLadderDivisions.Divisions) input.ReadEnum();
             break;
           }
           case 104: {
-            oldWeeklyDivision_ = (global::PData.ConfigLadderDivisions.Divisions) input.ReadEnum();
+            oldWeeklyDivision_ = (global::ConfigLadderDivisions.Divisions) input.ReadEnum();
             break;
           }
           case 112: {
-            newDivision_ = (global::PData.ConfigLadderDivisions.Divisions) input.ReadEnum();
+            newDivision_ = (global::ConfigLadderDivisions.Divisions) input.ReadEnum();
             break;
           }
           case 120: {
-            newWeeklyDivision_ = (global::PData.ConfigLadderDivisions.Divisions) input.ReadEnum();
+            newWeeklyDivision_ = (global::ConfigLadderDivisions.Divisions) input.ReadEnum();
             break;
           }
           // The uint32 lists accept both encodings: an unpacked varint (128 = 16 * 8 + 0) and a
@@ -921,7 +922,7 @@ namespace PData {
           // replacing it.
           case 218: {
             if (reward_ == null) {
-              reward_ = new global::PData.ConfigRewards.Reward();
+              reward_ = new global::ConfigRewards.Reward();
             }
             input.ReadMessage(reward_);
             break;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Config;
 using App;
 using App.Game.Requesting.Requests;
 using App.Game.Requesting;

@@ -1,6 +1,5 @@
 using System;
 using PData;
-using Config;
 using App;
 using App.Game.Requesting.Requests;
 using App.Game.Requesting;

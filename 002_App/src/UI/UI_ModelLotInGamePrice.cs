@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ConfigOfferTypes;
 using ConfigPrice;
-using Config;
 using UI.Model.Prices;
 using UI.Model.Rewards;
 using App.Game.Requesting;

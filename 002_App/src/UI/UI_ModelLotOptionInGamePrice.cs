@@ -4,7 +4,6 @@ using UI.Model.Rewards;
 using ConfigPrice;
 using App;
 using ConfigOfferTypes;
-using Config;
 
 namespace UI {
 namespace Model {

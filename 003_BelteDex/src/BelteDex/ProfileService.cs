@@ -13,13 +13,13 @@ namespace BelteDex
     /// </summary>
     public sealed class ProfileService : ServiceAbstract 
     {
-        internal event ProfileServiceCallback<PData> onPDataChanged = (pdata) => {};
+        internal event ProfileServiceCallback<TelteVio.PData> onPDataChanged = (pdata) => {};
 
-        private PData pdata;
+        private TelteVio.PData pdata;
         /// <summary>
         /// A non-null value notifies subscribers. A null value is stored without notifying.
         /// </summary>
-        private PData PData
+        private TelteVio.PData PData
         {
             get
             {
@@ -40,7 +40,7 @@ namespace BelteDex
         /// A new subscriber gets the cached PData at once, so it need not wait for the next
         /// GetProfile. This invokes the whole event, so existing subscribers are called again too.
         /// </summary>
-        public event ProfileServiceCallback<PData> WhenPDataChanged
+        public event ProfileServiceCallback<TelteVio.PData> WhenPDataChanged
         {
             add
             {

@@ -25,11 +25,11 @@ namespace TelteVio {
     static StatsReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "CgtzdGF0cy5wcm90bxIFcGRhdGEiqwEKBVN0YXRzEgwKBEdvbGQYASABKA0S",
-            "EAoIVG90YWxHb2xkGAIgASgNEg4KBlNpbHZlchgDIAEoDRISCgpUb3RhbFNp",
+            "CgtzdGF0cy5wcm90bxIFcGRhdGEipQEKBVN0YXRzEgwKBEdvbGQYASABKA0S",
+            "EQoJVG90YWxHb2xkGAIgASgNEg4KBlNpbHZlchgDIAEoDRITCgtUb3RhbFNp",
             "bHZlchgEIAEoDRITCgtHb2xkMlNpbHZlchgFIAEoDRIUCgxCYXR0bGVzQ291",
-            "bnQYBiABKA0SEwoLSW5CYXR0bGVUaW1lGAcgASgNEhQKDExvZ2luVW5peFRp",
-            "bWUYCCABKA1CCqoCB01TUERhdGFiBnByb3RvMw=="));
+            "bnQYBiABKA0SFAoMSW5CYXR0bGVUaW1lGAcgASgNEhUKDUxvZ2luVW5peFRp",
+            "bWUYCCABKA1CC6oCCFRlbHRlVmlvYgZwcm90bzM="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {

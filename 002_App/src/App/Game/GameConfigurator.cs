@@ -151,14 +151,14 @@ namespace App.Game
         public AnimationCurve SpeedEarningCurveTween { get { return speedEarningCurveTween; } }
 
         /// <summary>
-        /// True only when every config from Pdata up to ConfigCount reports IsCorrect. It reads the
+        /// True only when every config from Pdata up to Number reports IsCorrect. It reads the
         /// singleton Instance, so Reset must have filled Configs first or the indexer throws.
         /// </summary>
         public static bool IsCorrect
         {
             get {
                 bool result = true;
-                for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.ConfigCount; ++id)
+                for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.Number; ++id)
                 {
                     ConfigInfo info = ScriptableSingleton<GameConfigurator>.Instance.Configs[(uint)id];
 
@@ -177,7 +177,7 @@ namespace App.Game
         {
             get
             {
-                for (ConfigInitialData.InitialDataID configID = ConfigInitialData.InitialDataID.Pdata; configID < ConfigInitialData.InitialDataID.ConfigCount; ++configID)
+                for (ConfigInitialData.InitialDataID configID = ConfigInitialData.InitialDataID.Pdata; configID < ConfigInitialData.InitialDataID.Number; ++configID)
                 {
                     uint id = (uint)configID;
                     ConfigInfo info = Configs[id];
@@ -199,7 +199,7 @@ namespace App.Game
             bool result = true;
             bool hasError = false;
 
-            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.ConfigCount; ++id)
+            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.Number; ++id)
             {
                 // One failing config is logged and skipped, so the remaining configs are still
                 // updated.
@@ -297,7 +297,7 @@ namespace App.Game
         }
 
         /// <summary>
-        /// Rebuilds Configs with one ConfigInfo per id from Pdata up to ConfigCount and binds each
+        /// Rebuilds Configs with one ConfigInfo per id from Pdata up to Number and binds each
         /// id to its updater. Any id left without an updater here is never parsed.
         /// </summary>
         protected override void Reset()
@@ -305,11 +305,11 @@ namespace App.Game
             base.Reset();
             HasClientData = null;
             {
-                int capacity = (int)ConfigInitialData.InitialDataID.ConfigCount;
+                int capacity = (int)ConfigInitialData.InitialDataID.Number;
                 Configs = new Dictionary<uint, ConfigInfo>(capacity);
             }
 
-            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.ConfigCount; ++id)
+            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.Number; ++id)
             {
                 uint configId = (uint)id;
                 Configs.Add(configId, new ConfigInfo(configId));
@@ -391,7 +391,7 @@ namespace App.Game
                 }
             }
 
-            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.ConfigCount; ++id)
+            for (ConfigInitialData.InitialDataID id = ConfigInitialData.InitialDataID.Pdata; id < ConfigInitialData.InitialDataID.Number; ++id)
             {
                 uint configId = (uint)id;
                 ConfigInfo info = Configs[configId];

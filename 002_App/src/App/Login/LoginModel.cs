@@ -7,7 +7,6 @@ using App.Game.Arena.Model;
 using App.Net;
 using AppModel;
 using UnityEngine;
-using Object = AppModel.Object;
 
 namespace  App.Login {
 	

@@ -1,6 +1,5 @@
 using System;
 using Facebook.Unity;
-using Gizmo.UnityUtility;
 using UnityEngine;
 
 namespace App.Net

@@ -11,8 +11,8 @@ namespace App.Net
     {
         public ProtocolDefault() { }
 
-        public event System.Action<AppProtocol.Status> onFailStatus;
-        public event System.Action<AppProtocol.ConnectionState> onConnectionStateChanged;
+        public event System.Action<ProtocolStatus> onFailStatus;
+        public event System.Action<ConnectionStatus> onConnectionStateChanged;
         public event System.Action<bool, int> onReconnect;
         public event System.Action onConnectionLost;
         public event System.Action onConnectionRestored;
@@ -33,6 +33,12 @@ namespace App.Net
         {
             return;
         }
+
+        public void InactivityTimeMax(float time) { }
+
+        public IServerEntryInfo ServerEntryInfo { get { return null; } }
+
+        public System.Collections.ObjectModel.ReadOnlyCollection<IServerEntryInfo> ServerEntriesInfo { get { return null; } }
 
         public void Init()
         {

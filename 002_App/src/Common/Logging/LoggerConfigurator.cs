@@ -72,13 +72,20 @@ namespace Common.Logging {
 			// and anything past 7 reads index 7 (Error).
 			return LogLevelsFromBw[Mathf.Clamp((int)logType, 0, LogLevelsFromBw.Length-1)];
 		}
+
+		/// <summary>
+		/// Unity's Log is Info and Warning stays Warning; Error, Assert and Exception are Error.
+		/// </summary>
+		public static LogLevel ToCurrentLevel(this LogType logType) {
+			return logType == LogType.Log ? LogLevel.Info : logType == LogType.Warning ? LogLevel.Warning : LogLevel.Error;
+		}
 	}
 
 	public class LogToFile: LoggingPlugin.ILogger {
 		private System.IO.FileStream file = null;
 		private System.IO.StreamWriter stream = null;
 
-		private LogToFileConfig config = null;
+		private LogToFileConfig config;
 
 		private string filePath = null;
 		private string directory = null;

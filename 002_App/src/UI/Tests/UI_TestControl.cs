@@ -180,7 +180,7 @@ namespace UI.Tests
 
         private void OpenAndPrepareScreen()
         {
-            if (this.startScreen != UI_Tag.Undefined)
+            if (this.startScreen != UI_Tag.Unknown)
             {
                 // The chest screen needs a chest argument; the first inventory chest is passed, or
                 // null when there are none.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using AppModel;
-using AppEvent;
 using UI.Model;
 using System.Collections.Generic;
 using Common;
@@ -10,7 +9,7 @@ using MILELOR.Types;
 using App.Net;
 using App.Game.Arena.Model;
 using App.Game.Arena.View;
-using App.Game.Arena.View.StateView;
+using SeedSpot = App.Game.Arena.Model.SeedSpot;
 using ConfigExtras;
 using ConfigBlobTypes;
 using Fish2.UI.Arena.Joystick;
@@ -160,7 +159,7 @@ namespace App.Game.Arena
 			// the protocol's entities before calling Init.
 			var playerBlob = Model.EntitiesPrepared.GetEntity(
 				(BlobModel blob) => blob.AvatarID ==  Model.PlayerAvatar.ID && blob.State.WorldIn);
-			Model.ViewPort.Init(playerBlob.ServerEntity<Blob>().size, playerBlob.ServerEntity<Blob>().position2);
+			Model.ViewPort.Init(playerBlob.ServerEntity<AppModel.Blob>().size, playerBlob.ServerEntity<AppModel.Blob>().position2);
 			View.Camera.Init(Model.ViewPort.Size, Model.ViewPort.Position);
 
 			RegisterEvents();
@@ -426,7 +425,7 @@ namespace App.Game.Arena
 			if(Model.ViewPort.IsTarget)
 			{
 				View.Camera.SizeTarget = Model.ViewPort.Size;
-				View.Camera.PositionTarget = Model.ViewPort.Position;
+				View.Camera.PositionTarget = (UnityEngine.Vector3)Model.ViewPort.Position;
 			}
 			View.Camera.FrameUpdate(deltaTime);
 		}

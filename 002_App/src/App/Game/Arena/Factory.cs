@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using App.Game.Arena.View;
 using App;
-using App.Game.View;
 using App.Game.Arena.Model;
 using ConfigExtras;
 using Common;

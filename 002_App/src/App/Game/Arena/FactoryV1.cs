@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using App.Game.Arena.Model;
 using App.Game.Arena.View;
-using App.Game.Arena.View.StateView;
-using App.Game.View;
 using ConfigExtras;
 
 namespace App.Game.Arena
@@ -29,19 +27,13 @@ namespace App.Game.Arena
 				{(UInt32)ExtraObjectName.BonusScoreBoost, () => new BlobExtraBonusScoreBoostView()},
 				{(UInt32)ExtraObjectName.BonusSpeedBoost, () => new BlobExtraBonusSpeedBoostView()},
 				{(UInt32)ExtraObjectName.Invulnerability, () => new BlobExtraInvulnerabilityView()},
-				{(UInt32)ExtraObjectName.LaserBubble, () => new BlobExtraLaserBubbleView()},
-				{(UInt32)ExtraObjectName.KineticBubble, () => new BlobExtraKineticBubbleView()},
-				{(UInt32)ExtraObjectName.PermanentAcceleration, () => new BlobExtraPermanentAccelerationView()},
+				{(UInt32)ExtraObjectName.ConsumableLaserBubble, () => new BlobExtraLaserBubbleView()},
+				{(UInt32)ExtraObjectName.ConsumableKineticBubble, () => new BlobExtraKineticBubbleView()},
+				{(UInt32)ExtraObjectName.ConsumablePermanentAcceleration, () => new BlobExtraPermanentAccelerationView()},
 				{(UInt32)ExtraObjectName.TeleportVortex, () => new BlobExtraTeleportVortexView()},
 				{(UInt32)ExtraObjectName.SplitByTailSpeedSlowdown, () => new BlobExtraSplitByTailSpeedSlowdownView()},
 				{(UInt32)ExtraObjectName.Hedgehog, () => new BlobExtraHedgehogView()},
-				{(UInt32)ExtraObjectName.Beholder, () => new BlobExtraInvulnerabilityView()},
-				{(UInt32)ExtraObjectName.Berserker, () => new BlobExtraInvulnerabilityBerserkView()},
 				{(UInt32)ExtraObjectName.Jerk, () => new BlobExtraJerkView()},
-				{(UInt32)ExtraObjectName.EdibleMagnet, () => new BlobExtraMagnetFieldView()},
-				{(UInt32)ExtraObjectName.MouthChameleon, () => new BlobExtraBonusSpeedBoostView()},
-				{(UInt32)ExtraObjectName.ClanBonusSpeedBoost, () => new BlobExtraBonusSpeedBoostView()},
-				{(UInt32)ExtraObjectName.MotherYerazh, () => new BlobExtraSplitByTailSpeedSlowdownView()},
 				{(UInt32)ExtraObjectName.Split, () => new BlobExtraSplitView()},
 				{(UInt32)ExtraObjectName.JoinBlobs, () => new BlobExtraJoinBlobsView()},
 			};
@@ -54,7 +46,7 @@ namespace App.Game.Arena
 				{(UInt32)ExtraObjectName.Wave, () => new AbilityWaveModel()},
 				{(UInt32)ExtraObjectName.Vortex, () => new AbilityVortexModel()},
 				{(UInt32)ExtraObjectName.VortexOut, () => new AbilityVortexOutModel()},
-				{(UInt32)ExtraObjectName.PlasmaWave, () => new AbilityPlasmaBurstModel()},
+				{(UInt32)ExtraObjectName.PlasmaBurst, () => new AbilityPlasmaBurstModel()},
 			};
 
 		public FactoryV1()

@@ -7,8 +7,7 @@ using MILELOR;
 using MILELOR.Types;
 using Google.Protobuf;
 
-using R = Common.Variants.Range<float>;
-using BW.Unity.Arena.Doc;
+using Blob = MILELOR.Types.Blob;
 using App.Game.Arena.Model;
 
 

@@ -16,7 +16,7 @@ namespace App.Game.Requesting
 		public static eRequestResult ToRequestResult(this AccountCommands.ERRORS error)
 		{
 			// Every error code other than ResOk maps to Failure.
-			return error == AccountCommands.ERRORS.ResOk ? eRequestResult.Success : eRequestResult.Failure;
+			return error == AccountCommands.ERRORS.ResSuccess ? eRequestResult.Success : eRequestResult.Failure;
 		}
 
 		public static IRequest ThrowException(this IRequest state, string message, params object[] args)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UI.Model.Bouquets;
 using UI.Model.Common;
 using PData;
 using System;

@@ -1,6 +1,4 @@
-using App.Game.Code;
 using System;
-using UI.Model.Bouquets;
 using UI.Model.Common;
 
 namespace UI.Model.Alerts

@@ -9,26 +9,17 @@ using Google.Protobuf.Collections;
 using AccountCommands;
 using App.Game;
 using UI.Model.Tasks;
-using Assets._10Code.Logs;
-using GameServices;
 using UI.Model.Battle.Boosters;
 using App.Game.Requesting.Requests;
 using App.Game.Requesting;
-using App.UI.DynamicContent;
 using System.Linq;
-using Unity.SnowballOnline.SerializationHelpers;
-using App.Audio;
 
 using System.Collections;
 
-using A17;
-using App.Game.Arena.Controllers;
 using App.Game.Arena.View;
 using App.UI.Native;
-using App.UI.Native.Tutorial;
 using PData;
 using UI.Model.Achievements;
-using UI.Model.BattleResults.SelfPlayer;
 using UI.Model.Common;
 using UI.Model.Missions;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using A17;
 using PData;
 using UI.Model.GameShop;
 using UI.Model.Rewards;

@@ -206,7 +206,7 @@ namespace UI.Model.Blobs
 		IModelContainerUpdateStrategy<
 			uint, // key type (BlobTypeID)
 			UI_ModelBlob, // container value type
-			PData.BlobEntry> // container data entry type
+			global::PData.BlobEntry> // container data entry type
 	{
 		#region IModelContainerUpdateStrategy implementation
 		/// <summary>

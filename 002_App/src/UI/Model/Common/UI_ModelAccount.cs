@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using LG_Ext.Application;
 using UI.Model.Commercy;
 using UI.Model.Inventory;
 using UI.Model.Ladders;
 using UI.Model.Lots;
 using UI.Model.Skills;
-using UI.Model.UserAvatars;
 using UnityEngine;
 
 namespace UI.Model.Common

@@ -1,5 +1,4 @@
 using System;
-using ServerLib.Data;
 
 namespace UI.Model.Common
 {

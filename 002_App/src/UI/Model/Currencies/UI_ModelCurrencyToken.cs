@@ -1,7 +1,5 @@
 using ConfigTokens;
-using Fish2.Level.Config;
 using Fish2.UI.Common.Style;
-using LG_Ext.Application;
 using UI.Common;
 using UI.Model.Common;
 using UnityEngine;

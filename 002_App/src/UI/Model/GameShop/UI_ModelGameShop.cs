@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ConfigGameShop;
-using LG_Ext.Application;
 using UI.Model.Common;
 using UI.Model.Lots;
 

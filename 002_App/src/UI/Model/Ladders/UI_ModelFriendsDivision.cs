@@ -1,6 +1,5 @@
 using UI.Model.Social;
 using UnityEngine;
-using Static = StaticData;
 
 namespace UI.Model.Ladders {
     /// <summary>

@@ -1,8 +1,6 @@
-using App.Game.Configs;
 using AppModel;
 using MILELOR;
 using BW.Extensions;
-using Common.Info;
 using Game;
 using System;
 using UnityEngine;

@@ -46,7 +46,7 @@ namespace App.Game.Arena.Model
             this.PlayerExtras = new ExtraState[maxcount];
         }
 
-        public ConfigArenaTypes.ArenaType Config { get; set; }
+        public global::ConfigArenaTypes.ArenaType Config { get; set; }
 
         public GameConfigurator Configurator { get { return GameConfigurator.Instance; } }
 
@@ -133,12 +133,12 @@ namespace App.Game.Arena.Model
                     if (blob.AvatarID == this.PlayerAvatar.ID)
                     {
                         blob.OwnerPlayer = true;
-                        blob.Direction = this.PlayerAvatar.MovementDirection;
+                        blob.Direction = (UnityEngine.Vector3)this.PlayerAvatar.MovementDirection;
                         this.PlayerAvatarBlobs.Add(blob);
                     }
                     else
                     {
-                        DebugX.Log("Streaming: Blob - другой игрок: " + blob.Tag);
+                        DebugX.Log("Streaming: Blob - другой игрок: " + blob.ID);
                     }
                     this.RegisterEventsBlob(blob);
                 }
@@ -260,7 +260,7 @@ namespace App.Game.Arena.Model
                     if (blob.IsMain)
                     {
                         // Only the main blob feeds the camera, so the view frames that blob alone.
-                        this.ViewPort.Track(entity.View.Radius, entity.View.Position);
+                        this.ViewPort.Track(entity.View.Radius, (MILELOR.Types.Vector3)entity.View.Position);
                         this.PlayerAvatarMainBlob = blob;
                     }
                 }
@@ -453,7 +453,7 @@ namespace App.Game.Arena.Model
                 List<BlobModel> subblobs = this.PlayerAvatarBlobs;
                 for (int i = 0; i < subblobs.Count; i++)
                 {
-                    subblobs[i].Direction = this.PlayerAvatar.MovementDirection;
+                    subblobs[i].Direction = (UnityEngine.Vector3)this.PlayerAvatar.MovementDirection;
                 }
             }
         }

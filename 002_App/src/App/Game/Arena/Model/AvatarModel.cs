@@ -1,6 +1,5 @@
 using App.Game.Requesting;
 using App.Game.Model;
-using App.Game.Arena.Controller;
 using App.Game.Requesting.Requests;
 using Fish2.UI.Battle.Ingame.Tutorial;
 using Fish2.UI.Common;

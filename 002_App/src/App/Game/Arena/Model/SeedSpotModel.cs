@@ -1,11 +1,10 @@
-using App.Game.Configs;
 using App.Game.Arena.Model.SeedSpot;
 using App.Game.Arena.View;
 using AppModel;
 using MILELOR;
+using Types = MILELOR.Types;
 using BW.Extensions;
 using Common;
-using Common.Info;
 using System.Collections.Generic;
 using UnityEngine;
 namespace App.Game.Arena.Model

@@ -1,6 +1,6 @@
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using MILELOR.Types;
-using BW.Network.Protocol;
 
 namespace App.Game.Arena.View
 {

@@ -1,5 +1,4 @@
 using System;
-using BW.Network.Protocol;
 using UnityEngine;
 
 namespace App.Game.Arena.View

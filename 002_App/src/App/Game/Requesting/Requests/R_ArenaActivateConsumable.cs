@@ -1,5 +1,4 @@
 using App.UI;
-using BelteDex.Notifications;
 namespace App.Game.Requesting.Requests
 {
 	/// <summary>

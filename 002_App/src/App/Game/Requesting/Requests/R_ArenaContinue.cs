@@ -1,7 +1,6 @@
 namespace App.Game.Requesting.Requests
 {
 	using AccountCommands;
-	using Server;
 	/// <summary>
 	/// Arena continue request, single instance, with up to 5 retries at least 6 seconds apart.
 	/// </summary>

@@ -1,6 +1,4 @@
 using App.UI;
-using BelteDex.Notifications;
-using Window.Core;
 namespace App.Game.Requesting.Requests
 {
 	/// <summary>

@@ -1,6 +1,4 @@
 using AccountCommands;
-using BelteDex.Notifications;
-using Window.Core;
 namespace App.Game.Requesting.Requests
 {
 	public class R_ArenaGetTimeLimit : RequestBase

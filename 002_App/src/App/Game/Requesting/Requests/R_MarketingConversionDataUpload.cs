@@ -1,4 +1,3 @@
-using Server;
 namespace App.Game.Requesting.Requests
 {
 	/// <summary>

@@ -37,7 +37,7 @@ namespace App.Game.Requesting.Requests
 			this.visitor = visitor;
 			BelteDex.Gizmo.Notifications.onSetPushTokenResult+= this.OnSetPushToken;
 			// The trailing arguments go to the notification service call as they stand.
-			BelteDex.Gizmo.Notifications.SetPushToken(this.Token, MSConfigCommmon.NotificationsType.FCM, 100, 3600f);
+			BelteDex.Gizmo.Notifications.SetPushToken(this.Token, MSConfigCommmon.NotificationsType.NotificationsPushTypeFcm, 100, 3600f);
 		}
 		private void OnSetPushToken(BelteDex.Response<MSNotifications.SetPushTokenResponse> result)
 		{

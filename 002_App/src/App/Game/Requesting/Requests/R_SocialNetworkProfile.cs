@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using Backenless.Response;
-using TagCloudCore.Users;
-using App.Game.Cache;
 using App.Net;
 using App.Net.Social;
 using App.Game.Requesting;
-using App.Game.Requesting.Errors;
 using UnityEngine;
 using Ladder;
 using MILELOR;

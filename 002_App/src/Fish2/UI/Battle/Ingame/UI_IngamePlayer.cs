@@ -57,7 +57,7 @@ namespace Fish2.UI.Battle.Ingame
 			region.MakePixelPerfect();
 			UI_Styles.Instance.SetupDivisionSprite(league, blobView.Division);
 			// The player's own fish gets a separate name style.
-			UI_Styles.Instance.SetupLabelWithStyleKey(nick, (eStyleKey) (blobView.OwnerPlayer ? eStyleKey.IngameSelfPlayerName : eStyleKey.IngamePlayerName));
+			UI_Styles.Instance.SetupLabelWithStyleKey(nick, (eStyleKey) (blobView.OwnerPlayer ? eStyleKey.ArenaOrange : eStyleKey.ArenaDefaultOutline));
 			bool useSpinner = blobView.HasViralSpinnerActive;
 			spinner.gameObject.SetActive(useSpinner);
 			// Layout is redone after content changes, then position is updated at once so the tag

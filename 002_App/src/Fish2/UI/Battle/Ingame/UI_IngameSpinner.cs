@@ -1,6 +1,5 @@
 using Fish2.UI.Common;
 using Fish2.UI.Common.Pools;
-using App.Game.Constants;
 
 namespace Fish2.UI.Battle.Ingame
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using App.Game.Blobs;
-using App.Game.Arena.Views;
 using App.Game.Arena.View;
 
 namespace Fish2.UI.Battle.Ingame

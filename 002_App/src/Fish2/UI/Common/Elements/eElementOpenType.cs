@@ -7,6 +7,7 @@ namespace Fish2.UI.Common.Elements
   {
     Normal = 0,
     SaveState = 1,
-    RestoreState = 2
+    RestoreState = 2,
+    OpenContainer = 3
   }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Fish2.UI.Common.Progress
 {
-	public class UI_UpgradeSection : UI.Common.UI_Behaviour
+	public class UI_UpgradeSection : global::UI.Common.UI_Behaviour
 	{
 		[SerializeField] UISprite background;
 		[SerializeField] UISprite foreground;

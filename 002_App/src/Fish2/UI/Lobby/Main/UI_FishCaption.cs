@@ -3,7 +3,6 @@ using Fish2.UI.Common.Elements;
 using Fish2.UI.Lobby.Common;
 using UI.Model;
 using UI.Model.Blobs;
-using UI.Model.Events;
 using UI.Model.Mediators.Rpg;
 using UnityEngine;
 using Object = UnityEngine.Object;

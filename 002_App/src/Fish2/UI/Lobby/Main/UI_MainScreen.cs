@@ -1,31 +1,20 @@
 using Fish2.UI.Lobby.Common;
 using Fish2.UI.Lobby.Common.Screens;
-using DG.Tweening;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
 using Fish2.UI.Common.Elements.Tags;
-using Fish2.UI.Common.Screen;
-using Fish2.UI.Common.Utils.FX.Achievments;
 using Fish2.UI.Lobby.Common.Buttons;
 using Fish2.UI.Lobby.FishAnimator;
 using Fish2.UI.Lobby.Main.Elements;
 using UI.Model;
 using UI.Model.Achievements;
 using UI.Model.Blobs;
-using UI.Model.Chests;
-using UI.Model.Events;
-using UI.Model.Geometries;
 using UI.Model.Inventory;
-using UI.Model.Ladder;
 using UI.Model.Mediators.GameShop;
 using UI.Model.Missions;
-using UI.Model.Missions.Delegates;
 using UI.Model.Social;
 using UI.Model.Tasks;
-using UI.Sources.Lobby.Common.ScratchField;
-using UI.Sources.Lobby.Shop.ContentFormators;
 using UnityEngine;
-using Zenject;
 
 namespace Fish2.UI.Lobby.Main
 {

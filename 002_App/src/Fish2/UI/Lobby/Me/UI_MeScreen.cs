@@ -1,7 +1,6 @@
 using AudioToolkitHelpers;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
-using Fish2.UI.Lobby.Common.Buttons.Shop;
 using Fish2.UI.Lobby.Common.Screens;
 using Fish2.UI.Lobby.Main;
 using Fish2.UI.Lobby.Me.Elements;

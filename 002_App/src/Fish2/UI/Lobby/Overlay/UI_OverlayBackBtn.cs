@@ -1,4 +1,3 @@
-using Middleware;
 using UI.Common;
 using UnityEngine;
 

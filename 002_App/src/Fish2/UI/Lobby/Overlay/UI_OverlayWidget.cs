@@ -1,7 +1,6 @@
 using Fish2.UI.Common.Elements.Tags;
 using Fish2.UI.Lobby.Common;
 using UI.Model;
-using UI.Model.Commercy.Accounts;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Overlay

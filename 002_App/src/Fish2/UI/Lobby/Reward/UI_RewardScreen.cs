@@ -2,17 +2,11 @@ using App;
 using UnityEngine;
 using UI.Common;
 using GoEasing;
-using UI.Config;
 using UI.Model;
-using Fish2.Config.Types;
 using Fish2.UI.Lobby.Reward.Layers.Base;
 using Fish2.UI.Common.Elements;
 using Fish2.UI.Lobby.Common.Screens;
-using Core.Sound;
-using Gameplay.HUD.Player;
 using Fish2.UI.Common.Pools;
-using UI.Controls.Common;
-using UI.UserInput;
 
 namespace Fish2.UI.Lobby.Reward
 {

@@ -1,11 +1,8 @@
 using App;
 using App.Game.Requesting;
-using Core.Sound;
 
 using UI.Common;
-using UI.Config;
 using UI.Model;
-using UI.Model.Personals;
 using UI.Model.Ladders;
 
 using UnityEngine;

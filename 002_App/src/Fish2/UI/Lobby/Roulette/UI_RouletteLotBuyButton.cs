@@ -1,5 +1,4 @@
 using Fish2.UI.Lobby.Common.Buttons.Currency;
-using Fish2.UI.Lobby.Common.Windows.Roulette;
 using UI.Model;
 
 namespace Fish2.UI.Lobby.Roulette

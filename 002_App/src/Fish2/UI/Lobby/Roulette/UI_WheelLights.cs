@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System.Collections.Generic;
 using System;
-using Core.Sound;
 using PathologicalGames;
 
 namespace Fish2.UI.Lobby.Roulette

@@ -1,5 +1,4 @@
 using System;
-using Core;
 using App;
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;

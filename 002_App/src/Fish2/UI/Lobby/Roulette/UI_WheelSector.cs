@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Fish2.UI.Lobby.Common.Windows;
 
 namespace Fish2.UI.Lobby.Roulette
 {

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using UI.Model.Personals;
-using Fish2.UI.Lobby.Common.Windows.Roulette;
 using Fish2.UI.Lobby.Roulette;
 
 namespace Fish2.UI.Lobby.Roulette

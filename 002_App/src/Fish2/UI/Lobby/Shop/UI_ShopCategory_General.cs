@@ -8,7 +8,6 @@ using UnityEngine;
 namespace Fish2.UI.Lobby.Shop
 {
 	using global::UI.Model.Inventory;
-	using global::UI.Model.Mediators.PopupMediator;
 
 	/// <summary>
 	/// Base for shop categories built from shop entries. Lots are spawned lazily when an entry's

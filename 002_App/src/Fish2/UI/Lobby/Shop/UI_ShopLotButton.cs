@@ -1,5 +1,3 @@
-using ConfigRewardGroups;
-using ConfigUISkinOverride;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
 using Fish2.UI.Common.Elements.Tags;
@@ -10,16 +8,13 @@ using Fish2.UI.Lobby.Common.Buttons.Currency;
 using System;
 using System.Collections.Generic;
 using UI.Common;
-using UI.Common.Flush;
 using UI.Model;
 using UI.Model.Common;
 using UI.Model.GameShop;
 using UI.Model.Inventory;
 using UI.Model.Lots;
 using UI.Model.Mediators.GameShop;
-using UI.Model.Mediators.PopupMediator;
 using UI.Model.Rewards;
-using UI.Windows;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Shop
@@ -27,7 +22,6 @@ namespace Fish2.UI.Lobby.Shop
 	using App.Game.Requesting.Requests;
 	using global::UI.Model.Commercy;
 	using global::UI.Model.Commercy.Loans;
-	using global::UI.Model.Commercy.Wallets;
 
 	/// <summary>
 	/// The buy or open button of a tile, which also flies loan rewards from the button after a

@@ -1,4 +1,3 @@
-using ConfigRewardGroups;
 using Fish2.UI.Lobby.Common;
 using UI.Common;
 using UI.Model.Common;

@@ -1,4 +1,3 @@
-using ConfigRewardGroups;
 using System;
 using UI.Common;
 using UI.Model;

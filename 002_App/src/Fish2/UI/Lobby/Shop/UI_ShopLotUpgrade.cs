@@ -3,16 +3,13 @@ using App.Game.Requesting.Requests;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements.Tags;
 using Fish2.UI.Common.Utils;
-using Fish2.UI.Sources.Common.Elements.Tags.Parameters;
-using Fish2.UI.Sources.Lobby.Common.Widgets;
+using Fish2.UI.Lobby.Common.Widgets;
 using UI.Common;
 using UI.Model;
 
 namespace Fish2.UI.Lobby.Shop
 {
-	using Model.GameShop;
-	using Model.Skills;
-	using Sources.Lot;
+	using global::UI.Model.Skills;
 	using UnityEngine;
 
 	/// <summary>

@@ -1,6 +1,7 @@
 using System.Linq;
 using App;
 using Fish2.UI.Common.Elements;
+using eState = Fish2.UI.Common.Elements.UI_Element.eState;
 using Fish2.UI.Lobby.Tops.Elements;
 using Fish2.UI.Lobby.Tops.Pages;
 using Fish2.UI.Common;

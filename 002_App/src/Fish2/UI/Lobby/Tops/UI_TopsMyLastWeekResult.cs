@@ -62,13 +62,13 @@ namespace Fish2.UI.Lobby.Tops {
 				// Rank is cast directly to the division enum, so both must share the same
 				// numbering.
 				var divisionType            = (ConfigLadderDivisions.Divisions)division.Rank;
-				if( divisionType == ConfigLadderDivisions.Divisions.Unknown ) {
+				if( divisionType == ConfigLadderDivisions.Divisions.None ) {
 					previousDivisionPlace.text  = Language.Get( "M_TOPS_WEEK_PREVIOUS_LEAGUE_SKIP" );
 				} else {
 					previousDivisionPlace.text  = string.Format( Language.Get( "M_TOPS_WEEK_PREVIOUS_LEAGUE_RECORD" ), UI_Model.Account.Rating.PrevWeekDivisionPosition );
 				}
 				// Placeholder is shown both for a skipped week and for the Wood1 division.
-				nonePlaceholder.SetActive( divisionType == ConfigLadderDivisions.Divisions.Unknown || divisionType == ConfigLadderDivisions.Divisions.Wood1 );
+				nonePlaceholder.SetActive( divisionType == ConfigLadderDivisions.Divisions.None || divisionType == ConfigLadderDivisions.Divisions.Wood1 );
 			} else {
 				layers.TurnOnOnly( cNoResults );
 			}

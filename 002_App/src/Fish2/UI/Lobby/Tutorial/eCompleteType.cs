@@ -1,6 +1,5 @@
 using Fish2.UI.Common.Elements;
 using UI.Common;
-using UI.Navigation;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Tutorial

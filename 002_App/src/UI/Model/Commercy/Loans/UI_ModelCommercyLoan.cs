@@ -1,4 +1,3 @@
-using Economy;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

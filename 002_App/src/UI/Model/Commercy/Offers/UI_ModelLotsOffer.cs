@@ -1,5 +1,3 @@
-using Authorization;
-using ConfigAuthorization;
 using ConfigOfferTypes;
 using System;
 using System.Collections.Generic;

@@ -51,8 +51,8 @@ namespace Fish2.UI.Battle.Ingame.Frenzy
 
 		void Init()
 		{
-			// Outside skill matches the handler is never attached and the overlay stays invisible.
-			if (App.Game.GameConfigurator.Instance.GlobalConfigGame.BattleType == App.Game.BattleType.SKILLMATCH) {
+			// Outside skill matches (the time-limited battle type) the handler is never attached and the overlay stays invisible.
+			if (App.Game.GameConfigurator.Instance.GlobalConfigGame.BattleType == global::ConfigArenaTypes.BattleType.TypeTimeLimit) {
 				global::UI.Model.UI_Model.Battle.HighestFrenzyRank.OnRankUpdate += this.OnHandleRecordRankUpdate;
 			}
 			global::UI.Model.UI_Model.WhenModelInitedEvent -= Init;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using App.Game;
-using App.Game.Arena.Model.Blob.AI;
 using App.Game.Arena.View;
 using UI.Model;
 using UnityEngine;
@@ -44,7 +43,7 @@ namespace Fish2.UI.Battle.Ingame.Hunger
             this.sessionTimeLeft = sessionTimeLeft;
             this.sessionTimeLastLeftProcessed = sessionTimeLeft;
 
-            if(arenaTypeConf.BattleType == ArenaBattleType.Faceoff)
+            if(arenaTypeConf.BattleType == global::ConfigArenaTypes.BattleType.TypeDefault)
             {
                 gameObject.SetActive(false);
                 progress.gameObject.SetActive(false);

@@ -1,5 +1,4 @@
 using System;
-using App.Game.Blobs;
 using PathologicalGames;
 using UI.Model.Battle.Boosters;
 

@@ -66,7 +66,7 @@ namespace Fish2.UI.Lobby.Main.Elements
 		{
 			// Quest updates while closed are skipped; the Open state change refreshes from the
 			// current list.
-			if (Element.State == UI_Element.eState.Close)
+			if (Element.State == UI_Element.eState.Closed)
 			{
 				return;
 			}

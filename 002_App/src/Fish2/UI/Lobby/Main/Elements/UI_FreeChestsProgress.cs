@@ -2,8 +2,6 @@ using System;
 using Fish2.UI.Common.Elements;
 using Fish2.UI.Common.Style.Elements;
 using Fish2.UI.Lobby.Common.Buttons;
-using Security;
-using Security.Memory.Safe;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Main.Elements

@@ -55,11 +55,11 @@ namespace Fish2.UI.Lobby.Main.Elements
         {
             base.OnStateChange(state);
 
-            if (state == eState.Open)
+            if (state == UI_Element.eState.Open)
             {
                 Go.addTween(tween);
             }
-            else if (state == eState.Close)
+            else if (state == UI_Element.eState.Closed)
             {
                 Go.removeTween(tween);
             }

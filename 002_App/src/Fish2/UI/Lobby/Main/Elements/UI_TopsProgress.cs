@@ -1,7 +1,4 @@
 using Fish2.UI.Common.Elements.Tags;
-using CombinedServers;
-using Security.Events;
-using Availability;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
 using UI.Model;
@@ -10,10 +7,6 @@ using UI.Model.Inventory;
 using UI.Model.Missions;
 using UI.Model.Social;
 using UI.Model.Tasks;
-using App.Eao;
-using Security.Memory.Safe;
-using Security;
-using Security.Events.Attributes;
 using App;
 using App.Game;
 using App.Game.Requesting;

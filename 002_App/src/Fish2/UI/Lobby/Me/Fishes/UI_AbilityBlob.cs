@@ -1,11 +1,10 @@
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;
 using Fish2.UI.Common;
-using Fish2.UI.Sources.Lobby.Common.Widgets;
+using Fish2.UI.Lobby.Common.Widgets;
 using UI.Model.Blobs;
 using UI.Model.Abilities;
 using UnityEngine;
-using App.Eao.Configs;
 
 namespace Fish2.UI.Lobby.Me.Fishes
 {

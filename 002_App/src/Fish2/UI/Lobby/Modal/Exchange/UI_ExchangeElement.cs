@@ -12,13 +12,10 @@ using App.Game.Requesting.Requests;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Pools;
 using Fish2.UI.Common.Elements;
-using Fish2.UI.Common.Elements.Popups;
-using Fish2.UI.Common.Elements.Pools;
 using Fish2.UI.Common.Style;
 
 using Fish2.UI.Lobby.Common;
 using Fish2.UI.Lobby.Common.Buttons;
-using Fish2.UI.Lobby.Common.Popup;
 
 namespace Fish2.UI.Lobby.Modal.Exchange{
 	/// <summary>

@@ -24,7 +24,7 @@ namespace Fish2.UI.Lobby.Modal.Exchange {
 		[SerializeField]
 		private UIWidget container;
 		[SerializeField]
-        private UIGrid formator;
+        private UIWidgetFormator formator;
         [SerializeField]
         private GameObject advice;
         [SerializeField]

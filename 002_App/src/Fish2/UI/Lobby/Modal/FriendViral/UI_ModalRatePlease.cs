@@ -2,7 +2,6 @@ using System;
 
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
-using Fish2.UI.Lobby.Common.Extensions;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Modal.FriendViral {

@@ -5,7 +5,6 @@ using UnityEngine;
 
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
-using Fish2.UI.Common.Elements.Buttons;
 using Fish2.UI.Common.Elements.Tags;
 
 namespace Fish2.UI.Lobby.Modal.MessageBoxes {

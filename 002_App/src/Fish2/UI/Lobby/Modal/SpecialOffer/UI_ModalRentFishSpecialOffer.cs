@@ -1,5 +1,4 @@
 using Fish2.UI.Common;
-using Fish2.UI.Common.Elements.Popups;
 using Fish2.UI.Lobby.Common.Buttons;
 using Fish2.UI.Lobby.FishAnimator;
 using Fish2.UI.Lobby.Common.PopUps;

@@ -1,7 +1,5 @@
 using Fish2.UI.Common;
 using Fish2.UI.Lobby.Common.Screens;
-using Middleware.Features.Gameplay.Effects;
-using UI.Model.Commercy.Loans.Loanables;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Modal.WheelReceive

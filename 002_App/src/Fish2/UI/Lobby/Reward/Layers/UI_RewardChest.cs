@@ -7,11 +7,8 @@ using UnityEngine;
 using Fish2.UI.Common.Flights;
 using Fish2.UI.Common.Elements.Tags;
 using Fish2.UI.Lobby.Common.Buttons;
-using Fish2.UI.Common.Elements.Tweens.Transitions;
-using Fish2.UI.Common.Elements.Tweens;
 using Fish2.UI.Lobby.Common.Screens;
 using App.Game.Requesting.Requests;
-using Fish2.UI.Lobby.HUD.Layouts;
 using Fish2.UI.Lobby.OpenChest;
 
 namespace Fish2.UI.Lobby.Reward.Layers

@@ -1,4 +1,3 @@
-using Fish2.UI.Lobby.HUD.Layouts;
 using Fish2.UI.Lobby.Reward.Layers.Base;
 using UnityEngine;
 

@@ -1,12 +1,9 @@
-using UI.Model.Leaderboard;
 using UnityEngine;
-using Assets.Scripts.UI.Common.Utils;
 using UI.Model;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Elements;
 using Requests = App.Game.Requesting.Requests;
 using UI.Model.Ladders;
-using Fish2.UI.Common.Elements.Tabs;
 
 namespace Fish2.UI.Lobby.Tops.Elements
 {

@@ -79,7 +79,7 @@ namespace Fish2.UI.Lobby.Tops.Pages
         {
             base.Prepare();
             // Does nothing until the element has a non-default state.
-            if (Element.State != default(UI_ElementState))
+            if (Element.State != default(UI_Element.eState))
             {
                 optionLayers.TurnOnOnly(UI_Model.Account.Rating.IsLastWeekRewardReady ? cOptionPreviousWeekResults : cOptionCurrentWeekStats);
 				// While a ladder list request is pending, the not-ready layer stays visible.

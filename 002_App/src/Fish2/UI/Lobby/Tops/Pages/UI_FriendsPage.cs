@@ -88,7 +88,7 @@ namespace Fish2.UI.Lobby.Tops.Pages
         {
             base.Prepare();
 
-            if (Element.State != default(UI_ElementState))
+            if (Element.State != default(UI_Element.eState))
             {
 				var linked = UI_Model.Account.Stats.IsSocialLinked;
 				optionLayers.TurnOnOnly(linked ? cOptionSocialInvite : cOptionSocialConnect);

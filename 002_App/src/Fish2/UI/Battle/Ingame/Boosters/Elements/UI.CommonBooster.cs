@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using PathologicalGames;
-using App.Config.Configuration;
 using Fish2.UI.Common;
 using Fish2.UI.Common.Style;
 using UI.Model.Battle.Boosters;

@@ -1,9 +1,3 @@
-using App.Game.Player.Inventory.Currencies;
-using App.Game.Product.Catalog.Lot.Exeptions;
-using App.Game.Product.Catalog.Lots.Details;
-using App.Game.Product.Catalog.Resources;
-using App.Game.Product.Catalog.Resources.Exeptions;
-using App.Game.Product.Catalog.Resources.Request;
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;
 using Fish2.UI.Common.Elements.Tags;

@@ -1,11 +1,7 @@
 using Fish2.UI.Common.Elements;
 using UI.Model;
 using UI.Model.Tasks;
-using Security.Memory.Safe;
-using Security;
-using Security.Events.Attributes;
 using UnityEngine;
-using App.Eao.Configs;
 using App.Game.Requesting.Requests;
 
 namespace Fish2.UI.Lobby.Main.Elements.Viral

@@ -1,5 +1,4 @@
 using Fish2.UI.Common;
-using Fish2.UI.Common.Elements.Tweens.Transitions;
 using UnityEngine;
 
 namespace Fish2.UI.Lobby.Reward.Layers.Base
