@@ -28,7 +28,7 @@ public class GradientBackground : MonoBehaviour
 
         // Two vertices per colour row; weights needs at least colors.Length entries or indexing
         // fails.
-        int vertCount = colors.Length * 2;
+        int vertCount = this.colors.Length * 2;
         Vector3[] vertices = new Vector3[vertCount];
         // This local shadows the field, so the field is read through this.colors.
         Color[] colors = new Color[vertCount];

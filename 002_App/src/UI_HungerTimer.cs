@@ -31,7 +31,7 @@ public class UI_HungerTimer : MonoBehaviour
         this.sessionTimeLimit = sessionTimeLimit;
 
         var arenaTypeConf = App.Game.GameConfigurator.Instance.GlobalConfigGame;
-        if(arenaTypeConf.BattleType == App.Game.ArenaBattleType.Faceoff)
+        if(arenaTypeConf.BattleType == global::ConfigArenaTypes.BattleType.TypeDefault)
         {
             gameObject.SetActive(false);
             return;

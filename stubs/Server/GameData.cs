@@ -55,8 +55,9 @@ namespace GameServerStandIn
 			return f?.Accessor.GetValue(m);
 		}
 
-		/// <summary>Serializes a message of that class with the named fields set (fields the class lacks are skipped).
-		/// A missing class gives an empty body, which every message parses as its defaults.</summary>
+		/// <summary>Serializes a message of that class with the named fields set (fields the class lacks are skipped);
+		/// a dotted name ("Stats.Gold") sets a field of a sub-message. A missing class gives an empty body, which every
+		/// message parses as its defaults.</summary>
 		public static byte[] Build(string fullName, params (string field, object value)[] values)
 		{
 			var d = Descriptor(fullName);
@@ -67,11 +68,24 @@ namespace GameServerStandIn
 			}
 			var m = (IMessage)Activator.CreateInstance(d.ClrType);
 			foreach (var (name, value) in values)
-			{
-				var f = Field(d, name);
-				if (f != null && value != null) f.Accessor.SetValue(m, value is byte[] b && f.FieldType == FieldType.Bytes ? ByteString.CopyFrom(b) : value);
-			}
+				Set(m, name, value);
 			return m.ToByteArray();
+		}
+
+		static void Set(IMessage m, string path, object value)
+		{
+			int dot = path.IndexOf('.');
+			var f = Field(m.Descriptor, dot < 0 ? path : path.Substring(0, dot));
+			if (f == null || value == null) return;
+			if (dot < 0)
+			{
+				f.Accessor.SetValue(m, value is byte[] b && f.FieldType == FieldType.Bytes ? ByteString.CopyFrom(b) : value);
+				return;
+			}
+			if (f.FieldType != FieldType.Message || f.IsRepeated) return;
+			var sub = (IMessage)f.Accessor.GetValue(m) ?? (IMessage)Activator.CreateInstance(f.MessageType.ClrType);
+			Set(sub, path.Substring(dot + 1), value);
+			f.Accessor.SetValue(m, sub);
 		}
 
 		/// <summary>The config files: InitialDataID to message bytes. Files whose class is missing are skipped with a message.</summary>

@@ -81,8 +81,9 @@ namespace GameServerStandIn
 			userBySession.TryGetValue(session, out string user);
 			switch (path)
 			{
-				case "/profiles/GetProfile":
-					return GameData.Build("MSProfiles.GetProfileResponse", ("Profile", Array.Empty<byte>()));
+				case "/profiles/GetProfile": // the profile is a TelteVio.PData (ProfileService reads GetProfileResponse.PData)
+					return GameData.Build("MSProfiles.GetProfileResponse", ("Profile", GameData.Build("TelteVio.PData",
+						("Version.Ver", 1u), ("Invites.InviteCode", user == null ? null : "FISH" + user))));
 				case "/profiles/ChangeName": return GameData.Build("MSProfiles.ChangeNameResponse");
 				case "/profiles/ChangeLanguage": return GameData.Build("MSProfiles.ChangeLanguageResponse");
 				case "/profiles/ChangeRegion": return GameData.Build("MSProfiles.ChangeRegionResponse");

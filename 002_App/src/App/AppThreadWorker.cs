@@ -67,11 +67,11 @@ namespace App
 
 
             // Join waits for the aborted thread, which blocks the calling frame until the abort
-            // takes effect.
+            // takes effect. Where aborting is unsupported (.NET), the thread is left to end by
+            // itself; Job.Finish has already released what it waits on.
             if (thread != null)
             {
-                thread.Abort();
-                thread.Join();
+                try { thread.Abort(); thread.Join(); } catch (System.PlatformNotSupportedException) { }
                 thread = null;
             }
         }

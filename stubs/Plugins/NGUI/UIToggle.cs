@@ -1,7 +1,8 @@
 // Working replacement for NGUI's UIToggle (not NGUI): an on/off value that flips when clicked,
 // runs onChange with UIToggle.current set to itself when the value changes, and keeps only one
 // toggle of a non-zero group on. The starting value (startsActive) is applied and announced at
-// Start, as NGUI does.
+// Start, as NGUI does. Set(..., ignoreCallbacks: true) changes the value without running onChange
+// (the game's callers use that name for NGUI's notify: false).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -41,7 +42,7 @@ public class UIToggle : MonoBehaviour
 		if (enabled) value = !value;
 	}
 
-	public void Set(bool state, bool notify = true)
+	public void Set(bool state, bool ignoreCallbacks = false)
 	{
 		if (!mStarted)
 		{
@@ -52,10 +53,10 @@ public class UIToggle : MonoBehaviour
 		if (group != 0 && state)
 		{
 			foreach (UIToggle other in list.ToArray())
-				if (other != this && other.group == group) other.Set(false);
+				if (other != this && other.group == group) other.Set(false, ignoreCallbacks);
 		}
 		mIsActive = state;
-		if (notify && current == null)
+		if (!ignoreCallbacks && current == null)
 		{
 			current = this;
 			try { EventDelegate.Execute(onChange); }

@@ -260,7 +260,7 @@ public class NavMeshTile
 			Polygon polygon = polygons_[i];
 			// Off-mesh connection polygons have no surface, so they add no triangles and no entry
 			// in the triangle-to-polygon table.
-			if(polygon.type == PolygonType.OFFMESH)
+			if(polygon.type == (byte)PolygonType.OFFMESH_CONNECTION)
 			{
 				continue;
 			}

@@ -17,8 +17,9 @@ namespace Fish2.UI.Common.Style
         ResourcesLegendary,
         ArenaOrange,
         ArenaDefaultOutline,
+        Purple,
         /// <summary>
-        /// Count is the next implicit value, 11, which is the number of style keys. It stays
+        /// Count is the next implicit value, 12, which is the number of style keys. It stays
         /// correct only while new keys go above it.
         /// </summary>
         Count

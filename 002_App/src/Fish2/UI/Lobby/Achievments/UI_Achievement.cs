@@ -135,7 +135,7 @@ namespace Fish2.UI.Lobby.Achievments {
 			ClearCurrentRequest();
 			collectRequest = Requester.Add<R_GetAchievementReward>(CurrentRank.RankId);
 			collectButton.SetRequest(collectRequest);
-			AudioControllerHandler.BtnClickProcessor.Play();
+			AudioControllerHandler.BtnClickProcessor.Play(string.Empty);
 			collectRequest.WhenCompleteEvent += OnCompleteCollectRequest;
 		}
 

@@ -18,7 +18,9 @@ namespace Fish2.UI.Lobby.FishAnimator
     SwipeHorizonal,
     MoodWin,
     MoodLoose,
-    MoodUpgraded
+    MoodUpgraded,
+    TALKING,
+    GOOD_JOB
   }
 
   #endregion

@@ -75,7 +75,7 @@ namespace Fish2.UI.Lobby.Viral {
 			// Copies whatever the code label shows, so it depends on the code change handler
 			// having filled it.
 			UniClipboard.SetText( personalCode.text );
-			UI_Model.Alerts.Add( (uint)App.Messages.ConfirmationCode.ConfirmationCodeCopiedSuccessfully );
+			UI_Model.Alerts.Add( global::UI.Model.Alerts.UI_ModelAlerts.COPY_TO_CLIPBOARD );
 		}
 		#endregion
 	}

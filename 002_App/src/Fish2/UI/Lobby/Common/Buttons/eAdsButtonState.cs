@@ -8,6 +8,7 @@ namespace Fish2.UI.Lobby.Common.Buttons
     Undefined,
     Wait,
     Available,
-    NotAvailable
+    NotAvailable,
+    NotReady
   }
 }

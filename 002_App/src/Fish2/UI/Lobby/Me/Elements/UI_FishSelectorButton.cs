@@ -40,6 +40,12 @@ namespace Fish2.UI.Lobby.Me.Elements
         /// </summary>
         private const string cBuyOperationUID = "blob_buy_operation_{0}";
 
+        /// <summary>
+        /// Layer indices: one layer per state, in the order of eFishSelectorButtonState, then the
+        /// locked layout with a token price.
+        /// </summary>
+        private enum eViewStates { Open, Selected, NotAvailable, SpecialNotAvailable }
+
         public UIButton Button
         {
             get

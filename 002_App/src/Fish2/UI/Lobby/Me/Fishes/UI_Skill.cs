@@ -42,6 +42,11 @@ namespace Fish2.UI.Lobby.Me.Fishes
         public UI_ModelBlob BlobModel { get; private set; }
         public static string PrefabName = "UI.Attribute";
 
+        /// <summary>
+        /// Layer indices: layer 0 shows an available upgrade, layer 1 the view without one (see UpdateView).
+        /// </summary>
+        private enum eViewStates { UpgradeAvailable }
+
         protected override void Validate()
         {
             base.Validate();
