@@ -29,6 +29,11 @@ static class Program
                 var control = scene.AddComponent<UI.Tests.UI_TestControl>();
                 var configs = GameServerStandIn.GameData.LoadConfigs(new GameServerStandIn.ServerOptions().ConfigDir);
                 SetField(control, "initialData", GameServerStandIn.GameData.ConfigInitialData(configs));
+                // The recorded player data: each section of the server's starting player, at time 0.
+                var pdata = PData.PData.Parser.ParseFrom(configs[(uint)ConfigInitialData.InitialDataID.Pdata]);
+                foreach (var field in PData.PData.Descriptor.Fields.InDeclarationOrder())
+                    if (field.Accessor.GetValue(pdata) is Google.Protobuf.IMessage section)
+                        control.UpdatePdataChanges(field.PropertyName, 0, Google.Protobuf.MessageExtensions.ToByteArray(section));
                 if (args.Length > 1)
                     SetField(control, "startScreen", Enum.Parse(typeof(Fish2.UI.Common.Elements.Tags.UI_Tag), args[1]));
                 scene.SetActive(true);

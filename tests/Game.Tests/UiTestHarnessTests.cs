@@ -14,12 +14,12 @@ namespace Game.Tests
         public class Harness : IDisposable
         {
             public readonly uint ChestTypeID;
+            public readonly int ChestsShownAtStart;
 
             public Harness()
             {
                 PlayerLoopHost.Reset();
-                string root = AppContext.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(root, "002_App"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+                string root = RepoRoot();
                 PlayerLoopHost.Configure(Path.Combine(root, "002_App", "Resources"), Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid()));
                 var configs = GameServerStandIn.GameData.LoadConfigs(Path.Combine(root, "stubs", "Server", "Configs"));
                 ChestTypeID = ConfigChestTypes.ConfigChestTypes.Parser.ParseFrom(configs[(uint)ConfigInitialData.InitialDataID.Chests]).ChestTypes.Keys.First();
@@ -37,7 +37,10 @@ namespace Game.Tests
                     if (f.Accessor.GetValue(pdata) is IMessage section) control.UpdatePdataChanges(f.PropertyName, 0, section.ToByteArray());
                 scene.SetActive(true);
                 StepUntil(() => UI.Model.UI_Model.Account.Inventory.Chests.FindValue(ChestTypeID)?.FullAmount == 2);
+                ChestsShownAtStart = UI.Model.UI_Model.Account.Inventory.Chests.FindValue(ChestTypeID)?.FullAmount ?? -1;
             }
+
+            static string RepoRoot([System.Runtime.CompilerServices.CallerFilePath] string source = null) { return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..")); }
 
             public void Dispose() { PlayerLoopHost.Reset(); }
         }
@@ -58,7 +61,7 @@ namespace Game.Tests
         {
             Assert.True(UI.Model.UI_Model.IsInited);
             // The inventory's chests are made from the harness's initial data in OnStaticDataReady, then counted from player data.
-            Assert.Equal(2, UI.Model.UI_Model.Account.Inventory.Chests.FindValue(harness.ChestTypeID).FullAmount);
+            Assert.Equal(2, harness.ChestsShownAtStart);
         }
 
         [Fact]
@@ -68,15 +71,15 @@ namespace Game.Tests
             int chests = chest.FullAmount, silver = Currency("__SILVER__").Amount, gold = Currency("__GOLD__").Amount;
 
             var request = App.Game.Requesting.Requester.Add<App.Game.Requesting.Requests.R_OpenChest>(harness.ChestTypeID);
-            StepUntil(() => request.Completed && chest.FullAmount != chests);
+            StepUntil(() => request.Completed);
 
             Assert.Equal(App.Game.Requesting.Requests.eRequestResult.Success, request.Result);
             var rewards = ConfigRewards.RewardList.Parser.ParseFrom((byte[])request.ResultArgs[0]).List;
             var chestType = ScriptableSingleton<App.Game.GameConfigurator>.Instance.Chests[harness.ChestTypeID];
             Assert.Equal(1 + chestType.Rolls.Sum(r => (int)r.RollCount), rewards.Count);
             Assert.Equal(chestType.GuaranteedReward, rewards[0]);
-            Assert.Equal(chests - 1, chest.FullAmount);
-            // The reward screen shows the rewards by ending the request's loans; then the wallet shows the new balance.
+            Assert.Equal(chests - 1 + rewards.Sum(r => r.Chests.Where(c => c.ChestTypeID == harness.ChestTypeID).Sum(c => (int)c.Count)), chest.FullAmount);
+            // The rewards' flights on the reward screen charge the request's loans off; then the wallet shows the new balance.
             request.LoanList.Dispose();
             Assert.Equal(silver + rewards.Sum(r => r.Silver), Currency("__SILVER__").Amount);
             Assert.Equal(gold + rewards.Sum(r => r.Gold), Currency("__GOLD__").Amount);

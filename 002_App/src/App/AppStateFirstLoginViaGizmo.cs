@@ -80,15 +80,17 @@ namespace App
                 if (LoginFail)
                 {
                     // Repeats server selection only when the player chose a server and
-                    // selectServerLoginFail is true. Otherwise the state fails.
+                    // selectServerLoginFail is true. Otherwise it waits for the fail pop-up's retry
+                    // (Protocol.Login(true)) and logs in again: a failed state has no Next and would
+                    // leave the app on the loading screen.
                     if (needServerSelect && selectServerLoginFail)
                     {
                         play = false;
                         continue;
                     }
 
-                    IsDone = false;
-                    yield break;
+                    yield return new WaitWhile(() => LoginFail);
+                    continue;
                 }
 
                 IsDone = true;

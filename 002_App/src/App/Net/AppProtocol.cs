@@ -101,19 +101,10 @@ namespace App.Net
                 return this;
             }
 
-            try
+            if (!CreateConnection())
             {
-                connection = new ConnectionWithModel(new AppModel.EntityFactory(), AppModel.DefsDigest.get(),
-                    new ServerConnectionParams(), config.publicKey, this);
-            }
-            catch (Exception e)
-            {
-                Debug.LogError("[AppProtocol] connection not created: " + e.Message);
                 return this;
             }
-            connection.registerEntityExtensionFactory(Game.BaseEntityCreator);
-            connection.registerEntityExtensionFactory(Game.ArenaEntityCreator);
-
             if (config.ServerEntryFromPlayerPrefs)
             {
                 ServerEntryId = PlayerPrefs.GetString(SERVER_ENTRY_PREFS_KEY, string.Empty);
@@ -165,7 +156,7 @@ namespace App.Net
         /// </summary>
         public void Login(params object[] args)
         {
-            if (!IsValid)
+            if (!IsValid && (entries.Count == 0 || !CreateConnection()))
             {
                 onFailStatus(ProtocolStatus.ConfigurationError);
                 return;
@@ -294,9 +285,12 @@ namespace App.Net
             pauseTime = -1f;
         }
 
+        /// <summary>
+        /// Logs off and destroys the connection; the game models stay bound, so a later Login (the
+        /// retry of the kicked pop-up) builds a new connection over them.
+        /// </summary>
         public void Close()
         {
-            Game.Close();
             ClientConnectionShutdown();
             if (connection != null)
             {
@@ -369,6 +363,23 @@ namespace App.Net
         /// None while waiting, Success to log on, Error to fail the attempt.
         /// </summary>
         protected abstract LoginTokenUpdateResult LoginTokenUpdateCheckCompleted();
+
+        private bool CreateConnection()
+        {
+            try
+            {
+                connection = new ConnectionWithModel(new AppModel.EntityFactory(), AppModel.DefsDigest.get(),
+                    new ServerConnectionParams(), config.publicKey, this);
+            }
+            catch (Exception e)
+            {
+                Debug.LogError("[AppProtocol] connection not created: " + e.Message);
+                return false;
+            }
+            connection.registerEntityExtensionFactory(Game.BaseEntityCreator);
+            connection.registerEntityExtensionFactory(Game.ArenaEntityCreator);
+            return true;
+        }
 
         private void SetState(ConnectionStatus state)
         {
