@@ -39,7 +39,10 @@ static class Program
                 scene.SetActive(true);
             }
             else
+            {
                 scene.AddComponent<App.AppEntry>();
+                AppStateSwitcher.Instance.onLoaded += state => Console.WriteLine("[example] state loaded: " + state.GetType().Name);
+            }
             PlayerLoopHost.Run();
         }
         finally { server.Stop(); }

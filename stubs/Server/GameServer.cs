@@ -29,6 +29,19 @@ namespace GameServerStandIn
 		SortedDictionary<uint, byte[]> configs;
 		int nextEntityId = 100, nextStreamId;
 		uint nextAccountDbId = 1000;
+		readonly List<Command> received = new List<Command>();
+
+		/// <summary>One doCmd* as it arrived: mailbox method index, command, and its arguments.</summary>
+		public sealed class Command
+		{
+			public bool OnAvatar; public int Method; public short Cmd; public long[] Ints; public string[] Strs; public byte[] Blob;
+		}
+
+		/// <summary>Every doCmd* received so far, oldest first.</summary>
+		public Command[] Received { get { lock (received) return received.ToArray(); } }
+
+		/// <summary>Set by a host (a test) to answer a command itself: (status, data), or null for the plain answer.</summary>
+		public Func<Command, (short status, byte[] data)?> Answer;
 
 		/// <summary>The first game port (the actual one when 0 was asked for).</summary>
 		public int Port => ((IPEndPoint)listeners[0].LocalEndpoint).Port;
@@ -264,7 +277,12 @@ namespace GameServerStandIn
 						break;
 					default: return;
 				}
-				if (cmd == CmdGetConfigs)
+				var c = new Command { OnAvatar = entity == avatarId, Method = method, Cmd = cmd, Ints = ints.ToArray(), Strs = strs.ToArray(), Blob = blob };
+				lock (server.received) server.received.Add(c);
+				var answer = server.Answer?.Invoke(c);
+				if (answer != null)
+					Respond(entity, responseMethod, requestId, answer.Value.status, answer.Value.data ?? Array.Empty<byte>());
+				else if (cmd == CmdGetConfigs)
 				{
 					var all = server.Configs;
 					Respond(entity, responseMethod, requestId, 0, Encoding.UTF8.GetBytes(all.Count > 0 ? "1" : "0"));

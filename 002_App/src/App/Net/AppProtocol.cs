@@ -162,7 +162,7 @@ namespace App.Net
                 return;
             }
             bool force = args != null && args.Length > 0 && args[0] is bool && (bool)args[0];
-            if (!force && State >= ConnectionStatus.ServerEntryUpdate && State != ConnectionStatus.Failed)
+            if (!force && State >= ConnectionStatus.ServerEntryUpdate)
             {
                 return;
             }
