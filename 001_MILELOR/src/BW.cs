@@ -23,7 +23,7 @@ namespace BW.Extensions
         /// </summary>
         public static bool Approximately(this float a, float b)
         {
-            return System.Math.Abs(b - a) < System.Math.Max(1e-6f * System.Math.Max(System.Math.Abs(a), System.Math.Abs(b)), 1.1920929E-07f * 8f);
+            return UnityEngine.Mathf.Approximately(a, b);
         }
     }
 }

@@ -369,7 +369,7 @@ public class AppConfigurator : ScriptableSingleton<AppConfigurator> {
 #if UNITY_ANDROID
         notifications = new NotificationsUTAndroid();
 #elif UNITY_IOS
-        notifications = new NotificationsUTIOS();
+        notifications = new NotificationsUTIPhone();
 #endif
 
         notifications.Configurate();

@@ -132,7 +132,10 @@ namespace UnityEngine.Networking
 				if (contentType != null) msg.Content.Headers.TryAddWithoutValidation("Content-Type", contentType);
 			}
 			var token = cts.Token;
-			task = client.SendAsync(msg, token);
+			// The stand-in reaches this machine only: a request for any other host fails as on a device with no route there.
+			string host = msg.RequestUri.Host;
+			bool loopback = host == "localhost" || (System.Net.IPAddress.TryParse(host, out var ip) && System.Net.IPAddress.IsLoopback(ip));
+			task = loopback ? client.SendAsync(msg, token) : Task.FromException<HttpResponseMessage>(new HttpRequestException("Cannot resolve destination host"));
 			bodyTask = task.ContinueWith(t => t.Result.Content.ReadAsByteArrayAsync(token), TaskContinuationOptions.OnlyOnRanToCompletion).Unwrap();
 			op.step = Poll;
 			PlayerLoopHost.AddOperation(op);

@@ -86,13 +86,13 @@ namespace App
 
         protected void RegisterEventsLogin()
         {
-            GameProtocol.Login.onKickedEvent += OnKickedFromServer;
+            GameProtocol.Login.onKicked += OnKickedFromServer;
             GameProtocol.Login.onQueueUpdatedEvent += ReceiveLoginQueueNumber;
         }
 
         protected void UnRegisterEventsLogin()
         {
-            GameProtocol.Login.onKickedEvent -= OnKickedFromServer;
+            GameProtocol.Login.onKicked -= OnKickedFromServer;
             GameProtocol.Login.onQueueUpdatedEvent -= ReceiveLoginQueueNumber;
         }
 

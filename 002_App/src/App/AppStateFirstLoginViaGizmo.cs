@@ -76,21 +76,27 @@ namespace App
 
                 Protocol.Login(true);
                 yield return new WaitWhile(() => !LoginSuccess && !LoginFail);
+                // Without a server choice to repeat, a failed attempt waits for the fail pop-up's retry
+                // (Protocol.Login(true)) and for that attempt's end: a failed state has no Next and would
+                // leave the app on the loading screen.
+                while (LoginFail && !(needServerSelect && selectServerLoginFail))
+                {
+                    yield return new WaitWhile(() => LoginFail);
+                    yield return new WaitWhile(() => !LoginSuccess && !LoginFail);
+                }
                 UnRegisterEventsLogin();
                 if (LoginFail)
                 {
                     // Repeats server selection only when the player chose a server and
-                    // selectServerLoginFail is true. Otherwise it waits for the fail pop-up's retry
-                    // (Protocol.Login(true)) and logs in again: a failed state has no Next and would
-                    // leave the app on the loading screen.
+                    // selectServerLoginFail is true.
                     if (needServerSelect && selectServerLoginFail)
                     {
                         play = false;
                         continue;
                     }
 
-                    yield return new WaitWhile(() => LoginFail);
-                    continue;
+                    IsDone = false;
+                    yield break;
                 }
 
                 IsDone = true;

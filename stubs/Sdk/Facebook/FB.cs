@@ -138,7 +138,7 @@ namespace Facebook.Unity
                 if (field == "id") node["id"] = id;
                 else if (field == "name") node["name"] = name;
                 else if (field.StartsWith("picture"))
-                    node["picture"] = new Dictionary<string, object> { { "data", new Dictionary<string, object> { { "url", "https://graph.facebook.com/" + id + "/picture" } } } };
+                    node["picture"] = new Dictionary<string, object> { { "data", new Dictionary<string, object> { { "url", "/" + id + "/picture" } } } };
                 else if (field.StartsWith("friends") && withFriends)
                 {
                     int f = field.IndexOf(".fields(");

@@ -62,7 +62,7 @@ namespace GooglePlayGames
         public void Authenticate(Action<bool, string> callback, bool silent)
         {
             authenticated = !string.IsNullOrEmpty(PlayGamesPlatform.TestIdToken);
-            id = authenticated ? "g" + (uint)PlayGamesPlatform.TestIdToken.GetHashCode() : "0";
+            id = authenticated ? Firebase.Auth.FirebaseAuth.LocalId("g", PlayGamesPlatform.TestIdToken) : "0";
             if (PlayGamesPlatform.DebugLogEnabled) Debug.Log("[Play Games stand-in] authenticate: " + authenticated);
             if (callback != null) callback(authenticated, authenticated ? string.Empty : "not signed in to a Google account");
         }

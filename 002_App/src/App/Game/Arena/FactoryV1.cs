@@ -34,6 +34,9 @@ namespace App.Game.Arena
 				{(UInt32)ExtraObjectName.SplitByTailSpeedSlowdown, () => new BlobExtraSplitByTailSpeedSlowdownView()},
 				{(UInt32)ExtraObjectName.Hedgehog, () => new BlobExtraHedgehogView()},
 				{(UInt32)ExtraObjectName.Jerk, () => new BlobExtraJerkView()},
+				{(UInt32)ExtraObjectName.InvulnerabilityBerserk, () => new BlobExtraInvulnerabilityBerserkView()},
+				{(UInt32)ExtraObjectName.MagnetField, () => new BlobExtraMagnetFieldView()},
+				{(UInt32)ExtraObjectName.Chameleon, () => new BlobExtraBonusSpeedBoostView()},
 				{(UInt32)ExtraObjectName.Split, () => new BlobExtraSplitView()},
 				{(UInt32)ExtraObjectName.JoinBlobs, () => new BlobExtraJoinBlobsView()},
 			};

@@ -15,7 +15,7 @@ namespace App.Game.Requesting
 
 		public static eRequestResult ToRequestResult(this AccountCommands.ERRORS error)
 		{
-			// Every error code other than ResOk maps to Failure.
+			// Every error code other than ResSuccess maps to Failure.
 			return error == AccountCommands.ERRORS.ResSuccess ? eRequestResult.Success : eRequestResult.Failure;
 		}
 

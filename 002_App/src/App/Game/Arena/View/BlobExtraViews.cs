@@ -64,7 +64,7 @@ namespace App.Game.Arena.View
 	/// <summary>
 	/// Shows the blob half transparent while it can't be eaten.
 	/// </summary>
-	public sealed class BlobExtraInvulnerabilityView : BlobExtraViewAbstract
+	public class BlobExtraInvulnerabilityView : BlobExtraViewAbstract
 	{
 		private SpineBaseAnimation animation;
 
@@ -95,4 +95,6 @@ namespace App.Game.Arena.View
 	public sealed class BlobExtraSplitByTailSpeedSlowdownView : BlobExtraDefaultView { }
 	public sealed class BlobExtraSplitView : BlobExtraDefaultView { }
 	public sealed class BlobExtraJoinBlobsView : BlobExtraDefaultView { }
+	public sealed class BlobExtraInvulnerabilityBerserkView : BlobExtraInvulnerabilityView { }
+	public sealed class BlobExtraMagnetFieldView : BlobExtraDefaultView { }
 }

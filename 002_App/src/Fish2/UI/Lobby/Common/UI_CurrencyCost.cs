@@ -89,6 +89,10 @@ namespace Fish2.UI.Lobby.Common
                 icon.MakePixelPerfect();
             }
             amount.text = price.GetPriceString(0);
+            if (currency != null)
+            {
+                currency.WhenCurrencyChangeEvent -= OnCurrencyChange;
+            }
             currency = price.CurrencyId != null ? UI_Model.Account.Wallet.GetCurrency(price.CurrencyId) : null;
             if (currency != null)
             {

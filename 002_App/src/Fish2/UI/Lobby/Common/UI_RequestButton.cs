@@ -67,9 +67,9 @@ namespace Fish2.UI.Lobby.Common
 
         protected virtual void UpdateView()
         {
-            if (!IsActive && Button != null)
+            if (Button != null)
             {
-                Button.isEnabled = false;
+                Button.isEnabled = IsActive;
             }
         }
 
