@@ -1,8 +1,9 @@
 // Stand-in for the game server (BigWorld-style LoginApp/BaseApp/CellApp; not the original): speaks the
 // loopback framing of stubs/bw_connection_marshal. Plain, no game rules: log-on with a digest check,
 // Login then Account base player, every doCmd* answered, configs streamed, a one-blob arena with a
-// few seeds, ping/pong, leaveArena back to the Account. Entity ids, method and property indices and
-// stream layouts: notes/network.md 2.3-2.6 and 3.1.
+// few seeds, ping/pong, leaveArena back to the Account, the last battle's results (its fish and time),
+// askForContinue when a test calls AskForContinue; the calls taken are listed in Calls. Entity ids,
+// method and property indices and stream layouts: notes/network.md 2.3-2.6 and 3.1.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,7 +19,7 @@ namespace GameServerStandIn
 		// EntityType ids (notes/network.md 3.1)
 		const short Account = 0, Avatar = 1, Blob = 2, Login = 4, SeedController = 8;
 		// AccountCommands.COMMANDS used here
-		const short CmdEnqueueBattle = 0, CmdGetConfigs = 15, CmdRunRoulette = 17, CmdSessionTimeLeft = 41;
+		const short CmdEnqueueBattle = 0, CmdGetConfigs = 15, CmdRunRoulette = 17, CmdGetBattleResults = 26, CmdSessionTimeLeft = 41;
 
 		readonly ServerOptions options;
 		readonly List<TcpListener> listeners = new List<TcpListener>();
@@ -60,6 +61,28 @@ namespace GameServerStandIn
 		}
 
 		double ServerTime => (DateTime.UtcNow - started).TotalSeconds;
+
+		/// <summary>What the clients' Avatars and Accounts called, oldest first: "ping", "leaveArena", "input x y",
+		/// "cell N" (cell method index), "cmd N" (command id); for tests to read under a lock on the list.</summary>
+		public readonly List<string> Calls = new List<string>();
+
+		void Took(string call) { lock (Calls) Calls.Add(call); }
+
+		/// <summary>Sends Avatar.askForContinue(Blob message) to every client in an arena (the message bytes as given).</summary>
+		public void AskForContinue(byte[] message)
+		{
+			Session[] all;
+			lock (sessions) all = sessions.ToArray();
+			foreach (var s in all) s.AskForContinue(message);
+		}
+
+		/// <summary>Sends the host's (a test's) full player data to every logged-on Account (sendClientDiff, isFull=1).</summary>
+		public void SendPlayerData(byte[] pdata)
+		{
+			Session[] all;
+			lock (sessions) all = sessions.ToArray();
+			foreach (var s in all) s.SendPlayerData(pdata);
+		}
 
 		SortedDictionary<uint, byte[]> Configs
 		{
@@ -126,6 +149,8 @@ namespace GameServerStandIn
 			float inputX, inputY;
 			Timer handover;
 			DateTime arenaStart;
+			ushort lastBlobType;
+			float lastBattleTime;
 
 			public Session(GameServer server, TcpClient client)
 			{
@@ -177,6 +202,18 @@ namespace GameServerStandIn
 				var bytes = frame.ToFrame();
 				try { lock (net) net.Write(bytes, 0, bytes.Length); }
 				catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is InvalidOperationException) { }
+			}
+
+			public void SendPlayerData(byte[] pdata)
+			{
+				lock (gate)
+					if (online && accountId != 0) Send(BwWriter.Frame(FrameKind.Method).I32(accountId).I32(5).Raw(new BwWriter().Blob(pdata).U16(1).U16(0).ToArray()));
+			}
+
+			public void AskForContinue(byte[] message)
+			{
+				lock (gate)
+					if (avatarId != 0) Send(BwWriter.Frame(FrameKind.Method).I32(avatarId).I32(12).Blob(message));
 			}
 
 			public void Heartbeat()
@@ -245,12 +282,13 @@ namespace GameServerStandIn
 				else if (entityId == avatarId && isBase)
 					switch (msgId)
 					{
-						case 0: Send(BwWriter.Frame(FrameKind.Method).I32(avatarId).I32(1)); break; // ping -> pong
-						case 1: LeaveArena(); break;
-						case 2: case 3: inputX = args.F32(); inputY = args.F32(); break; // input(Vector2): taken
+						case 0: server.Took("ping"); Send(BwWriter.Frame(FrameKind.Method).I32(avatarId).I32(1)); break; // ping -> pong
+						case 1: server.Took("leaveArena"); LeaveArena(); break;
+						case 2: case 3: inputX = args.F32(); inputY = args.F32(); server.Took("input " + inputX + " " + inputY); break; // input(Vector2): taken
 						default: if (msgId >= 4 && msgId <= 11) Command(msgId - 4, args, avatarId, 9); break;
 					}
-				else if (entityId == avatarId && msgId == 3) // cell continuePlaying(i32) -> continuePlayingRes(ok, left, limit)
+				else if (entityId == avatarId) server.Took("cell " + msgId);
+				if (entityId == avatarId && !isBase && msgId == 3) // cell continuePlaying(i32) -> continuePlayingRes(ok, left, limit)
 					Send(BwWriter.Frame(FrameKind.Method).I32(avatarId).I32(7).U16(1).I16(0).I16(0));
 				// other cell calls (consumables, emotions, abilities) are taken without an answer, as the client expects
 			}
@@ -277,6 +315,7 @@ namespace GameServerStandIn
 						break;
 					default: return;
 				}
+				server.Took("cmd " + cmd);
 				var c = new Command { OnAvatar = entity == avatarId, Method = method, Cmd = cmd, Ints = ints.ToArray(), Strs = strs.ToArray(), Blob = blob };
 				lock (server.received) server.received.Add(c);
 				var answer = server.Answer?.Invoke(c);
@@ -302,6 +341,9 @@ namespace GameServerStandIn
 					int limit = server.options.ArenaTimeLimit, left = Math.Max(0, limit - (int)(DateTime.UtcNow - arenaStart).TotalSeconds);
 					Respond(entity, responseMethod, requestId, 0, GameData.Build("AccountCommands.InitTimeLimitsMessage", ("LeftTime", left), ("LimitTime", limit)));
 				}
+				else if (cmd == CmdGetBattleResults) // the last battle as played: its fish and time, nothing earned (no rules here)
+					Respond(entity, responseMethod, requestId, 0, GameData.Build("PData.BattleResults", ("BlobTypeID", (uint)lastBlobType),
+						("InBattleTime", lastBattleTime), ("ScoreMultiplier", 1f), ("SilverMultiplier", 1f), ("Reward.Silver", 0)));
 				else if (cmd == CmdRunRoulette)
 					Respond(entity, responseMethod, requestId, 0, Encoding.UTF8.GetBytes("0")); // the lot index, decimal
 				else
@@ -324,6 +366,7 @@ namespace GameServerStandIn
 				var o = server.options;
 				avatarId = server.NewEntityId();
 				arenaStart = DateTime.UtcNow;
+				lastBlobType = blobTypeId;
 				playerBlobId = server.NewEntityId();
 				spaceId = server.NewEntityId();
 				Send(BwWriter.Frame(FrameKind.SpaceCreate).I32(spaceId).I16(1));
@@ -354,6 +397,7 @@ namespace GameServerStandIn
 			{
 				foreach (int id in arenaEntities) Send(BwWriter.Frame(FrameKind.EntityLeave).I32(id));
 				arenaEntities.Clear();
+				lastBattleTime = (float)(DateTime.UtcNow - arenaStart).TotalSeconds;
 				Send(BwWriter.Frame(FrameKind.SpaceDestroy).I32(spaceId));
 				avatarId = spaceId = playerBlobId = 0;
 				Send(BwWriter.Frame(FrameKind.BasePlayer).I32(accountId).I16(Account).Str32("")

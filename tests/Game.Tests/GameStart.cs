@@ -51,7 +51,7 @@ namespace Game.Tests
         /// this process first clears the statics a start fills once: UI_Model's sections, made anew as its field initialisers
         /// make them (the section lists pointing at the new ones, the events empty, the flags down), and Gizmo by its own
         /// Dispose ("so a new Configurate and Build cycle starts fresh").</summary>
-        static void ClearStatics()
+        internal static void ClearStatics()
         {
             var fields = typeof(UI.Model.UI_Model).GetFields(BindingFlags.Static | BindingFlags.NonPublic);
             foreach (var f in fields)

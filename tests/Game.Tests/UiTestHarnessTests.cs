@@ -19,6 +19,7 @@ namespace Game.Tests
             public Harness()
             {
                 PlayerLoopHost.Reset();
+                if (UI.Model.UI_Model.IsInited || BelteDex.Gizmo.IsConfigured) GameStart.ClearStatics();
                 string root = RepoRoot();
                 PlayerLoopHost.Configure(Path.Combine(root, "002_App", "Resources"), Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid()));
                 var configs = GameServerStandIn.GameData.LoadConfigs(Path.Combine(root, "stubs", "Server", "Configs"));

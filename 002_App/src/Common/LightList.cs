@@ -5,13 +5,15 @@ namespace Common
 {
     /// <summary>
     /// List of slots: setting an index past the end grows the list (new slots hold null), so a
-    /// slot can be filled before the ones below it. ZERO is a shared empty list.
+    /// slot can be filled before the ones below it. ZERO is a shared empty list. Serializable, so
+    /// a view's list (a non-generic subclass field) survives Instantiate.
     /// </summary>
+    [Serializable]
     public class LightList<T> : IDisposable
     {
         public static readonly LightList<T> ZERO = new LightList<T>(0);
 
-        private List<T> items;
+        [UnityEngine.SerializeField] private List<T> items;
 
         public LightList(int capacity)
         {

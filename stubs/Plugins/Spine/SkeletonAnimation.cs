@@ -10,7 +10,8 @@ public class SkeletonRenderer : MonoBehaviour
 {
 	[NonSerialized] public Spine.Skeleton skeleton;
 
-	public Spine.Skeleton Skeleton { get { return skeleton; } }
+	/// <summary>As in spine-unity, initializes first (a copy of an inactive template has not woken yet).</summary>
+	public Spine.Skeleton Skeleton { get { Initialize(false); return skeleton; } }
 
 	public bool valid { get { return skeleton != null; } }
 

@@ -52,6 +52,7 @@ namespace App.Game.Arena
 			{
 				spawned = Object.Instantiate(Resources.Load<GameObject>(PREFAB_PATH));
 				spawned.name = "Arena";
+				Object.DontDestroyOnLoad(spawned); // it would go with the loading scene, the active one; Dispose destroys it
 				if (background == null) background = spawned.GetComponentInChildren<ArenaBackgroundView>(true);
 				if (UI == null) UI = spawned.GetComponentInChildren<ArenaUIView>(true);
 			}

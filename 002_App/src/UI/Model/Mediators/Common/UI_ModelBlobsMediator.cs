@@ -109,8 +109,8 @@ namespace UI.Model.Mediators.Common
                 int silverPrice1 = inGamePrice1.GetPriceSilver();
                 int silverPrice2 = inGamePrice2.GetPriceSilver();
                 
-                int goldPrice1 = inGamePrice1.GetPriceSilver();
-                int goldPrice2 = inGamePrice2.GetPriceSilver();
+                int goldPrice1 = inGamePrice1.GetPriceGold();
+                int goldPrice2 = inGamePrice2.GetPriceGold();
 
                 int tokenPrice1 = inGamePrice1.GetPriceToken();
                 int tokenPrice2 = inGamePrice2.GetPriceToken();
