@@ -19,7 +19,7 @@ namespace GameServerStandIn
 		// EntityType ids (notes/network.md 3.1)
 		const short Account = 0, Avatar = 1, Blob = 2, Login = 4, SeedController = 8;
 		// AccountCommands.COMMANDS used here
-		const short CmdEnqueueBattle = 0, CmdGetConfigs = 15, CmdRunRoulette = 17, CmdGetBattleResults = 26, CmdSessionTimeLeft = 41;
+		const short CmdEnqueueBattle = 0, CmdPaymentVerification = 6, CmdGetConfigs = 15, CmdRunRoulette = 17, CmdGetBattleResults = 26, CmdSessionTimeLeft = 41;
 
 		readonly ServerOptions options;
 		readonly List<TcpListener> listeners = new List<TcpListener>();
@@ -344,6 +344,8 @@ namespace GameServerStandIn
 				else if (cmd == CmdGetBattleResults) // the last battle as played: its fish and time, nothing earned (no rules here)
 					Respond(entity, responseMethod, requestId, 0, GameData.Build("PData.BattleResults", ("BlobTypeID", (uint)lastBlobType),
 						("InBattleTime", lastBattleTime), ("ScoreMultiplier", 1f), ("SilverMultiplier", 1f), ("Reward.Silver", 0)));
+				else if (cmd == CmdPaymentVerification)
+					Respond(entity, responseMethod, requestId, 1, Array.Empty<byte>()); // no store to check a receipt with: refused (ERRORS.ResFailure)
 				else if (cmd == CmdRunRoulette)
 					Respond(entity, responseMethod, requestId, 0, Encoding.UTF8.GetBytes("0")); // the lot index, decimal
 				else

@@ -52,7 +52,7 @@ namespace Game.Tests
         void Enter()
         {
             Assert.True(GameStart.StepUntil(() => GameStart.InLobby, 30), GameStart.State);
-            lock (game.Server.Game.Calls) game.Server.Game.Calls.Clear();
+            ClearCalls();
             App.AppStateEx.ToActive(AppStateSwitcher.ArenaState);
             Assert.True(GameStart.StepUntil(() => Arena.IsReady != null, 30), "arena not ready: " + GameStart.State + "\n" + Log);
             Assert.True(Arena.IsReady == true, Log);
