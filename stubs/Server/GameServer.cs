@@ -194,6 +194,7 @@ namespace GameServerStandIn
 			public void Close()
 			{
 				lock (server.sessions) server.sessions.Remove(this);
+				handover?.Dispose();
 				client.Close();
 			}
 
