@@ -50,13 +50,17 @@ namespace GameServerStandIn
 		public GameServer(ServerOptions options)
 		{
 			this.options = options;
-			foreach (int port in options.GamePorts) // the client picks one of NetServerConfig.ports
+			try
 			{
-				var l = new TcpListener(IPAddress.Parse(options.Host), port);
-				l.Start();
-				listeners.Add(l);
-				new Thread(() => AcceptLoop(l)) { IsBackground = true, Name = "game-server-" + port }.Start();
+				foreach (int port in options.GamePorts) // the client picks one of NetServerConfig.ports
+				{
+					var l = new TcpListener(IPAddress.Parse(options.Host), port);
+					l.Start();
+					listeners.Add(l);
+					new Thread(() => AcceptLoop(l)) { IsBackground = true, Name = "game-server-" + port }.Start();
+				}
 			}
+			catch { foreach (var l in listeners) l.Stop(); throw; } // a port taken: stop the ones already listening
 			heartbeat = new Timer(_ => Heartbeat(), null, 1000, 1000);
 		}
 

@@ -61,7 +61,8 @@ namespace GameServerStandIn
 			}
 			var s = new GameServerStandIn { Host = o.Host, HttpPort = http };
 			s.Game = new GameServer(o);
-			if (http >= 0) s.Gizmo = new GizmoHttp(o.Host, http);
+			try { if (http >= 0) s.Gizmo = new GizmoHttp(o.Host, http); }
+			catch { s.Game.Dispose(); throw; }
 			if (o.PingPort >= 0)
 			{
 				try
