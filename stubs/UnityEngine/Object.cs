@@ -279,8 +279,18 @@ namespace UnityEngine
 		{
 			if (destroyed) return;
 			if (activeInHierarchy) { var before = PlayerLoopHost.ActiveStates(this); selfActive = false; PlayerLoopHost.ApplyActivation(before); selfActive = true; }
-			foreach (Transform child in tr.Children()) child.gameObject.DestroyNow();
+			// As in Unity, every OnDestroy of the hierarchy runs while all its objects are still there; then they are gone.
+			SendDestroy();
+			Gone();
+		}
+		void SendDestroy()
+		{
+			foreach (Transform child in tr.Children()) child.gameObject.SendDestroy();
 			foreach (var c in components.ToArray()) PlayerLoopHost.ComponentGone(c, false);
+		}
+		void Gone()
+		{
+			foreach (Transform child in tr.Children()) child.gameObject.Gone();
 			foreach (var c in components) c.destroyed = true;
 			if (tr.parent != null) tr.parent.RemoveChild(tr);
 			destroyed = true;

@@ -174,6 +174,56 @@ namespace Game.Tests
             Assert.True(string.IsNullOrEmpty(Log), Log);
         }
 
+        /// <summary>Job 4: the server starts the active ability (its ActiveExtra: start now, 1 s run, 1 s cooldown); the button
+        /// greys out and its fill empties through the run and again through the cooldown, at 0 when the cooldown ends.</summary>
+        [Fact]
+        public void AbilityButtonFillEmpties()
+        {
+            Enter();
+            var ability = (App.Game.Arena.Model.AbilityActiveModel)Arena.Model.ActiveAbility;
+            var button = Arena.View.UI.ActiveAbilityButton;
+            var fill = (UISprite)typeof(App.Game.Arena.View.AbilityButtonView).GetField("progress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(button);
+            Assert.True(ability.IsActive && fill != null);
+            bool cooling = false, ran = false, finished = false;
+            ability.onCooldownStart += t => cooling = true;
+            ability.onCooldownFinish += () => finished = true;
+            ability.onDurationStart += t => ran = true;
+            ability.Start(new AppModel.ActiveExtra { extraID = (ushort)ability.ID, startTime = GameStart.Protocol.ServerTime, duration = 1, cooldown = 1 });
+            Assert.False(button.IsInteractable);
+            float last = 2f; bool phase = false;
+            Assert.True(GameStart.StepUntil(() =>
+            {
+                if (!ran) return false;
+                if (cooling != phase) { phase = cooling; last = 2f; } // the cooldown fills anew
+                Assert.True(fill.fillAmount <= last, (cooling ? "cooldown" : "run") + " fill rose to " + fill.fillAmount);
+                last = fill.fillAmount;
+                return finished;
+            }, 5), "cooldown not finished");
+            Assert.True(cooling);
+            Assert.Equal(0f, fill.fillAmount);
+            Requester.Add<R_ArenaLeave>();
+            BackInLobby();
+        }
+
+        /// <summary>Job 6, refused: R_GetBattleResults (which logs a not-success) answered "configs out of date" fails and is
+        /// logged, and the game still goes on to fetch the configs again (R_GetConfigs, 15).</summary>
+        [Fact]
+        public void RefusedBattleResultsStillRefetchConfigs()
+        {
+            Assert.True(GameStart.StepUntil(() => GameStart.InLobby, 30), GameStart.State);
+            ClearCalls();
+            game.Server.Game.Answer = c => c.Cmd == 26 ? ((short)AccountCommands.ERRORS.ResNeedUpdateConfigs, Array.Empty<byte>()) : null;
+            try
+            {
+                var results = Requester.Add<R_GetBattleResults>();
+                Assert.True(GameStart.StepUntil(() => results.Completed, 10), "battle results " + results.Result);
+                Assert.Equal(eRequestResult.Failure, results.Result);
+                Assert.Contains("NotSuccess", Log);
+                Assert.True(GameStart.StepUntil(() => Took("cmd 15") && App.Game.GameConfigurator.Instance.Updater.CompletedSuccess, 10), Calls());
+            }
+            finally { game.Server.Game.Answer = null; }
+        }
+
         /// <summary>Job 6: after a battle the lobby opens the battle results; UI_ModelBattleResults takes them.</summary>
         [Fact]
         public void BattleResultsAfterBattle()

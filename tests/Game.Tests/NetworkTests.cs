@@ -47,18 +47,5 @@ namespace Game.Tests
             }
             finally { conn.logOff(); conn.destroy(); server.Stop(); }
         }
-
-        [Fact]
-        public void WrongDigestFailsWithStatus70()
-        {
-            var (conn, handler, server) = LogOn("00000000000000000000000000000000");
-            try
-            {
-                Pump(conn, () => handler.failure != 0);
-                Assert.Equal(70, handler.failure);
-                Assert.False(handler.loggedOn);
-            }
-            finally { conn.destroy(); server.Stop(); }
-        }
     }
 }

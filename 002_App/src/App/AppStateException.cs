@@ -3,7 +3,7 @@ using System;
 namespace App
 {
     /// <summary>
-    /// Thrown by AppStateEx.ThrowException when a state can't go on.
+    /// Logged by AppStateEx.ThrowException when a state's step fails and the state goes on.
     /// </summary>
     public class AppStateException : Exception
     {
@@ -13,7 +13,7 @@ namespace App
 
         public static void Throw(string message, params object[] args)
         {
-            throw new AppStateException(args != null && args.Length > 0 ? string.Format(message, args) : message);
+            UnityEngine.Debug.LogException(new AppStateException(args != null && args.Length > 0 ? string.Format(message, args) : message));
         }
     }
 }

@@ -35,6 +35,13 @@ namespace App
 			{
 				yield return null;
 			}
+			// A failed attempt waits for the fail pop-up's retry (Protocol.Login(true)) and for that attempt's end:
+			// a failed state has no Next and would leave the app on the loading screen.
+			while (Protocol.State == ConnectionStatus.Failed)
+			{
+				yield return new UnityEngine.WaitWhile(() => Protocol.State == ConnectionStatus.Failed);
+				yield return new UnityEngine.WaitWhile(() => Protocol.State != ConnectionStatus.Connected && Protocol.State != ConnectionStatus.Failed);
+			}
 
 			UnRegisterEventsLogin();
 

@@ -3,7 +3,7 @@ using System;
 namespace App.Game.Requesting
 {
     /// <summary>
-    /// Thrown by RequesterEx.ThrowException when a request can't go on.
+    /// Logged by RequesterEx.ThrowException when a request completes without success.
     /// </summary>
     public class RequestException : Exception
     {
@@ -13,7 +13,7 @@ namespace App.Game.Requesting
 
         public static void Throw(string message, params object[] args)
         {
-            throw new RequestException(args != null && args.Length > 0 ? string.Format(message, args) : message);
+            UnityEngine.Debug.LogException(new RequestException(args != null && args.Length > 0 ? string.Format(message, args) : message));
         }
     }
 }

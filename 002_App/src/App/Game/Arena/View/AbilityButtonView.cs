@@ -37,6 +37,10 @@ namespace App.Game.Arena.View
 			gameObject.SetActive(true);
 		}
 
+		/// <summary>
+		/// Nothing to show yet: the model greys the button (OnInteractable) and times the run and the
+		/// cooldown from the extra's times (OnDurationStart, OnCooldownStart).
+		/// </summary>
 		public void OnStart(ActiveExtra extra)
 		{
 		}
@@ -58,11 +62,11 @@ namespace App.Game.Arena.View
 		}
 
 		/// <summary>
-		/// progress runs from 1 down to 0 over the duration.
+		/// progress runs from 0 up to 1 over the duration, so the sprite empties as it runs.
 		/// </summary>
 		public void OnDurationUpdate(float progress, float time)
 		{
-			Show(progress, time);
+			Show(1f - progress, time);
 		}
 
 		public void OnCooldownStart(float time)
@@ -71,11 +75,11 @@ namespace App.Game.Arena.View
 		}
 
 		/// <summary>
-		/// progress runs from 0 up to 1 over the cooldown, so the sprite empties as it ends.
+		/// progress is the fraction left, from 1 down to 0 over the cooldown, so the sprite empties as it ends.
 		/// </summary>
 		public void OnCooldownUpdate(float progress, float time)
 		{
-			Show(1f - progress, time);
+			Show(progress, time);
 		}
 
 		public void OnCooldownFinish()

@@ -16,6 +16,7 @@ namespace Fish2.UI.Lobby.Common
 
         private IRequest request;
         private bool isEnabled = true;
+        private bool? shownActive;
 
         public UIButton Button
         {
@@ -65,10 +66,15 @@ namespace Fish2.UI.Lobby.Common
             UpdateView();
         }
 
+        /// <summary>
+        /// Writes the button's state only when IsActive changes, so a subclass that switched the
+        /// button itself (UI_AdsButton while it waits) keeps what it set.
+        /// </summary>
         protected virtual void UpdateView()
         {
-            if (Button != null)
+            if (Button != null && shownActive != IsActive)
             {
+                shownActive = IsActive;
                 Button.isEnabled = IsActive;
             }
         }
