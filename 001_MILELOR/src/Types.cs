@@ -50,9 +50,9 @@ namespace MILELOR.Types
             return new Vector3((short)(position2 & 0xFFFF) / 100f, 0f, (short)(position2 >> 16) / 100f);
         }
 
-        public static explicit operator UnityEngine.Vector3(Vector3 v) { return new UnityEngine.Vector3(v.x, v.y, v.z); }
+        public static implicit operator UnityEngine.Vector3(Vector3 v) { return new UnityEngine.Vector3(v.x, v.y, v.z); }
 
-        public static explicit operator Vector3(UnityEngine.Vector3 v) { return new Vector3(v.x, v.y, v.z); }
+        public static implicit operator Vector3(UnityEngine.Vector3 v) { return new Vector3(v.x, v.y, v.z); }
     }
 
     public struct Vector4

@@ -12,7 +12,7 @@ SRC = os.path.join(HERE, '..', '..', '003_BelteDex', 'src')
 ALL = None
 # (import root, proto, 003 file to write, classes to take: ALL or a list)
 JOBS = [
-    ('.', 'github.com/mwitkow/go-proto-validators/validator.proto', 'Validator/Validator.cs', ALL),
+    ('.', 'github.com/mwitkow/go-proto-validators/validator.proto', '../../stubs/Plugins/Validator/Validator.cs', ALL),
     ('ZalvoNix', 'config_reward.proto', 'ZalvoNix/ConfigRewardItems.cs', ['Eqs', 'Consumable', 'Unit', 'Skill', 'Ads']),
     ('ZalvoNix', 'config_shop.proto', 'ZalvoNix/ConfigShopReflection.cs', ['ConfigShopReflection']),
     ('TelteVio', 'reward.proto', 'TelteVio/Reward.cs',

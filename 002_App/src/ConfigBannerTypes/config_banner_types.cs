@@ -28,8 +28,8 @@ namespace ConfigBannerTypes {
                     "YW5uZXJUeXBlcxgBIAMoCzI3LmNvbmZpZ19iYW5uZXJfdHlwZXMuQ29uZmln",
                     "QmFubmVyVHlwZXMuQmFubmVyVHlwZXNFbnRyeRpTChBCYW5uZXJUeXBlc0Vu",
                     "dHJ5EgsKA2tleRgBIAEoDRIuCgV2YWx1ZRgCIAEoCzIfLmNvbmZpZ19iYW5u",
-                    "ZXJfdHlwZXMuQmFubmVyVHlwZToCOAFCFKoCEUNvbmZpZ0Jhbm5lclR5cGVz",
-                    "YgZwcm90bzM="));
+                    "ZXJfdHlwZXMuQmFubmVyVHlwZToCOAFCJaoCIkNvbmZpZ0Jhbm5lclR5cGVz",
+                    "LkNvbmZpZ0Jhbm5lclR5cGViBnByb3RvMw=="));
             // The file has no dependencies. The final one-element null array stands for the map
             // entry type of BannerTypes, which has no CLR class of its own.
             descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,

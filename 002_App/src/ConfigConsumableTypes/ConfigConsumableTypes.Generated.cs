@@ -26,7 +26,7 @@ namespace ConfigConsumableTypes {
           string.Concat(
             "Ch1jb25maWdfY29uc3VtYWJsZV90eXBlcy5wcm90bxIXY29uZmlnX2NvbnN1",
             "bWFibGVfdHlwZXMaFWNvbmZpZ191aV90eXBlcy5wcm90byJsCg5Db25zdW1h",
-            "YmxlVHlwZRITCgthbGxvd2VkVGltZRgBIAEoAhIVCg1hY3RpdmF0ZUV4dHJh",
+            "YmxlVHlwZRITCgthbGxvd2VkVGltZRgBIAEoDRIVCg1hY3RpdmF0ZUV4dHJh",
             "GAIgASgJEi4KB3VpX2RhdGEYAyABKAsyHS5jb25maWdfdWlfdHlwZXMuQ29t",
             "bW9uVWlEYXRhItYBChVDb25maWdDb25zdW1hYmxlVHlwZXMSXAoPY29uc3Vt",
             "YWJsZVR5cGVzGAEgAygLMkMuY29uZmlnX2NvbnN1bWFibGVfdHlwZXMuQ29u",
@@ -97,10 +97,10 @@ namespace ConfigConsumableTypes {
 
     /// <summary>Field number for the "allowedTime" field.</summary>
     public const int AllowedTimeFieldNumber = 1;
-    private float allowedTime_;
+    private uint allowedTime_;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
-    public float AllowedTime {
+    public uint AllowedTime {
       get { return allowedTime_; }
       set {
         allowedTime_ = value;
@@ -146,7 +146,7 @@ namespace ConfigConsumableTypes {
       if (ReferenceEquals(other, this)) {
         return true;
       }
-      if (!pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.Equals(AllowedTime, other.AllowedTime)) return false;
+      if (AllowedTime != other.AllowedTime) return false;
       if (ActivateExtra != other.ActivateExtra) return false;
       if (!object.Equals(UiData, other.UiData)) return false;
       return Equals(_unknownFields, other._unknownFields);
@@ -156,7 +156,7 @@ namespace ConfigConsumableTypes {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      if (AllowedTime != 0F) hash ^= pbc::ProtobufEqualityComparers.BitwiseSingleEqualityComparer.GetHashCode(AllowedTime);
+      if (AllowedTime != 0) hash ^= AllowedTime.GetHashCode();
       if (ActivateExtra.Length != 0) hash ^= ActivateExtra.GetHashCode();
       if (uiData_ != null) hash ^= UiData.GetHashCode();
       if (_unknownFields != null) {
@@ -177,9 +177,9 @@ namespace ConfigConsumableTypes {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
-      if (AllowedTime != 0F) {
-        output.WriteRawTag(13);
-        output.WriteFloat(AllowedTime);
+      if (AllowedTime != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(AllowedTime);
       }
       if (ActivateExtra.Length != 0) {
         output.WriteRawTag(18);
@@ -199,9 +199,9 @@ namespace ConfigConsumableTypes {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      if (AllowedTime != 0F) {
-        output.WriteRawTag(13);
-        output.WriteFloat(AllowedTime);
+      if (AllowedTime != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(AllowedTime);
       }
       if (ActivateExtra.Length != 0) {
         output.WriteRawTag(18);
@@ -221,8 +221,8 @@ namespace ConfigConsumableTypes {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      if (AllowedTime != 0F) {
-        size += 1 + 4;
+      if (AllowedTime != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(AllowedTime);
       }
       if (ActivateExtra.Length != 0) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(ActivateExtra);
@@ -242,7 +242,7 @@ namespace ConfigConsumableTypes {
       if (other == null) {
         return;
       }
-      if (other.AllowedTime != 0F) {
+      if (other.AllowedTime != 0) {
         AllowedTime = other.AllowedTime;
       }
       if (other.ActivateExtra.Length != 0) {
@@ -273,8 +273,8 @@ namespace ConfigConsumableTypes {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
-          case 13: {
-            AllowedTime = input.ReadFloat();
+          case 8: {
+            AllowedTime = input.ReadUInt32();
             break;
           }
           case 18: {
@@ -307,8 +307,8 @@ namespace ConfigConsumableTypes {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
-          case 13: {
-            AllowedTime = input.ReadFloat();
+          case 8: {
+            AllowedTime = input.ReadUInt32();
             break;
           }
           case 18: {

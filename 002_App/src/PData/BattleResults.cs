@@ -7,11 +7,11 @@ using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
 namespace PData {
 
-  /// <summary>Holder for reflection information generated from battle_results.proto</summary>
+  /// <summary>Holder for reflection information generated from BattleResults.proto</summary>
   internal static class BattleResultsReflection {
 
     #region Descriptor
-    /// <summary>File descriptor for battle_results.proto</summary>
+    /// <summary>File descriptor for BattleResults.proto</summary>
     public static pbr::FileDescriptor Descriptor {
       get { return descriptor; }
     }
@@ -23,27 +23,27 @@ namespace PData {
       // rather than changing this by hand.
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "ChRiYXR0bGVfcmVzdWx0cy5wcm90bxIFcGRhdGEaFGNvbmZpZ19yZXdhcmRz",
-            "LnByb3RvGh1jb25maWdfbGFkZGVyX2RpdmlzaW9ucy5wcm90bxoPaW52ZW50",
-            "b3J5LnByb3RvIqsGCg1CYXR0bGVSZXN1bHRzEg8KB21heE1hc3MYASABKA0S",
-            "GQoRbWF4UmF0aW5nUG9zaXRpb24YAiABKAUSDQoFa2lsbHMYAyABKA0SEgoK",
-            "ZWF0ZW5TZWVkcxgGIAEoDRIvCg91c2VkQ29uc3VtYWJsZXMYByADKAsyFi5w",
-            "ZGF0YS5Db25zdW1hYmxlRW50cnkSEgoKZWF0ZW5NaW5lcxgIIAEoDRIQCght",
-            "YXhTY29yZRgJIAEoDRITCgtpc0Jlc3RTY29yZRgKIAEoDRIZChFpc0Jlc3RX",
-            "ZWVrbHlTY29yZRgLIAEoDRI3CgtvbGREaXZpc2lvbhgMIAEoDjIiLmNvbmZp",
-            "Z19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9ucxI9ChFvbGRXZWVrbHlEaXZp",
-            "c2lvbhgNIAEoDjIiLmNvbmZpZ19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9u",
-            "cxI3CgtuZXdEaXZpc2lvbhgOIAEoDjIiLmNvbmZpZ19sYWRkZXJfZGl2aXNp",
-            "b25zLkRpdmlzaW9ucxI9ChFuZXdXZWVrbHlEaXZpc2lvbhgPIAEoDjIiLmNv",
-            "bmZpZ19sYWRkZXJfZGl2aXNpb25zLkRpdmlzaW9ucxIdChVjb21wbGV0ZWRB",
-            "Y2hpZXZlbWVudHMYECADKA0SGQoRY29tcGxldGVkTWlzc2lvbnMYESADKA0S",
-            "FwoPY29tcGxldGVkUXVlc3RzGBIgAygNEhoKEmFkZGl0aW9uYWxSZXdhcmRJ",
-            "RBgTIAEoDRIUCgxpbkJhdHRsZVRpbWUYFCABKAISFwoPc2NvcmVNdWx0aXBs",
-            "aWVyGBUgASgCEhUKDXJvdWxldHRlTGV2ZWwYFiABKA0SEgoKaXNCZXN0TWFz",
-            "cxgXIAEoCBIYChBzaWx2ZXJNdWx0aXBsaWVyGBggASgCEhEKCXNlc3Npb25J",
-            "RBgZIAEoAxIiChpkYWlseUJvbnVzU2lsdmVyTXVsdGlwbGllchgaIAEoAhIm",
-            "CgZyZXdhcmQYGyABKAsyFi5jb25maWdfcmV3YXJkcy5SZXdhcmQSEgoKYmxv",
-            "YlR5cGVJRBgcIAEoDUIIqgIFUERhdGFiBnByb3RvMw=="));
+            "ChNCYXR0bGVSZXN1bHRzLnByb3RvEgVQRGF0YRoUY29uZmlnX3Jld2FyZHMu",
+            "cHJvdG8aHWNvbmZpZ19sYWRkZXJfZGl2aXNpb25zLnByb3RvGg9pbnZlbnRv",
+            "cnkucHJvdG8iqwYKDUJhdHRsZVJlc3VsdHMSDwoHTWF4TWFzcxgBIAEoDRIZ",
+            "ChFNYXhSYXRpbmdQb3NpdGlvbhgCIAEoBRINCgVLaWxscxgDIAEoDRISCgpF",
+            "YXRlblNlZWRzGAYgASgNEi8KD1VzZWRDb25zdW1hYmxlcxgHIAMoCzIWLnBk",
+            "YXRhLkNvbnN1bWFibGVFbnRyeRISCgpFYXRlbk1pbmVzGAggASgNEhAKCE1h",
+            "eFNjb3JlGAkgASgNEhMKC0lzQmVzdFNjb3JlGAogASgNEhkKEUlzQmVzdFdl",
+            "ZWtseVNjb3JlGAsgASgNEjcKC29sZERpdmlzaW9uGAwgASgOMiIuY29uZmln",
+            "X2xhZGRlcl9kaXZpc2lvbnMuRGl2aXNpb25zEj0KEW9sZFdlZWtseURpdmlz",
+            "aW9uGA0gASgOMiIuY29uZmlnX2xhZGRlcl9kaXZpc2lvbnMuRGl2aXNpb25z",
+            "EjcKC25ld0RpdmlzaW9uGA4gASgOMiIuY29uZmlnX2xhZGRlcl9kaXZpc2lv",
+            "bnMuRGl2aXNpb25zEj0KEW5ld1dlZWtseURpdmlzaW9uGA8gASgOMiIuY29u",
+            "ZmlnX2xhZGRlcl9kaXZpc2lvbnMuRGl2aXNpb25zEh0KFWNvbXBsZXRlZEFj",
+            "aGlldmVtZW50cxgQIAMoDRIZChFjb21wbGV0ZWRNaXNzaW9ucxgRIAMoDRIX",
+            "Cg9jb21wbGV0ZWRRdWVzdHMYEiADKA0SGgoSQWRkaXRpb25hbFJld2FyZElE",
+            "GBMgASgNEhQKDEluQmF0dGxlVGltZRgUIAEoAhIXCg9TY29yZU11bHRpcGxp",
+            "ZXIYFSABKAISFQoNUm91bGV0dGVMZXZlbBgWIAEoDRISCgpJc0Jlc3RNYXNz",
+            "GBcgASgIEhgKEFNpbHZlck11bHRpcGxpZXIYGCABKAISEQoJU2Vzc2lvbklE",
+            "GBkgASgDEiIKGkRhaWx5Qm9udXNTaWx2ZXJNdWx0aXBsaWVyGBogASgCEiYK",
+            "BlJld2FyZBgbIAEoCzIWLmNvbmZpZ19yZXdhcmRzLlJld2FyZBISCgpCbG9i",
+            "VHlwZUlEGBwgASgNYgZwcm90bzM="));
       // The dependency array lists the reward, ladder-division and inventory descriptors, because
       // the Reward, division and UsedConsumables fields refer to types from those files. The CLR property-name array must
       // follow the schema's field order so reflection maps each field to the right property.

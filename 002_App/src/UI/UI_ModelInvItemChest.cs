@@ -5,6 +5,7 @@ using UI.Model.Common;
 using UI.Model.Rewards;
 using UI.Model.Rewards.Raffles;
 using Fish2.UI.Lobby.Shop;
+using Fish2.UI.Model.Inventory;
 
 namespace UI {
 namespace Model {

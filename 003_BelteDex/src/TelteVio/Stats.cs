@@ -29,7 +29,7 @@ namespace TelteVio {
             "EQoJVG90YWxHb2xkGAIgASgNEg4KBlNpbHZlchgDIAEoDRITCgtUb3RhbFNp",
             "bHZlchgEIAEoDRITCgtHb2xkMlNpbHZlchgFIAEoDRIUCgxCYXR0bGVzQ291",
             "bnQYBiABKA0SFAoMSW5CYXR0bGVUaW1lGAcgASgNEhUKDUxvZ2luVW5peFRp",
-            "bWUYCCABKA1CC6oCCFRlbHRlVmlvYgZwcm90bzM="));
+            "bWUYCCABKA1CCqoCB01TUERhdGFiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {

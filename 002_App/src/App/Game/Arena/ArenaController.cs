@@ -425,7 +425,7 @@ namespace App.Game.Arena
 			if(Model.ViewPort.IsTarget)
 			{
 				View.Camera.SizeTarget = Model.ViewPort.Size;
-				View.Camera.PositionTarget = (UnityEngine.Vector3)Model.ViewPort.Position;
+				View.Camera.PositionTarget = Model.ViewPort.Position;
 			}
 			View.Camera.FrameUpdate(deltaTime);
 		}

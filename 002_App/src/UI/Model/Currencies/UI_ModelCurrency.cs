@@ -51,7 +51,7 @@ namespace UI.Model.Currencies
 
         public void UpdateData(PData.Token pdataElement)
         {
-            base.UpdateData((int)pdataElement.Count);
+            base.UpdateData(pdataElement.Count);
         }
     }
 

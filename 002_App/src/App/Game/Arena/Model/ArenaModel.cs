@@ -133,7 +133,7 @@ namespace App.Game.Arena.Model
                     if (blob.AvatarID == this.PlayerAvatar.ID)
                     {
                         blob.OwnerPlayer = true;
-                        blob.Direction = (UnityEngine.Vector3)this.PlayerAvatar.MovementDirection;
+                        blob.Direction = this.PlayerAvatar.MovementDirection;
                         this.PlayerAvatarBlobs.Add(blob);
                     }
                     else
@@ -260,7 +260,7 @@ namespace App.Game.Arena.Model
                     if (blob.IsMain)
                     {
                         // Only the main blob feeds the camera, so the view frames that blob alone.
-                        this.ViewPort.Track(entity.View.Radius, (MILELOR.Types.Vector3)entity.View.Position);
+                        this.ViewPort.Track(entity.View.Radius, entity.View.Position);
                         this.PlayerAvatarMainBlob = blob;
                     }
                 }
@@ -453,7 +453,7 @@ namespace App.Game.Arena.Model
                 List<BlobModel> subblobs = this.PlayerAvatarBlobs;
                 for (int i = 0; i < subblobs.Count; i++)
                 {
-                    subblobs[i].Direction = (UnityEngine.Vector3)this.PlayerAvatar.MovementDirection;
+                    subblobs[i].Direction = this.PlayerAvatar.MovementDirection;
                 }
             }
         }

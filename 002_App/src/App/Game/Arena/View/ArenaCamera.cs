@@ -86,7 +86,7 @@ namespace App.Game.Arena.View
             SizeTarget = cam.orthographicSize = size;
             // Setting the target and previous position to the same point means the first
             // FrameUpdate gives no jump and zero delta.
-            transForm.position = PositionTarget = positionPrevious = (Vector3)position;
+            transForm.position = PositionTarget = positionPrevious = position;
         }
 
         public void FrameUpdate(float deltaTime)

@@ -54,7 +54,7 @@ namespace App.Game.Arena.View {
                 if (this.timer <= 0f) {
                     // With the default of 20 per second, a particle spawns every 0.05 s.
                     this.timer = 1f / countPerSecond;
-                    var particle = Factory.CreateView("FXMassSoakParticle", null, (MILELOR.Types.Vector3)source.Position, string.Empty, false, Transform);
+                    var particle = Factory.CreateView("FXMassSoakParticle", null, source.Position, string.Empty, false, Transform);
                     particle.Radius = source.Radius;
                     var p = new Particle{
                         duration = duration,

@@ -19,7 +19,7 @@ namespace App.Game.Arena.View {
             main.loop = false;
             var shape = mainFX.shape;
             shape.radius = 0.5f * setup.Width;
-            Position = (UnityEngine.Vector3)setup.PositionStart;
+            Position = setup.PositionStart;
             Transform.localEulerAngles = new UnityEngine.Vector3(0, setup.Angle, 0);
             // base.Init runs last, after the particle system and transform are set up.
             base.Init(param);

@@ -4,28 +4,28 @@ using UnityEngine;
 
 namespace Fish2.UI.Lobby.Inventory
 {
-    /// <summary>
-    /// Empty grid cell that fills the rest of the visible rows; it sorts after every entry and
-    /// ignores clicks.
-    /// </summary>
-    public class UI_InventoryEmpty : UI_InventoryLot
-    {
-        public const string PrefabName = "UI.Inventory.Empty";
+	/// <summary>
+	/// Empty grid cell that fills the rest of the visible rows; it sorts after every entry and
+	/// ignores clicks.
+	/// </summary>
+	public class UI_InventoryEmpty : UI_InventoryLot
+	{
+		public const string PrefabName = "UI.Inventory.Empty";
 
-        public override int SortPriority
-        {
-            get { return 0; }
-        }
+		public override int SortPriority
+		{
+			get { return 0; }
+		}
 
-        protected override void HandleClickForCategory(UI_InventoryItemsCategory category)
-        {
-        }
+		protected override void HandleClickForCategory(UI_InventoryItemsCategory category)
+		{
+		}
 
-        public static UI_InventoryEmpty Create(Transform parent)
-        {
-            Transform spawned = PoolManager.Pools[UI_Pools.cDefaultPool].Spawn(PrefabName, parent);
-            spawned.localPosition = Vector3.zero;
-            return spawned.GetComponent<UI_InventoryEmpty>();
-        }
-    }
+		public static UI_InventoryEmpty Create(Transform parent)
+		{
+			Transform spawned = PoolManager.Pools[UI_Pools.cDefaultPool].Spawn(PrefabName, parent);
+			spawned.localPosition = Vector3.zero;
+			return spawned.GetComponent<UI_InventoryEmpty>();
+		}
+	}
 }

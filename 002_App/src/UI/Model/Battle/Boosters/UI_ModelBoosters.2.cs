@@ -45,7 +45,7 @@ namespace UI.Model.Battle.Boosters
                 UI_ModelBooster booster = null;
                 ConfigConsumableTypes.ConsumableType config = ScriptableSingleton<App.Game.GameConfigurator>.Instance.Consumables[info.consumableTypeID];
                 // It returns null for consumables that belong to the other group.
-                if (CheckFunction((uint)Math.Ceiling(config.AllowedTime)))
+                if (CheckFunction(config.AllowedTime))
                 {
                     // Consumable type 7 gets the JoinBlobs booster model, and every other type
                     // gets the default one.
