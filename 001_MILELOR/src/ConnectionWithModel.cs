@@ -133,10 +133,10 @@ namespace MILELOR
         private readonly Dictionary<int, Space> spaces_ = new Dictionary<int, Space>();
         private readonly List<PendingMessage> pending_ = new List<PendingMessage>();
 
-        public ConnectionWithModel(IEntityFactory factory, EntityDefConstants constants, ServerConnectionParams connectionParams, string publicKey, IServerConnectionHandler handler, INative native = null)
+        public ConnectionWithModel(IEntityFactory factory, EntityDefConstants constants, ServerConnectionParams connectionParams, string publicKey, IServerConnectionHandler handler)
         {
             factory_ = factory;
-            native_ = native ?? new NativeInterfaceMono();
+            native_ = new NativeInterfaceMono();
             handle_ = native_.createConnection(publicKey, constants, connectionParams ?? new ServerConnectionParams());
             if (handle_ == 0)
                 throw new BWException("createConnection failed: " + Marshal.PtrToStringAnsi(native_.getLastError()));

@@ -1,7 +1,7 @@
 // Stand-in for the game servers' data (not the original): the one place that touches the game's
 // protobuf message classes. They are found by full name at run time (namespace.class, as the client's
-// parsers name them), so the server builds without the game assembly; in-process hosts have it loaded,
-// the standalone Program loads Game.dll from its folder or from --game.
+// parsers name them), so the server builds without the game assembly; its hosts have it loaded, or it
+// is loaded from Game.dll beside them.
 // Configs: Configs/<InitialDataID>.<message full name>.json in protobuf JSON, e.g. 2.ConfigBlobTypes.ConfigBlobTypes.json.
 using System;
 using System.Collections.Generic;
@@ -15,8 +15,6 @@ namespace GameServerStandIn
 {
 	public static class GameData
 	{
-		public static string GameAssemblyPath;
-
 		public static Type FindType(string fullName)
 		{
 			foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
@@ -24,7 +22,7 @@ namespace GameServerStandIn
 				var t = a.GetType(fullName, false);
 				if (t != null) return t;
 			}
-			string path = GameAssemblyPath ?? Path.Combine(AppContext.BaseDirectory, "Game.dll");
+			string path = Path.Combine(AppContext.BaseDirectory, "Game.dll");
 			if (File.Exists(path) && !AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "Game"))
 				return Assembly.LoadFrom(path).GetType(fullName, false);
 			return null;

@@ -13,7 +13,6 @@ namespace UnityEngine.Networking
 	public partial class UploadHandler : IDisposable
 	{
 		internal byte[] payload;
-		public byte[] data { get { return payload; } }
 		public string contentType { get; set; }
 		public void Dispose() { }
 	}
@@ -33,9 +32,7 @@ namespace UnityEngine.Networking
 	{
 		Texture2D tex;
 		public DownloadHandlerTexture() { }
-		public DownloadHandlerTexture(bool readable) { }
 		public Texture2D texture { get { return received == null ? null : tex ?? (tex = new Texture2D(2, 2)); } }
-		public static Texture2D GetContent(UnityWebRequest www) { return ((DownloadHandlerTexture)www.downloadHandler).texture; }
 	}
 	/// <summary>No bundle format here: an empty bundle once the download finished.</summary>
 	public partial class DownloadHandlerAssetBundle : DownloadHandler
@@ -62,8 +59,6 @@ namespace UnityEngine.Networking
 		UnityWebRequestAsyncOperation op;
 
 		public UnityWebRequest() { method = kHttpVerbGET; }
-		public UnityWebRequest(string url) : this() { this.url = url; }
-		public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
 		public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler) { this.url = url; this.method = method; this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler; }
 
 		public string url { get; set; }
@@ -71,46 +66,23 @@ namespace UnityEngine.Networking
 		public int timeout { get; set; }
 		public UploadHandler uploadHandler { get; set; }
 		public DownloadHandler downloadHandler { get; set; }
-		public bool chunkedTransfer { get; set; }
-		public bool disposeDownloadHandlerOnDispose { get; set; } = true;
 		public long responseCode { get; private set; } = -1;
 		public string error { get; private set; }
 		public bool isDone { get; private set; }
 		public bool isNetworkError { get; private set; }
-		public bool isHttpError { get { return responseCode >= 400; } }
 		/// <summary>2017-era flag: a system (network) error, not an HTTP error code.</summary>
 		public bool isError { get { return isNetworkError; } }
-		public bool isModifiable { get { return task == null; } }
-		public float downloadProgress { get { return isDone ? 1f : 0f; } }
-		public float uploadProgress { get { return task != null ? 1f : 0f; } }
-		public ulong downloadedBytes { get { return (ulong)(downloadHandler?.data?.Length ?? 0); } }
 
-		public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
-		public static UnityWebRequest Delete(string uri) { return new UnityWebRequest(uri, kHttpVerbDELETE); }
-		public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
 		public static UnityWebRequest GetTexture(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerTexture(), null); }
 		public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerAssetBundle(uri, version, crc), null); }
-		public static UnityWebRequest Put(string uri, byte[] bodyData) { return new UnityWebRequest(uri, kHttpVerbPUT, new DownloadHandlerBuffer(), new UploadHandlerRaw(bodyData)); }
-		public static UnityWebRequest Put(string uri, string bodyData) { return Put(uri, Encoding.UTF8.GetBytes(bodyData ?? "")); }
 		/// <summary>As Unity: the string is URL-escaped and sent as a form.</summary>
 		public static UnityWebRequest Post(string uri, string postData)
 		{
 			var up = new UploadHandlerRaw(string.IsNullOrEmpty(postData) ? null : Encoding.UTF8.GetBytes(Uri.EscapeDataString(postData))) { contentType = "application/x-www-form-urlencoded" };
 			return new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), up);
 		}
-		public static UnityWebRequest Post(string uri, Dictionary<string, string> formFields)
-		{
-			var body = string.Join("&", formFields.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value ?? "")));
-			var up = new UploadHandlerRaw(Encoding.UTF8.GetBytes(body)) { contentType = "application/x-www-form-urlencoded" };
-			return new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), up);
-		}
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s ?? ""); }
 
 		public void SetRequestHeader(string name, string value) { headers[name] = value; }
-		public string GetRequestHeader(string name) { return headers.TryGetValue(name, out var v) ? v : null; }
-		public string GetResponseHeader(string name) { return responseHeaders != null && responseHeaders.TryGetValue(name.ToLowerInvariant(), out var v) ? v : null; }
-		public Dictionary<string, string> GetResponseHeaders() { return responseHeaders; }
 
 		public AsyncOperation Send() { return SendWebRequest(); }
 		public UnityWebRequestAsyncOperation SendWebRequest()

@@ -108,7 +108,6 @@ namespace UnityEngine
 		}
 
 		public static void SendApplicationPause(bool paused) { SendToAll("OnApplicationPause", paused); }
-		public static void SendApplicationFocus(bool focused) { SendToAll("OnApplicationFocus", focused); }
 		static void SendToAll(string message, params object[] args)
 		{
 			foreach (var mb in behaviours.ToArray()) if (!mb.destroyed && mb.gameObject.activeInHierarchy) Messages.Send(mb, message, args);
@@ -250,7 +249,6 @@ namespace UnityEngine
 
 		internal static void AddInvoke(MonoBehaviour mb, string name, float time, float rate) { invokes.Add(new InvokeEntry { mb = mb, name = name, at = Time.time + time, rate = rate }); }
 		internal static void CancelInvoke(MonoBehaviour mb, string name) { invokes.RemoveAll(i => i.mb == (object)mb && (name == null || i.name == name)); }
-		internal static bool IsInvoking(MonoBehaviour mb, string name) { return invokes.Any(i => i.mb == (object)mb && (name == null || i.name == name)); }
 		static void RunInvokes()
 		{
 			foreach (var i in invokes.ToArray())
@@ -323,18 +321,6 @@ namespace UnityEngine
 		public bool MoveNext() { return keepWaiting; }
 		public virtual void Reset() { }
 	}
-	public sealed partial class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		readonly float until;
-		public WaitForSecondsRealtime(float time) { until = Time.realtimeSinceStartup + time; }
-		public override bool keepWaiting { get { return Time.realtimeSinceStartup < until; } }
-	}
-	public sealed partial class WaitUntil : CustomYieldInstruction
-	{
-		readonly Func<bool> predicate;
-		public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-		public override bool keepWaiting { get { return !predicate(); } }
-	}
 	public sealed partial class WaitWhile : CustomYieldInstruction
 	{
 		readonly Func<bool> predicate;
@@ -351,12 +337,11 @@ namespace UnityEngine
 		public float progress { get; internal set; }
 		public int priority { get; set; }
 		public bool allowSceneActivation { get; set; } = true;
-		public event Action<AsyncOperation> completed;
 		internal AsyncOperation() { }
 		internal static AsyncOperation Start(Func<AsyncOperation, bool> step) { var op = new AsyncOperation { step = step }; PlayerLoopHost.AddOperation(op); return op; }
 		internal static AsyncOperation Done() { var op = new AsyncOperation(); op.Finish(); return op; }
 		internal void Tick() { if (!doneFlag && step != null && step(this)) Finish(); }
-		internal void Finish() { if (doneFlag) return; doneFlag = true; progress = 1f; completed?.Invoke(this); }
+		internal void Finish() { if (doneFlag) return; doneFlag = true; progress = 1f; }
 	}
 
 	public static partial class Time
@@ -364,10 +349,6 @@ namespace UnityEngine
 		static float t, dt, udt, levelLoad, unscaled;
 		public static float time { get { return PlayerLoopHost.inFixed ? PlayerLoopHost.fixedTime : t; } }
 		public static float deltaTime { get { return PlayerLoopHost.inFixed ? fixedDeltaTime : dt; } }
-		public static float unscaledTime { get { return unscaled; } }
-		public static float unscaledDeltaTime { get { return udt; } }
-		public static float smoothDeltaTime { get { return dt; } }
-		public static float fixedTime { get { return PlayerLoopHost.fixedTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float maximumDeltaTime { get; set; } = 1f / 3f;
 		public static float timeScale { get; set; } = 1f;

@@ -14,7 +14,6 @@ namespace UnityEngine
 	{
 		byte[] data = new byte[0];
 		public TextAsset() { }
-		public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
 		internal TextAsset(byte[] bytes) { data = bytes; }
 		public string text { get { return Encoding.UTF8.GetString(data); } }
 		public byte[] bytes { get { return data; } }
@@ -78,7 +77,6 @@ namespace UnityEngine
 		}
 
 		public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
-		public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
 		public static Object[] LoadAll(string path, Type type)
 		{
 			var dir = Path.Combine(PlayerLoopHost.ResourcesRoot, path);
@@ -172,8 +170,6 @@ namespace UnityEngine
 	public partial class AssetBundle : Object
 	{
 		public T[] LoadAllAssets<T>() where T : Object { return new T[0]; }
-		public Object[] LoadAllAssets() { return new Object[0]; }
-		public T LoadAsset<T>(string name) where T : Object { return null; }
 		public void Unload(bool unloadAllLoadedObjects) { }
 	}
 
@@ -198,14 +194,11 @@ namespace UnityEngine
 		static void Set(string key, string kind, object v) { Values[key] = JsonSerializer.SerializeToElement(new Dictionary<string, object> { { kind, v } }); }
 		static bool Get(string key, string kind, out JsonElement v) { v = default; return Values.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Object && e.TryGetProperty(kind, out v); }
 		public static void SetInt(string key, int value) { Set(key, "int", value); }
-		public static void SetFloat(string key, float value) { Set(key, "float", value); }
 		public static void SetString(string key, string value) { Set(key, "string", value ?? ""); }
 		public static int GetInt(string key, int defaultValue = 0) { return Get(key, "int", out var v) ? v.GetInt32() : defaultValue; }
-		public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, "float", out var v) ? v.GetSingle() : defaultValue; }
 		public static string GetString(string key, string defaultValue = "") { return Get(key, "string", out var v) ? v.GetString() : defaultValue; }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { Values.Remove(key); }
-		public static void DeleteAll() { Values.Clear(); }
 		public static void Save()
 		{
 			Directory.CreateDirectory(Application.persistentDataPath);

@@ -15,10 +15,7 @@ namespace UnityEngine.SceneManagement
 		public int handle { get { return handle_; } }
 		public int buildIndex { get { return index_; } }
 		public string name { get { return handle_ == SceneManager.DontDestroyHandle ? "DontDestroyOnLoad" : handle_ == 0 ? null : "Scene" + index_; } }
-		public string path { get { return name == null ? null : "Assets/Scenes/" + name + ".unity"; } }
 		public bool isLoaded { get { return handle_ != 0 && SceneManager.loaded.Contains(this); } }
-		public bool IsValid() { return handle_ != 0; }
-		public int rootCount { get { return GetRootGameObjects().Length; } }
 		public GameObject[] GetRootGameObjects() { int h = handle_; return PlayerLoopHost.gameObjects.Where(g => g.transform.parent == null && g.sceneHandle == h).ToArray(); }
 		public static bool operator ==(Scene a, Scene b) { return a.handle_ == b.handle_; }
 		public static bool operator !=(Scene a, Scene b) { return a.handle_ != b.handle_; }
@@ -33,13 +30,9 @@ namespace UnityEngine.SceneManagement
 		static Scene active;
 		static int nextHandle;
 		static SceneManager() { ResetScenes(); }
-		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
-		public static event UnityEngine.Events.UnityAction<Scene> sceneUnloaded;
-		public static event UnityEngine.Events.UnityAction<Scene, Scene> activeSceneChanged;
 
 		/// <summary>Number of scenes in the build; indices at or above it fail to load as in Unity.</summary>
 		public static int sceneCountInBuildSettings { get; set; } = 16;
-		public static int sceneCount { get { return loaded.Count; } }
 
 		internal static void ResetScenes()
 		{
@@ -49,17 +42,11 @@ namespace UnityEngine.SceneManagement
 			loaded.Add(active);
 		}
 		static Scene NewScene(int index) { return new Scene { handle_ = ++nextHandle, index_ = index }; }
-		internal static Scene ByHandle(int h) { return h == DontDestroyHandle ? new Scene { handle_ = h, index_ = -1 } : loaded.FirstOrDefault(s => s.handle_ == h); }
 		internal static void MoveToDontDestroy(GameObject root) { root.sceneHandle = DontDestroyHandle; }
 
 		public static Scene GetActiveScene() { return active; }
-		public static bool SetActiveScene(Scene scene) { if (!scene.isLoaded) return false; var old = active; active = scene; activeSceneChanged?.Invoke(old, scene); return true; }
-		public static Scene GetSceneAt(int index) { return loaded[index]; }
 		public static Scene GetSceneByBuildIndex(int buildIndex) { return loaded.FirstOrDefault(s => s.index_ == buildIndex); }
-		public static Scene GetSceneByName(string name) { return loaded.FirstOrDefault(s => s.name == name); }
 
-		public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) { LoadSceneAsync(sceneBuildIndex, mode); }
-		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(sceneBuildIndex, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode)
 		{
 			if (sceneBuildIndex < 0 || sceneBuildIndex >= sceneCountInBuildSettings)
@@ -76,7 +63,6 @@ namespace UnityEngine.SceneManagement
 					foreach (var s in loaded.ToArray()) Unload(s);
 				loaded.Add(scene);
 				if (mode == LoadSceneMode.Single) { active = scene; Time.LevelLoaded(); }
-				try { sceneLoaded?.Invoke(scene, mode); } catch (Exception e) { Debug.LogException(e); }
 				return true;
 			});
 		}
@@ -94,7 +80,6 @@ namespace UnityEngine.SceneManagement
 			foreach (var root in scene.GetRootGameObjects()) Object.DestroyImmediate(root);
 			loaded.Remove(scene);
 			if (active == scene && loaded.Count > 0) active = loaded[0];
-			try { sceneUnloaded?.Invoke(scene); } catch (Exception e) { Debug.LogException(e); }
 		}
 	}
 }

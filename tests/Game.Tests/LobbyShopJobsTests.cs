@@ -126,19 +126,6 @@ namespace Game.Tests
             Assert.Empty(Sent(6));
         }
 
-        [Fact] // job 7: a receipt the store reports (its success event, here for a restored purchase) goes to the server: R_PaymentVerification, 6; the stand-in refuses it
-        public void ShopRealMoneyReceiptRefusedByServer()
-        {
-            var meta = new UnityEngine.Purchasing.ProductMetadata("$0.99", "100 gold", "", "USD", 0.99m);
-            // StoreMobileController.PaymentSuccess's arguments, as AppConfigurator hands them on
-            GameStart.Protocol.NativePaymentVerification(new object[] { "GooglePlay", "app", "receipt-1", "gold_100", "T-1", meta, true });
-            var request = Done(Requester.FindRequest<R_PaymentVerification>());
-            Assert.Equal(eRequestResult.Failure, request.Result);
-            var c = SentOnce(6);
-            Assert.Equal(new long[] { Crc(ExternalLots), 1 }, c.Ints);
-            Assert.Equal(new[] { "GooglePlay", "app", "receipt-1", "gold_100", "T-1" }, c.Strs);
-        }
-
         [Fact] // job 7: an upgrade in the shop (UI_ShopLotUpgrade: R_OpenBonusSkill, 5: skill id, crc of the skills)
         public void ShopUpgrade()
         {

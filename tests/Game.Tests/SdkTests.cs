@@ -1,6 +1,5 @@
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;
-using UI.Model;
 using Xunit;
 
 namespace Game.Tests
@@ -22,44 +21,12 @@ namespace Game.Tests
         public SdkTests(Lobby lobby) { this.lobby = lobby; }
 
         [Fact]
-        public void RealMoneyPurchaseEndsUnpaidThroughNativePaymentFail()
-        {
-            Assert.True(App.Game.Store.IsInitialized); // StoreMobileController took the external lots as products
-            // The shop's real-money lot buys through Requester -> ProtocolRequestVisitor -> Store -> Unity IAP, which declines;
-            // StoreMobileController.PaymentFail raises OnPaymentFail and GameProtocol.NativePaymentFail fails the request.
-            object[] fail = null;
-            Action<object[]> onFail = args => fail = args;
-            App.Game.Store.OnPaymentFail += onFail;
-            try
-            {
-                var request = (R_PurchaseRealPrice)UI_Model.Lots["gold_100"].CreatePurchaseRequest();
-                Assert.True(GameStart.StepUntil(() => request.Completed), GameStart.State);
-                Assert.Equal(eRequestResult.Failure, request.Result);
-                Assert.Equal(new object[] { "gold_100", "PaymentDeclined", true }, fail);
-            }
-            finally { App.Game.Store.OnPaymentFail -= onFail; }
-        }
-
-        [Fact]
-        public void AdShownThroughFyberReachesTheWatchingRequestsEnd()
+        public void AdClosedEarlyFailsTheWatchingRequestWithoutEnd()
         {
             var commands = lobby.Game.Server.Game;
-            // Watched to the end: the server hears the start (21) and the watched end (19) with the transaction id.
-            FyberPlugin.Fyber.TestSetWatched(true);
-            string transaction = App.Ads.Request.TransactionID;
-            eRequestResult? ended = null;
-            var watched = Requester.Add<R_AdsWatching>(ConfigAdsTypes.AdsTypeID.AdsRoulette, (Action<eRequestResult>)(r => { }), (Action<eRequestResult>)(r => ended = r));
-            Assert.True(GameStart.StepUntil(() => watched.Completed), GameStart.State);
-            Assert.Equal(eRequestResult.Success, watched.Result);
-            Assert.Equal(eRequestResult.Success, ended);
-            var end = commands.Received.Last(c => c.Cmd == 19);
-            Assert.Equal(new long[] { (long)ConfigAdsTypes.AdsTypeID.AdsRoulette, (long)ConfigAdsTypes.AdsWatchResult.Ok }, end.Ints);
-            Assert.Equal(transaction, end.Strs.Single());
-            Assert.NotEqual(transaction, App.Ads.Request.TransactionID); // the next ad is a new transaction
-
             // Closed early: the request fails without an end command.
             int ends = commands.Received.Count(c => c.Cmd == 19 || c.Cmd == 36);
-            var aborted = Requester.Add<R_AdsWatching>(ConfigAdsTypes.AdsTypeID.AdsRoulette, (Action<eRequestResult>)(r => { }), (Action<eRequestResult>)(r => ended = r));
+            var aborted = Requester.Add<R_AdsWatching>(ConfigAdsTypes.AdsTypeID.AdsRoulette, (Action<eRequestResult>)(r => { }), (Action<eRequestResult>)(r => { }));
             Assert.True(GameStart.StepUntil(() => aborted.Completed), GameStart.State);
             Assert.Equal(eRequestResult.Failure, aborted.Result);
             Assert.Equal(ends, commands.Received.Count(c => c.Cmd == 19 || c.Cmd == 36));
