@@ -12,6 +12,15 @@ static class Program
 {
     static int Main(string[] args)
     {
+        // A mistyped screen name is told before anything starts.
+        object tag = null;
+        if (args.Length > 1 && args[0] == "ui-test" && !(Enum.TryParse(typeof(Fish2.UI.Common.Elements.Tags.UI_Tag), args[1], out tag)
+            && Enum.IsDefined(typeof(Fish2.UI.Common.Elements.Tags.UI_Tag), tag)))
+        {
+            Console.Error.WriteLine("example: no UI_Tag named " + args[1]);
+            Console.Error.WriteLine("usage: dotnet run --project example [-- ui-test <UI_Tag>]");
+            return 2;
+        }
         string root = AppContext.BaseDirectory;
         while (root != null && !Directory.Exists(Path.Combine(root, "002_App")))
             root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
@@ -26,6 +35,9 @@ static class Program
             {
                 // Serialized fields as a scene holds them: the initial data built from the server's configs, the screen.
                 scene.SetActive(false);
+                // The Unity project's folder is the editor's working folder: UI_TestFakeServer reads its recordings
+                // (Assets/UI/UI_Tests/changes/...) relative to it.
+                Directory.SetCurrentDirectory(Path.Combine(root, "002_App"));
                 var control = scene.AddComponent<UI.Tests.UI_TestControl>();
                 var configs = GameServerStandIn.GameData.LoadConfigs(new GameServerStandIn.ServerOptions().ConfigDir);
                 SetField(control, "initialData", GameServerStandIn.GameData.ConfigInitialData(configs));
@@ -35,7 +47,7 @@ static class Program
                     if (field.Accessor.GetValue(pdata) is Google.Protobuf.IMessage section)
                         control.UpdatePdataChanges(field.PropertyName, 0, Google.Protobuf.MessageExtensions.ToByteArray(section));
                 if (args.Length > 1)
-                    SetField(control, "startScreen", Enum.Parse(typeof(Fish2.UI.Common.Elements.Tags.UI_Tag), args[1]));
+                    SetField(control, "startScreen", tag);
                 scene.SetActive(true);
             }
             else

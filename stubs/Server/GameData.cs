@@ -106,7 +106,8 @@ namespace GameServerStandIn
 			return result;
 		}
 
-		/// <summary>The PDATA config made the player's own: stats.databaseID, name and loginUnixTime from the log-on.</summary>
+		/// <summary>The PDATA config made the player's own: stats.databaseID, name and loginUnixTime from the log-on, and
+		/// an invite code of 6 characters A-Z0-9 (as UI_ModalFriendViral takes them) from the id.</summary>
 		public static byte[] PlayerData(byte[] pdata, uint databaseId, string name)
 		{
 			var d = Descriptor("PData.PData");
@@ -117,6 +118,7 @@ namespace GameServerStandIn
 			foreach (var (f, v) in new (string, object)[] { ("databaseID", databaseId), ("name", name), ("loginUnixTime", (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds()) })
 				Field(stats.Descriptor, f)?.Accessor.SetValue(stats, v);
 			statsField.Accessor.SetValue(m, stats);
+			Set(m, "invites.inviteCode", "FN" + (databaseId % 10000).ToString("D4"));
 			return m.ToByteArray();
 		}
 

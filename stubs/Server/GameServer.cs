@@ -328,7 +328,8 @@ namespace GameServerStandIn
 					Respond(entity, responseMethod, requestId, answer.Value.status, answer.Value.data ?? Array.Empty<byte>());
 				else if (cmd == CmdGetConfigs)
 				{
-					var all = server.Configs;
+					var all = new SortedDictionary<uint, byte[]>(server.Configs);
+					if (all.TryGetValue(1, out var pdata)) all[1] = GameData.PlayerData(pdata, dbId, PlayerName); // PDATA: this session's player, as GiveAccount gives it
 					Respond(entity, responseMethod, requestId, 0, Encoding.UTF8.GetBytes(all.Count > 0 ? "1" : "0"));
 					if (all.Count > 0)
 					{

@@ -83,7 +83,7 @@ namespace GameServerStandIn
 			{
 				case "/profiles/GetProfile": // the profile is a TelteVio.PData (ProfileService reads GetProfileResponse.PData)
 					return GameData.Build("MSProfiles.GetProfileResponse", ("Profile", GameData.Build("TelteVio.PData",
-						("Version.Ver", 1u), ("Invites.InviteCode", user == null ? null : "FISH" + user))));
+						("Version.Ver", 1u), ("Invites.InviteCode", user == null ? null : "FN" + (uint.Parse(user) % 10000).ToString("D4")))));
 				case "/profiles/ChangeName": return GameData.Build("MSProfiles.ChangeNameResponse");
 				case "/profiles/ChangeLanguage": return GameData.Build("MSProfiles.ChangeLanguageResponse");
 				case "/profiles/ChangeRegion": return GameData.Build("MSProfiles.ChangeRegionResponse");

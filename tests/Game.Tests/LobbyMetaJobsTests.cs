@@ -127,7 +127,7 @@ namespace Game.Tests
         [Fact] // job 17: UI_ModalFriendViral's submit: Gizmo activates the code, then R_ActivateInviteCode (39) and R_CheckInvites (40) with the session token and version
         public void InviteCodeActivate()
         {
-            Assert.Equal("FISH1000", (string)UI_Model.Viral.InviteCode); // the player's own code (player data), shown by UI_ViralScreen
+            Assert.Equal("FN1000", (string)UI_Model.Viral.InviteCode); // the player's own code (player data), shown by UI_ViralScreen
             Assert.True(UI_Model.Viral.MaxFriendsLimit > 0); // the viral levels from the invites config
             var request = Done(Requester.Add<R_ActivateInviteCode>("ABC123"), 30);
             Assert.Equal(eRequestResult.Success, request.Result);

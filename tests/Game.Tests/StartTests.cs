@@ -31,6 +31,7 @@ namespace Game.Tests
             Assert.Equal((int)pdata.Stats.Silver, UI_Model.Account.Wallet.GetCurrency("__SILVER__").Amount);
             Assert.Equal((int)pdata.Stats.Gold, UI_Model.Account.Wallet.GetCurrency("__GOLD__").Amount);
             Assert.All(pdata.Inventory.Blobs, b => Assert.True(UI_Model.Blobs.IsBlobAvailable(b.Type)));
+            Assert.Equal("player" + AppConfigurator.UserId, GameStart.Protocol.Account.Data.Stats.Name); // the log-on's own, in the config stream too
             Assert.Empty(game.Errors);
         }
     }

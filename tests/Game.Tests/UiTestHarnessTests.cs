@@ -21,6 +21,7 @@ namespace Game.Tests
                 PlayerLoopHost.Reset();
                 if (UI.Model.UI_Model.IsInited || BelteDex.Gizmo.IsConfigured) GameStart.ClearStatics();
                 string root = RepoRoot();
+                Directory.SetCurrentDirectory(Path.Combine(root, "002_App")); // as the example: the fake server's recordings are read from there
                 PlayerLoopHost.Configure(Path.Combine(root, "002_App", "Resources"), Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid()));
                 var configs = GameServerStandIn.GameData.LoadConfigs(Path.Combine(root, "stubs", "Server", "Configs"));
                 ChestTypeID = ConfigChestTypes.ConfigChestTypes.Parser.ParseFrom(configs[(uint)ConfigInitialData.InitialDataID.Chests]).ChestTypes.Keys.First();
@@ -63,6 +64,16 @@ namespace Game.Tests
             Assert.True(UI.Model.UI_Model.IsInited);
             // The inventory's chests are made from the harness's initial data in OnStaticDataReady, then counted from player data.
             Assert.Equal(2, harness.ChestsShownAtStart);
+        }
+
+        [Fact] // job 24: the tops screen's ladder request (UI_DivisionsPage), answered from the fake server's recording
+        public void FakeServerAnswersLadder()
+        {
+            Assert.True(UI.Model.UI_Model.Ladders.TryRequestLadderList());
+            var request = (App.Game.Requesting.Requests.R_GetWeeklyRating)UI.Model.UI_Model.Ladders.Request;
+            StepUntil(() => request.Completed);
+            Assert.Equal(App.Game.Requesting.Requests.eRequestResult.Success, request.Result);
+            Assert.NotEmpty(request.ResultLadder.Items);
         }
 
         [Fact]
