@@ -33,7 +33,7 @@ namespace Game.Tests
                 var select = UIController.Get<UIServerEntrySelect>();
                 Assert.True(select.gameObject.activeSelf);
                 Assert.NotNull(Protocol.ServerEntryWithMinPingResult);
-                Assert.Equal("local", select.View.GetComponentInChildren<UIPopupList>().value);
+                Assert.Equal("local", select.View.GetComponentInChildren<UIPopupList>(true).value);
                 select.View.Button.OnClick(); // the picker's button: log on again there
                 Assert.True(GameStart.StepUntil(() => GameStart.InLobby && lobbyIns == 1, 30), GameStart.State);
                 Assert.False(select.gameObject.activeSelf);

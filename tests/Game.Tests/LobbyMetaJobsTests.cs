@@ -288,6 +288,29 @@ namespace Game.Tests
             Assert.True(GameStart.StepUntil(() => GameStart.InLobby, 60), GameStart.State);
         }
 
+        [Fact] // jobs 18, 19: the settings' Facebook row leaves with its screen; its OnDestroy still reaches the button it unhooks
+        public void SettingsFacebookRowLeavesWithItsScreen()
+        {
+            var screen = new UnityEngine.GameObject("Settings");
+            var row = new UnityEngine.GameObject("Facebook");
+            row.transform.SetParent(screen.transform);
+            var child = new UnityEngine.GameObject("Button");
+            child.transform.SetParent(row.transform);
+            var uiButton = child.AddComponent<UIButton>();
+            row.SetActive(false); // its fields are set as a scene sets them, before Awake
+            var item = row.AddComponent<Fish2.UI.Lobby.Settings.Concrete.UI_SettingsFacebook>();
+            var fields = typeof(Fish2.UI.Lobby.Settings.Concrete.UI_SettingsFacebook);
+            fields.GetField("button", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(item, child.AddComponent<Fish2.UI.Lobby.Common.UI_RequestButton>());
+            fields.GetField("buttonLabel", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(item, child.AddComponent<UILabel>());
+            row.SetActive(true);
+            GameStart.StepUntil(() => false, 0.2);
+            UnityEngine.Object.Destroy(screen);
+            GameStart.StepUntil(() => false, 0.2);
+            Assert.True(item == null);
+            Assert.Empty(uiButton.onClick); // unhooked
+            Assert.Empty(game.Errors);
+        }
+
         [Fact] // nobody signs in to Facebook (the stand-in's default): the link fails, is undone (re-login), and no link command is sent
         public void LinkWithoutSignInFails()
         {

@@ -305,6 +305,24 @@ namespace Game.Tests
             finally { FyberPlugin.Fyber.TestSetFill(false); FyberPlugin.Fyber.TestSetWatched(false); }
         }
 
+        [Fact] // job 11: an ads button whose ad has no charges left waits (UI_AdsButton state Wait) disabled, frame after frame
+        public void AdsButtonWithoutChargesStaysDisabled()
+        {
+            var go = new UnityEngine.GameObject("AdsButton");
+            try
+            {
+                uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                SendPlayerData(p => p.Ads.List.Add(new PData.AdsEntry { AdsTypeID = ConfigAdsTypes.AdsTypeID.AdsFreeChest, ShowCount = 100, LastShowTime = now }));
+                Assert.True(GameStart.StepUntil(() => !UI_Model.Ads[ConfigAdsTypes.AdsTypeID.AdsFreeChest].IsAvailable, 10));
+                var button = go.AddComponent<UIButton>();
+                var ads = go.AddComponent<Fish2.UI.Lobby.Common.Buttons.UI_AdsButton>(); // the free chest's, its default type
+                Assert.True(GameStart.StepUntil(() => ads.CurrentState == Fish2.UI.Lobby.Common.Buttons.eAdsButtonState.Wait, 5), ads.CurrentState.ToString());
+                GameStart.StepUntil(() => false, 0.3); // it redraws every frame
+                Assert.False(button.isEnabled);
+            }
+            finally { UnityEngine.Object.Destroy(go); SendPlayerData(p => { }); }
+        }
+
         [Fact] // job 12: the rent offer pops up (UI_PopUp_FishUnlock) only while the player data names a rent fish the player lacks
         public void FishRentOfferFollowsPlayerData()
         {
