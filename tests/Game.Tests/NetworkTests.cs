@@ -8,10 +8,10 @@ namespace Game.Tests
     {
         class Handler : IServerConnectionHandler
         {
-            public bool loggedOn; public int failure;
+            public bool loggedOn;
             public void onLoggedOn() { loggedOn = true; }
             public void onLoggedOff() { }
-            public void onLogOnFailure(int status, string message) { failure = status; }
+            public void onLogOnFailure(int status, string message) { }
         }
 
         static (ConnectionWithModel, Handler, GameServerStandIn.GameServerStandIn) LogOn(string digest)
