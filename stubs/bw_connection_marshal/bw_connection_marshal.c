@@ -65,6 +65,8 @@ typedef struct { uint8_t *p; size_t len, cap; } buf;
 typedef struct conn {
 	char *digest;
 	int fd, state, pendingType, pendingStatus;
+	int depth, destroyed; /* inside nativeUpdate/nativeUpdateServer; destroyed by a callback there, freed on the way out */
+	unsigned resets;      /* counts close_socket: the frames of a closed socket are not read on */
 	double clientTime, serverTime, lastMessageTime, loginStart;
 	BOOL32 unreliableOutOfOrder;
 	char serverMsg[512];
@@ -156,7 +158,11 @@ static void close_socket(conn *c)
 	if (c->fd >= 0) close(c->fd);
 	c->fd = -1;
 	c->in.len = c->out.len = 0;
+	c->resets++;
 }
+
+static void free_conn(conn *c) { close_socket(c); free(c->in.p); free(c->out.p); free(c->digest); free(c); }
+static void leave(conn *c) { if (!--c->depth && c->destroyed) free_conn(c); }
 
 /* Records an event for the next nativeUpdate (log-on failure or log-off). */
 static void fail(conn *c, int type, int status, const char *msg)
@@ -331,6 +337,7 @@ static int receive(conn *c)
 static void process_frames(conn *c)
 {
 	size_t off = 0;
+	unsigned resets = c->resets;
 	while (c->in.len - off >= 5) {
 		const uint8_t *p = c->in.p + off;
 		uint32_t len = p[0] | p[1] << 8 | p[2] << 16 | (uint32_t)p[3] << 24;
@@ -342,7 +349,7 @@ static void process_frames(conn *c)
 		rd r = { frame + 1, len - 1, 0 };
 		int alive = dispatch(c, frame[0], &r);
 		free(frame);
-		if (!alive) return;
+		if (!alive || c->resets != resets) return;
 	}
 	if (off) { memmove(c->in.p, c->in.p + off, c->in.len - off); c->in.len -= off; }
 }
@@ -368,8 +375,9 @@ EXPORT BOOL32 nativeDestroyConnection(int64_t h)
 {
 	conn *c = C(h);
 	if (!c) return 0;
-	close_socket(c);
-	free(c->in.p); free(c->out.p); free(c->digest); free(c);
+	if (!c->depth) { free_conn(c); return 1; }
+	close_socket(c); /* from one of its own callbacks: nothing more is called, leave() frees it */
+	c->state = OFFLINE; c->pendingType = -1; c->destroyed = 1;
 	return 1;
 }
 
@@ -433,6 +441,7 @@ EXPORT BOOL32 nativeUpdate(int64_t h, float dt)
 {
 	conn *c = C(h);
 	if (!c) return 0;
+	c->depth++;
 	c->clientTime += dt;
 	c->serverTime += dt;
 	if (c->state == CONNECTING) check_connect(c);
@@ -447,6 +456,7 @@ EXPORT BOOL32 nativeUpdate(int64_t h, float dt)
 		c->pendingType = -1;
 		if (c->connection) c->connection(type, c->pendingStatus, c->serverMsg);
 	}
+	leave(c);
 	return 1;
 }
 
@@ -454,8 +464,10 @@ EXPORT BOOL32 nativeUpdateServer(int64_t h)
 {
 	conn *c = C(h);
 	if (!c) return 0;
+	c->depth++;
 	if (c->state == ONLINE && c->beforeSend) c->beforeSend();
 	flush(c);
+	leave(c);
 	return 1;
 }
 
