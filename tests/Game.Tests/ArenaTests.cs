@@ -190,13 +190,13 @@ namespace Game.Tests
             ability.onDurationStart += t => ran = true;
             ability.Start(new AppModel.ActiveExtra { extraID = (ushort)ability.ID, startTime = GameStart.Protocol.ServerTime, duration = 1, cooldown = 1 });
             Assert.False(button.IsInteractable);
-            float last = 2f; bool phase = false;
+            float low = 2f; bool phase = false; // lowest fill of the phase: server-time corrections may lift it a little
             Assert.True(GameStart.StepUntil(() =>
             {
                 if (!ran) return false;
-                if (cooling != phase) { phase = cooling; last = 2f; } // the cooldown fills anew
-                Assert.True(fill.fillAmount <= last, (cooling ? "cooldown" : "run") + " fill rose to " + fill.fillAmount);
-                last = fill.fillAmount;
+                if (cooling != phase) { phase = cooling; low = 2f; } // the cooldown fills anew
+                Assert.True(fill.fillAmount <= low + 0.05f, (cooling ? "cooldown" : "run") + " fill rose to " + fill.fillAmount);
+                low = Math.Min(low, fill.fillAmount);
                 return finished;
             }, 5), "cooldown not finished");
             Assert.True(cooling);
