@@ -157,7 +157,11 @@ namespace App.Game.Arena
 			config.prefab.gameObject.SetActive(false);
 			config.prefab.transform.SetParent(ContainerPrepared);
 
-			var cacher = config.prefab.GetComponent<ComponentCacher>() ?? config.prefab.AddComponent<ComponentCacher>();
+			var cacher = config.prefab.GetComponent<ComponentCacher>();
+			if(cacher == null)
+			{
+				cacher = config.prefab.AddComponent<ComponentCacher>();
+			}
 			cacher.Init(config.prefab);
 			view.Components = cacher;
 
