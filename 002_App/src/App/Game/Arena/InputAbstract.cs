@@ -78,7 +78,11 @@ namespace App.Game.Arena
             //regular input area handler
             EventTrigger inputTrigger = null;
             EventTrigger.Entry entry = null;
-            inputTrigger = inputArea.GetComponent<EventTrigger>() ?? inputArea.AddComponent<EventTrigger>();
+            inputTrigger = inputArea.GetComponent<EventTrigger>();
+            if (inputTrigger == null)
+            {
+                inputTrigger = inputArea.AddComponent<EventTrigger>();
+            }
             inputTrigger.triggers.Clear();
             inputTrigger.gameObject.layer = LayerMask.NameToLayer("NGUI Trigger Event");
 
@@ -115,7 +119,11 @@ namespace App.Game.Arena
             inputTrigger.triggers.Add(entry);
 
             //ability input area handler
-            inputTrigger = view.UI.ActiveAbilityButton.InputArea.GetComponent<EventTrigger>() ?? view.UI.ActiveAbilityButton.InputArea.AddComponent<EventTrigger>();
+            inputTrigger = view.UI.ActiveAbilityButton.InputArea.GetComponent<EventTrigger>();
+            if (inputTrigger == null)
+            {
+                inputTrigger = view.UI.ActiveAbilityButton.InputArea.AddComponent<EventTrigger>();
+            }
             inputTrigger.triggers.Clear();
             inputTrigger.gameObject.layer = LayerMask.NameToLayer("NGUI Trigger Event");
             entry = new EventTrigger.Entry() { eventID = EventTriggerType.PointerDown };
