@@ -46,7 +46,7 @@ namespace App.Game.Arena
 
 		public static bool operator ==(InputPointer pointer1, InputPointer pointer2)
 		{
-			return !ReferenceEquals(pointer1, null) && pointer1.Equals(pointer2);
+			return ReferenceEquals(pointer1, null) ? ReferenceEquals(pointer2, null) : pointer1.Equals(pointer2);
 		}
 
 		public override bool Equals(object obj)
