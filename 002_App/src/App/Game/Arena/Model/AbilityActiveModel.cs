@@ -53,7 +53,8 @@ namespace App.Game.Arena.Model
             var m = InputMovementPointer;
             // Activates only while another pointer is already moving the blob, and never from the
             // pointer the ability already holds.
-            return IsInteractable && m.HasId && m != eventData.pointerId && m != InputAbilityPointer;
+            return IsInteractable && m.HasId && m != eventData.pointerId && m != InputAbilityPointer
+                && InputAbilityPointer != eventData.pointerId;
         }
 
         protected Vector3 ConvertToArenaFieldPosition(Vector2 screenPosition)
