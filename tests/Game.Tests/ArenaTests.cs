@@ -117,10 +117,13 @@ namespace Game.Tests
             Assert.True(GameStart.StepUntil(() => Took("cell 4"), 5), "no ability: " + Arena.Model.ActiveAbility.GetType().Name);
 
             // Leave: R_ArenaLeave, the server gives the client back to its Account, the lobby loads and asks for the results.
+            var avatar = Arena.Model.PlayerAvatar;
             var leave = Requester.Add<R_ArenaLeave>();
             Assert.True(GameStart.StepUntil(() => leave.IsCompletedSuccess, 10), "leave " + leave.Result);
             Assert.True(Took("leaveArena"));
             BackInLobby();
+            // The client's leave takes the player's avatar out of the arena (AvatarModel.ClientArenaLeave runs the base leave).
+            Assert.True(avatar.State.ArenaOut, avatar.State.ToString());
             // The lobby opens on the battle results screen, which asks for them (R_GetBattleResults, command 26) when it opens.
             Assert.True(Fish2.UI.Common.Elements.Tags.UI_TagTree.IsDefaultOpenTag(Fish2.UI.Common.Elements.Tags.UI_Tag.ScreenBattleResults));
             var results = Requester.Add<R_GetBattleResults>();

@@ -78,9 +78,9 @@ namespace App.Game.Arena.Model
 
         public override void ClientArenaLeave()
         {
-            // Calls the base enter rather than the base leave, so the base arena removal is not
-            // run here.
-            base.ClientArenaEnter();
+            // Calls the base leave, so the base arena removal runs here before the flag is
+            // cleared.
+            base.ClientArenaLeave();
             InArena = false;
         }
 
