@@ -174,6 +174,7 @@ namespace App.Game.Arena.Model
                             if (this.IsNotValidState(this.ReadyCurrent))
                             {
                                 this.otherEntitites[i] = null;
+                                this.ReadyCurrent = null;
                             }
                             else
                             {
@@ -261,20 +262,24 @@ namespace App.Game.Arena.Model
         private static bool AddOrRewriteTo<T>(ref T[] array, T element, int resize = 20) where T : IHasID
         {
             int count = array.Length;
+            int free = -1;
             for (int i = 0; i < count; i++)
             {
-                // The scan stops at the first empty slot, so a duplicate id further along is not
-                // replaced.
+                // Every slot is checked for a matching id before the first empty slot is used.
                 if (array[i] != null && array[i].ID == element.ID)
                 {
                     array[i] = element;
                     return true;
                 }
-                else if (array[i] == null)
+                else if (array[i] == null && free < 0)
                 {
-                    array[i] = element;
-                    return true;
+                    free = i;
                 }
+            }
+            if (free >= 0)
+            {
+                array[free] = element;
+                return true;
             }
             Array.Resize(ref array, count + resize);
             array[count] = element;
