@@ -259,7 +259,7 @@ namespace App.Game.Arena.Model
                     }
                     cellDataTemp.seedPack = seedInfoPacket;
 
-                    for (int k = 0; k < seedInfoPacket.Count; k++)
+                    for (int k = 0; seedInfoPacket != null && k < seedInfoPacket.Count; k++)
                     {
                         SeedData seed = new SeedData(seedInfoPacket[k]);
                         if (!cellDataTemp.seeds.ContainsKey(seed.descriptor))
