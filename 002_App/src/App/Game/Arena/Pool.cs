@@ -86,6 +86,7 @@ namespace App.Game.Arena
             catch
             {
                 Debug.LogWarning("!!!!!!!! " + entityId + " !!!! " + temp);
+                viewTemp = null;
             }
 
             return viewTemp;
