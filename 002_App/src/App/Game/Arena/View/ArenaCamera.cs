@@ -66,7 +66,7 @@ namespace App.Game.Arena.View
                 viewSize.y = Mathf.Sqrt((leftBottom.x - leftUp.x) * (leftBottom.x - leftUp.x) + (leftBottom.z - leftUp.z) * (leftBottom.z - leftUp.z));
 
                 viewRect.x = leftUp.x;
-                viewRect.y = leftUp.y;
+                viewRect.y = leftUp.z;
                 viewRect.width = viewSize.x;
                 viewRect.height = viewSize.y;
 
