@@ -262,16 +262,37 @@ namespace App.Game
             }
 
             // Keeps only entries whose MinVersionClient is not above the client version. The
-            // comparison is ordinal and char by char, not numeric: "2.1" against "2.0" passes, and
+            // comparison is numeric per dot-separated part: "2.10" against "2.9" passes, and
             // an empty MinVersionClient always passes.
             Dictionary<string, GameShopEntry> resolvedGameShopProducts = new Dictionary<string, GameShopEntry>();
             foreach (var product in GameShopProducts)
-                if (String.Compare(version, product.Value.MinVersionClient, StringComparison.Ordinal) >= 0)
+                if (CompareVersions(version, product.Value.MinVersionClient) >= 0)
                     resolvedGameShopProducts.Add(product.Key, product.Value);
 
             // Replaces the source table, so entries dropped here are gone until GameShopUpdate
             // runs again.
             GameShopProducts = resolvedGameShopProducts;
+        }
+
+        private static int CompareVersions(string a, string b)
+        {
+            string[] pa = (a ?? "").Split('.');
+            string[] pb = (b ?? "").Split('.');
+            int n = Math.Max(pa.Length, pb.Length);
+            for (int i = 0; i < n; ++i)
+            {
+                string sa = i < pa.Length ? pa[i] : "0";
+                string sb = i < pb.Length ? pb[i] : "0";
+                int va, vb;
+                int cmp;
+                if (int.TryParse(sa, out va) && int.TryParse(sb, out vb))
+                    cmp = va.CompareTo(vb);
+                else
+                    cmp = String.Compare(sa, sb, StringComparison.Ordinal);
+                if (cmp != 0)
+                    return cmp;
+            }
+            return 0;
         }
 
         /// <summary>
