@@ -50,7 +50,7 @@ namespace App.Game.Requesting.Requests
 				Complete(eRequestResult.Failure);
 				return;
 			}
-			Complete(eRequestResult.Success, result.User.Name);
+			Complete(eRequestResult.Success, System.Text.Encoding.UTF8.GetBytes(result.User.Name));
 		}
 	}
 
