@@ -48,7 +48,7 @@ namespace App.Net
 		private DNSResolver       DNSResolver { get; set; }          // Если нет Ip адреса, то полчучить его через host 
 
 		// Yield instruction contract -------------
-		public override bool keepWaiting => !CompletedSuccess && !DNSResolver.HasCompleted; // Если нет Ip адреса, то надо подождать получения DNS server
+		public override bool keepWaiting => !CompletedSuccess && ( DNSResolver == null || !DNSResolver.HasCompleted ); // Если нет Ip адреса, то надо подождать получения DNS server
 		public                      bool CompletedSuccess => !string.IsNullOrEmpty( Address ); // Считается законченым если адрес успешно установлен
 		// -----------------
 
