@@ -115,7 +115,7 @@ namespace App.Net.Social
             if (FB.IsLoggedIn)
             {
                 tokenResult.IsLogged = true;
-                tokenResult.Token = result.AccessToken.TokenString;
+                tokenResult.Token = result != null && result.AccessToken != null ? result.AccessToken.TokenString : null;
             }
 
             while (tokensCallbacks.Count > 0)
@@ -200,7 +200,7 @@ namespace App.Net.Social
         }
 
         /// <summary>
-        /// Runs only once per session: a non-empty Player.Id skips it, and Dispose does not reset
+        /// Runs only once per session: a non-empty Player.Id skips it until Dispose resets
         /// Player.Id.
         /// </summary>
         private void PlayerInit()
@@ -419,6 +419,10 @@ namespace App.Net.Social
 
         private void UserCurrentDataUpdate(IGraphResult result)
         {
+            // The fetch may have been dropped by Dispose while the request was in flight.
+            if (userCurrent == null)
+                return;
+
             var cancelled = result == null ? false : result.Cancelled;
             var error = result == null ? "result is empty" : result.Error;
             if (string.IsNullOrEmpty(error) && !cancelled)
@@ -437,8 +441,9 @@ namespace App.Net.Social
             }
             else
             {
-                // On failure IsUpdated stays false, so Updating remains true and later
-                // UserInfoUpdate calls for this user return early.
+                // On failure IsUpdated returns to null, so a later UserInfoUpdate call for this
+                // user fetches it again.
+                userCurrent.IsUpdated = null;
                 userCurrent.CompleteUpdate(Id, error, cancelled);
                 userCurrent = null;
             }
