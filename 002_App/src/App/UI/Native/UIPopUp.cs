@@ -18,6 +18,7 @@ namespace App.UI.Native
         private string tagPopUp, title, description;
         private string[] buttonLabels = new string[0];
         private int callbackId = -1;
+        private int alertSerial;
         private System.Action[] actions = new System.Action[0];
         /// <summary>
         /// This is a stack, so queued alerts come back newest first.
@@ -68,6 +69,7 @@ namespace App.UI.Native
         public override void Close(params object[] param)
 		{
 			base.Close (param);
+			alertSerial++;
 			showIMGUI = false;
 			actions = new Action[0];
 			buttonLabels = new string[0];
@@ -108,7 +110,9 @@ namespace App.UI.Native
 
                 // The native callback only records the button index; Update runs the action on
                 // Unity's main loop.
+                var serial = alertSerial;
                 UnityAction<DialogInterface> openAlertCallback = (DialogInterface type) =>  {
+                    if (serial != alertSerial) return;
                     switch (type)
                     { 
                         case DialogInterface.Positive: callbackId = 0; break;
