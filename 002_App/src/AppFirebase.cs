@@ -54,6 +54,7 @@ public class AppFirebase : IDisposable
 	private bool isLogged;
 	private bool isInitialized;
 	private bool authtokenrefreshed;
+	private bool providerDataStale;
 	private string tokenFacebook;
 	private App.AppFirebaseStateObserver stateObserver = new App.AppFirebaseStateObserver();
 	private string authtoken = string.Empty;
@@ -254,8 +255,8 @@ public class AppFirebase : IDisposable
 
 	/// <summary>
 	/// Returns true only for a non-null task that was neither canceled nor faulted. A fault records
-	/// every inner exception in the observer; the cast to FirebaseException throws if an inner
-	/// exception is of another type.
+	/// every inner exception of type FirebaseException in the observer; other inner exceptions are
+	/// only logged.
 	/// </summary>
 	private bool TaskResult(Task task)
 	{
@@ -277,8 +278,11 @@ public class AppFirebase : IDisposable
 				stateObserver.Log = "result task handle exception\n" + task.Exception.ToString();
 				foreach (Exception exception in task.Exception.InnerExceptions)
 				{
-					FirebaseException firebaseEx = (FirebaseException)exception;
-					stateObserver.Exceptions = firebaseEx;
+					FirebaseException firebaseEx = exception as FirebaseException;
+					if (firebaseEx != null)
+					{
+						stateObserver.Exceptions = firebaseEx;
+					}
 				}
 			}
 			return false;
@@ -353,8 +357,9 @@ public class AppFirebase : IDisposable
 			{
 				OnUserLogin();
 			}
-			if (user != UserPrevious)
+			if (user != UserPrevious || providerDataStale)
 			{
+				providerDataStale = false;
 				stateObserver.Log = string.Format("User Refresh Data NAME[{0}] USER ID[{1}] PROVIDER[{2}] EMAIL[{3}] IsEmailVerified [{4}]",
 					UserCurrent.DisplayName, UserCurrent.UserId, UserCurrent.ProviderId, UserCurrent.Email, UserCurrent.IsEmailVerified);
 
@@ -453,7 +458,7 @@ public class AppFirebase : IDisposable
 			// TokenRefresh.
 			AuthToken = null;
 			Auth.SignInWithCustomTokenAsync(token)
-				.ContinueWith(OnLoginWithCustomTokenResult);
+				.ContinueWith(OnLoginWithCustomTokenResult, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		else
 		{
@@ -531,7 +536,7 @@ public class AppFirebase : IDisposable
 			AuthToken = null;
 			Credential credential = FacebookAuthProvider.GetCredential(token);
 			Auth.SignInWithCredentialAsync(credential)
-				.ContinueWith(OnLoginWithCredentialFacebookResult);
+				.ContinueWith(OnLoginWithCredentialFacebookResult, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		else
 		{
@@ -576,7 +581,7 @@ public class AppFirebase : IDisposable
 			AuthToken = null;
 			Credential credential = GoogleAuthProvider.GetCredential(token, tokenAccess);
 			Auth.SignInWithCredentialAsync(credential)
-				.ContinueWith(OnLoginWithCredentialGoogleResult);
+				.ContinueWith(OnLoginWithCredentialGoogleResult, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		else
 		{
@@ -643,6 +648,7 @@ public class AppFirebase : IDisposable
 		bool success = TaskResult(task);
 		if (success)
 		{
+			providerDataStale = true;
 			UserCurrentRefresh(task.Result);
 
 		}
@@ -695,6 +701,7 @@ public class AppFirebase : IDisposable
 
 		if (success)
 		{
+			providerDataStale = true;
 			UserCurrentRefresh(task.Result);
 
 		}
@@ -741,7 +748,7 @@ public class AppFirebase : IDisposable
 
 		stateObserver.Log = "processing..";
 		// true forces the server to issue a new ID token rather than return the cached one.
-		UserCurrent.TokenAsync(true).ContinueWith(task => OnUserTokenResult(task));
+		UserCurrent.TokenAsync(true).ContinueWith(task => OnUserTokenResult(task), TaskScheduler.FromCurrentSynchronizationContext());
 		return stateObserver;
 	}
 
