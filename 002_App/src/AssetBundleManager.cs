@@ -18,7 +18,7 @@ public class AssetBundleManager: SingletonMonoBehavior<AssetBundleManager>
 
 #if UNITY_ANDROID && !UNITY_EDITOR
         // [Android only]
-        prefix = "jar:file://";
+        prefix = string.Empty;
         platformSuffix = "Android";
 #endif// UNITY_ANDROID
 
