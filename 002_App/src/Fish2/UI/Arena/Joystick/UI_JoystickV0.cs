@@ -103,6 +103,7 @@ namespace Fish2.UI.Arena.Joystick
 		public void OnInputAreaPointerUp(PointerEventData eventData)
 		{
 			joystick.transform.position = positionStart;
+			ResetState();
 
 			if (OnEndDragEvent != null)
 			{
