@@ -150,6 +150,7 @@ using UnityEngine;
               {
                   foreach (var rank in achievement.Ranks)
                   {
+                      rank.OnProgressStateChangeEvent -= OnAchievementRankProgressChanged;
                       rank.OnProgressStateChangeEvent += OnAchievementRankProgressChanged;
                   }
               }
