@@ -28,9 +28,9 @@ namespace Fish2.UI.Common.Utils {
 				if (calcHeight) {
 					int lines = 0;
 					if (grid.maxPerLine > 0) {
-						// Integer division drops a partial last line, e.g. 7 children at 3 per
-						// line count as 2 lines.
-						lines = children.Count / grid.maxPerLine;
+						// Rounding up counts a partial last line, e.g. 7 children at 3 per
+						// line count as 3 lines.
+						lines = (children.Count + grid.maxPerLine - 1) / grid.maxPerLine;
 					}
 
 					// With one line or none the cell height is left unchanged.
