@@ -34,6 +34,9 @@ namespace Fish2.UI.Lobby.Achievments.Elements {
 		}
 
 		public void MountModel(UI_ModelAchievementRank modelRank) {
+			if (this.modelRank != null) {
+				this.modelRank.OnProgressStateChangeEvent -= UpdateRankProgress;
+			}
 			this.modelRank = modelRank;
 			this.modelRank.OnProgressStateChangeEvent += UpdateRankProgress;
 			// Applies the current state at once instead of waiting for the first change event.
