@@ -95,13 +95,13 @@ namespace Fish2.UI.Lobby.Common.PopUps
                return;
             }
 
-			// Ties between activation and preparation, including two empty queues at int.MinValue,
-			// do nothing. A widget whose priority is int.MinValue is therefore never picked.
+			// On a tie between activation and preparation the activation wins; two empty queues
+			// at int.MinValue do nothing. A widget whose priority is int.MinValue is never picked.
 			if (maxPreparePriority > maxActivatePriority)
 			{
 				nextPrepareWidget.Prepare();
 			}
-			else if (maxActivatePriority > maxPreparePriority)
+			else if (nextActivateWidget != null)
 			{
 				nextActivateWidget.Activate();
 			}
