@@ -72,6 +72,7 @@ namespace Fish2.UI.Lobby.Main.Elements
             else
             {
                 offerElement.gameObject.SetActive(false);
+                currentOfferLot = null;
             }
         }
 
