@@ -76,7 +76,7 @@ namespace Fish2.UI.Lobby.Main.Elements
 
                 // The caption shows the bonus above 1x. Example: a score amount string of "1.5"
                 // displays 0.5.
-                caption = string.Format(Language.Get("M_MISSIONS_NUMBER_CAPTION"), (float.Parse(item.GetScoreAmountString()) - 1f));
+                caption = item != null ? string.Format(Language.Get("M_MISSIONS_NUMBER_CAPTION"), (float.Parse(item.GetScoreAmountString()) - 1f)) : "...";
             }
             else
             {
