@@ -90,6 +90,7 @@ namespace Fish2.UI.Lobby.Me
                 if (!fishes.Select(model))
                 {
                     UpdateSelectedModel(model);
+                    UpdateView();
                 }
             }
         }
