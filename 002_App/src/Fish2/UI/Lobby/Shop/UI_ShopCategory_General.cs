@@ -77,9 +77,16 @@ namespace Fish2.UI.Lobby.Shop
 			UI_ShopLot shopLot = spawnedLots.FirstOrDefault(x => x.ShopEntry == shopEntry);
 
 			// An entry gets a lot only while it is active and has a Lot or an Inv. Otherwise an
-			// existing lot is hidden but stays spawned and stays in spawnedLots.
+			// existing lot is hidden but stays spawned and stays in spawnedLots until it is active again.
 			if (shopEntry.IsActive && (shopEntry.Lot != null || shopEntry.Inv != null))
 			{
+				if (shopLot != null && shopLot.IsHide)
+				{
+					shopLot.Clear();
+					DespawmShopLot(shopLot);
+					shopLot = null;
+				}
+
 				if (shopLot == null)
 				{
 					shopLot = SpawnEntry(shopEntry);
