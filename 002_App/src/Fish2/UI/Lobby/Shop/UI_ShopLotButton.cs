@@ -252,10 +252,11 @@ namespace Fish2.UI.Lobby.Shop
 			else if (ItemModel != null)
 			{
 				lotName = Language.Get(ItemModel.VisualData.UiData.UiName);
+				return new UI_OperationDetailsData(lotName, Language.Get(ItemModel.VisualData.UiData.UiName),
+					ItemModel.VisualData.UiData.UiIcon);
 			}
 
-			// ShopLotModel is dereferenced here unconditionally. The lotName branches only choose
-			// the first argument.
+			// ShopLotModel supplies the name and icon when the tile has a shop lot.
 			return new UI_OperationDetailsData(lotName, Language.Get(ShopLotModel.UiData.UiName),
 				ShopLotModel.UiData.UiIcon);
 		}
