@@ -19,7 +19,7 @@ namespace Fish2.UI.Lobby.Tutorial.Steps {
 		}
 		public override bool IsActive() {
 			// Needs OnInited to have set openChestScreen first.
-			return openChestScreen.ChestItem.StaticData.ChestTypeID == chestRewardUid;
+			return base.IsActive() && openChestScreen.ChestItem.StaticData.ChestTypeID == chestRewardUid;
 		}
 
 		protected override void OnInited() {
