@@ -45,7 +45,7 @@ public class ParticleSystemScale : MonoBehaviour {
 		for (var i = particlesInfo.Length - 1; i >= 0; i--) {
 			var info = particlesInfo[i];
 			var main = info.particle.main;
-			main.startSize = info.initSize * scale;
+			main.startSizeMultiplier = info.initSize * scale;
 			info.renderInfo.render.lengthScale = info.renderInfo.initLengthScale * scale;
 			info.renderInfo.render.velocityScale = info.renderInfo.initVelocityScale * scale;
 		}
