@@ -2,6 +2,7 @@ namespace PelviZa.Navigation
 {
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 
@@ -171,7 +172,7 @@ public class NavMeshTile
 	    FileStream file = null;
 		BinaryReader reader = null;
 		try {
-	        file = new FileStream(fileName, FileMode.Open);
+	        file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 	       	reader = new BinaryReader(file);
 	    }
 	    catch (Exception e)  {
@@ -519,7 +520,7 @@ public class NavMeshUtility
 			return defaultValue;
 		}
 		float value = 0;
-		if(!float.TryParse(var.InnerText, out value))
+		if(!float.TryParse(var.InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
 		{
 			return defaultValue;
 		}
@@ -544,9 +545,9 @@ public class NavMeshUtility
 				return value;
 			}
 			// A part that does not parse is left at zero, since TryParse writes zero on failure.
-			float.TryParse(split[0], out value.x);
-			float.TryParse(split[1], out value.y);
-			float.TryParse(split[2], out value.z);
+			float.TryParse(split[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value.x);
+			float.TryParse(split[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value.y);
+			float.TryParse(split[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value.z);
 			return value;
 	}
 };
