@@ -32,7 +32,7 @@ public class SingletonMonoBehavior<T>: MonoBehaviour where T : SingletonMonoBeha
 
 	private void Awake() {
 		// Once a valid instance exists, any later one destroys its own GameObject.
-		if(IsValid){
+		if(IsValid && instance != this){
 			GameObject.Destroy(gameObject);
 			return;
 		}
