@@ -91,7 +91,7 @@ namespace UI.Model.Blobs {
                 
                 // The chosen type ID is written and saved right away, so it is remembered between
                 // sessions. The uint ID is cast to int for PlayerPrefs.
-                PlayerPrefs.SetInt("SelectedBlobTypeID", (int)value.BlobTypeID);
+                if (value != null) PlayerPrefs.SetInt("SelectedBlobTypeID", (int)value.BlobTypeID);
                 PlayerPrefs.Save();
             }
         }
