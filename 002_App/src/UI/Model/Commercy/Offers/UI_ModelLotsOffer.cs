@@ -55,7 +55,14 @@ namespace UI.Model.Commercy.Offers
         {
             // The offer ends ShowPeriod after its last update; for example LastUpdate 1000 and
             // ShowPeriod 600 give endTime 1600.
-            endTime = (int)(pdataElement.LastUpdate + StaticData.ShowPeriod);
+            int newEndTime = (int)(pdataElement.LastUpdate + StaticData.ShowPeriod);
+            bool endTimeChanged = newEndTime != endTime;
+            endTime = newEndTime;
+            if(isActive == true && endTimeChanged == true)
+            {
+                lotOptions.ForEach(x => x.UpdateAvailable(isActive, endTime, StaticData.UiShowDuration));
+                lots.ForEach(x => x.UpdateActualLots());
+            }
             IsActive = true;
         }
         
