@@ -76,8 +76,10 @@ namespace UI.Model.Commercy {
             isChangedFlag = false;
             
             // Server stats are cast to int before comparison with the local balance.
-            currencies.FindValue("__SILVER__").UpdateData((int)pdata.Stats.Silver);
-            currencies.FindValue("__GOLD__").UpdateData((int)pdata.Stats.Gold);
+            if (pdata.Stats != null) {
+                currencies.FindValue("__SILVER__").UpdateData((int)pdata.Stats.Silver);
+                currencies.FindValue("__GOLD__").UpdateData((int)pdata.Stats.Gold);
+            }
             if (pdata.Tokens != null && pdata.Tokens.List != null) {
                 currencies.UpdateData(pdata, pdata.Tokens.List, UI_ModelCurrency.CurrencyCreateStrategyInstance);
                 // Tokens listed in EventedDeletedValues are set to 0 rather than left at their old
