@@ -47,9 +47,9 @@ namespace UI.Model.Common
 
         public bool GetNextLowSize(eStyleSize size, out eStyleSize result)
         {
-            // Index 0 is never checked by this loop. The lowest size only comes back through
-            // GetNextHighSize when it is the requested size.
-            for (int i = (int)size; i > 0; i--)
+            // The search runs down to index 0, so the lowest size can also be returned
+            // when no larger size is supported.
+            for (int i = (int)size; i >= 0; i--)
             {
                 if (supportedSizes[i])
                 {
