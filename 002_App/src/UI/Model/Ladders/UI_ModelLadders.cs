@@ -247,9 +247,10 @@ namespace UI.Model.Ladders
                 foreach (var item in list.ScoreDistribution)
                 {
                     var model = FindDivision(item.Division);
-                    // Assumes every division in the score distribution has a model; an unknown
-                    // division gives null here.
-                    model.UpdateBorders((int)item.MinScore, (int)item.MaxScore, (int)item.Count);
+                    // A division without a model (None or unknown) gives null here and is
+                    // skipped.
+                    if (model != null)
+                        model.UpdateBorders((int)item.MinScore, (int)item.MaxScore, (int)item.Count);
                 }
 
                 UI_Model.Players.ListUpdate(list.Items);
