@@ -23,10 +23,10 @@ namespace UI.Model.Prices{
             // lists.
             var otherPrices = Prices;
             var basePrices = baseList.Prices;
-            if (otherPrices.Count != basePrices.Count)
+            if (otherPrices.Count != basePrices.Count || otherPrices.Count == 0)
             {
-                // Returns -101 when the lists differ in length or currency, a value no real
-                // discount can take.
+                // Returns -101 when the lists are empty or differ in length or currency, a value
+                // no real discount can take.
                 return -101;
             }
 
