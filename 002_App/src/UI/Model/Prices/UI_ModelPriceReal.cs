@@ -35,9 +35,9 @@ namespace UI.Model.Prices{
             add
             {
                 whenPriceReadyEvent += value;
-                if(IsReady)
+                if(IsReady && value != null)
                 {
-                    whenPriceReadyEvent(this);
+                    value(this);
                 }
             }
             remove
