@@ -35,7 +35,7 @@ namespace BelteDex
             
             if (service == null)
             {
-                service = Activator.CreateInstance<T>();
+                service = (T) Activator.CreateInstance(typeof( T ), true);
 
                 service.Configurate();
                 Register(service);
