@@ -51,8 +51,8 @@ namespace BelteDex {
 
 		public void GetInfo(string facebookToken, FacebookServiceCallback<UserInfoFacebookResult> callback)
 		{
-			if (IsNotAvailable) { GetInfoCustomError(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR); return; }
-			if (IsLocked) { GetInfoCustomError(ServiceErrorList.FB_SERVICE_LOCKED_ERROR); return; }
+			if (IsNotAvailable) { GetInfoRejected(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR, callback); return; }
+			if (IsLocked) { GetInfoRejected(ServiceErrorList.FB_SERVICE_LOCKED_ERROR, callback); return; }
 			// The lock is released in OnGetInfoResponse.
 			IsLocked = true;
 			onUserInfo += callback;
@@ -124,13 +124,18 @@ namespace BelteDex {
 			
 			OnGetInfoResponse (customErrorResponse);
 		}
+
+		private void GetInfoRejected(ServiceErrorList.Error error, FacebookServiceCallback<UserInfoFacebookResult> callback)
+		{
+			if (callback != null) callback(new UserInfoFacebookResult(false, (int)error.code, ""));
+		}
 		//'-------------------------------[ FB_LINK ]-------------------------------'//
 
 
 		public void Link(string facebookToken, bool force, FacebookServiceCallback<LinkFacebookResult> callback, int attempts = 3, float timeLife = 45)
 		{
-			if (IsNotAvailable) { LinkCustomError(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR, false); return; }
-			if (IsLocked) { LinkCustomError(ServiceErrorList.FB_SERVICE_LOCKED_ERROR, false); return; }
+			if (IsNotAvailable) { LinkRejected(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR, callback); return; }
+			if (IsLocked) { LinkRejected(ServiceErrorList.FB_SERVICE_LOCKED_ERROR, callback); return; }
 			
 			// Token, force flag and retry settings are stored before the request because later
 			// steps read them. The first step asks the server who owns this Facebook account.
@@ -380,12 +385,19 @@ namespace BelteDex {
 			OnLinkResponse(customErrorResponse, updateSession);
 		}
 
+		private void LinkRejected(ServiceErrorList.Error error, FacebookServiceCallback<LinkFacebookResult> callback)
+		{
+			log.e("LinkCustomError!", error);
+			Gizmo.Auth.TokenData.ResetFacebookLinkToken();
+			if (callback != null) callback(new LinkFacebookResult(false, (int)error.code));
+		}
+
 		//'-------------------------------[ FB_UNLINK ]-------------------------------'//
 
 		public void UnLink(FacebookServiceCallback<UnlinkFacebookResult> callback)
 		{
-			if (IsNotAvailable) { UnLinkCustomError(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR); return; }
-			if (IsLocked) { UnLinkCustomError(ServiceErrorList.FB_SERVICE_LOCKED_ERROR); return; }
+			if (IsNotAvailable) { UnLinkRejected(ServiceErrorList.FB_SERVICE_UNVAILABLE_ERROR, callback); return; }
+			if (IsLocked) { UnLinkRejected(ServiceErrorList.FB_SERVICE_LOCKED_ERROR, callback); return; }
 			
 			IsLocked = true;
 			onUnlink += callback;
@@ -403,6 +415,11 @@ namespace BelteDex {
 			};
 
 			OnUnLinkResponse(customErrorResponse);
+		}
+
+		private void UnLinkRejected(ServiceErrorList.Error error, FacebookServiceCallback<UnlinkFacebookResult> callback)
+		{
+			if (callback != null) callback(new UnlinkFacebookResult(false, (int)error.code));
 		}
 
 		UnlinkFacebookResponse UnLinkResponseParser(byte[] bytes)
