@@ -50,9 +50,8 @@ namespace BelteDex
 
 			log.d("SetPushToken", req);
 
-			// With int.MaxValue attempts, retries are bounded only by the 3600 second life, not by
-			// a count.
-			Request<SetPushTokenResponse> r = new Request<SetPushTokenResponse>(setPushTokenMethod, req, SetPushTokenResponse.Parser.ParseFrom, true, int.MaxValue, 3600.0f);
+			// Retries are bounded by the caller's attempts count and timeLife.
+			Request<SetPushTokenResponse> r = new Request<SetPushTokenResponse>(setPushTokenMethod, req, SetPushTokenResponse.Parser.ParseFrom, true, attempts, timeLife);
 			RequestAdd(r);
 			r.Start();
 		}
