@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 3: the repaired descriptors, the config set through GameConfigurator's parsers and cache, PData through AccountModel's diff merge.</summary>
+    /// <summary>The repaired descriptors, the config set through GameConfigurator's parsers and cache, PData through AccountModel's diff merge.</summary>
     [Collection("PlayerLoop")]
     public class ProtobufTests
     {

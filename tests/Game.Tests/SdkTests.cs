@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 7: the SDK stand-ins as the game in the lobby (GameStart) reaches them through its own classes.</summary>
+    /// <summary>The SDK stand-ins as the game in the lobby (GameStart) reaches them through its own classes.</summary>
     [Collection("PlayerLoop")]
     public class SdkTests : IClassFixture<SdkTests.Lobby>
     {

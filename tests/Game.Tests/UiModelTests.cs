@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Issue 5: the rules the lobby jobs rest on, read through the UI models after UI_Model.OnStaticDataReady and
+    /// <summary>The rules the lobby jobs rest on, read through the UI models after UI_Model.OnStaticDataReady and
     /// UI_Model.UpdateData on the server stand-in's configs (fed to GameConfigurator as UI_TestControl feeds it) and its
     /// player data with 30 gold, 150 silver and two chests of type 2.</summary>
     [Collection("PlayerLoop")]
