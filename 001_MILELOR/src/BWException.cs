@@ -1,4 +1,4 @@
-namespace MILELOR {
+namespace BW {
     public class BWException : System.Exception {
         public BWException(string msg) {
             message = msg;

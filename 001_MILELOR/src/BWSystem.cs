@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using UnityEngine;
-namespace MILELOR
+namespace BW
 {
    /// <summary>
    /// All fields share offset 0, so writing one and reading another reinterprets the same bytes;
@@ -36,7 +36,7 @@ namespace MILELOR
    public delegate void SpacePropertyHandler(object sender, SpacePropertyEventArgs e);
    public delegate void StreamCompleteHandler(object sender, StreamCompleteEventArgs e);
 }
-namespace MILELOR.Types
+namespace BW.Types
 {
    /// <summary>
    /// Four 32-bit parts give a 128-bit identifier; equality relies on the default struct comparison

@@ -20,9 +20,9 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
     public class BinaryIStream
     {

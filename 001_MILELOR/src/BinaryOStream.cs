@@ -1,8 +1,8 @@
 using System;
 using System.IO;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
     /// <summary>
     /// Writes values in the layout described at the top of BinaryIStream.cs.

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
     public class EntityDefConstants
     {

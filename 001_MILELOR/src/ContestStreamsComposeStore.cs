@@ -1,4 +1,4 @@
-namespace MILELOR {
+namespace BW {
     public class StreamList<T> : StreamListBase<T> where T : new() {
         public StreamList() : base(() => new T()) { }
     }

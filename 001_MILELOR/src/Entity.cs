@@ -1,7 +1,7 @@
 using System;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
     /// <summary>
     /// Marker of an object attached to an entity by an extension factory.

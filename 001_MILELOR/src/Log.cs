@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace MILELOR
+namespace BW
 {
     /// <summary>
     /// The library's log: messages at or above the level go to every added logger, or to the
@@ -27,7 +27,7 @@ namespace MILELOR
             if (level < level_)
                 return;
             if (loggers_.Count == 0)
-                UnityEngine.Debug.LogError("[MILELOR] " + message);
+                UnityEngine.Debug.LogError("[BW] " + message);
             foreach (DLogger logger in loggers_)
                 logger(level, message);
         }

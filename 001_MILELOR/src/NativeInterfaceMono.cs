@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
 	public class NativeInterfaceMono : INative
 	{
@@ -106,7 +106,7 @@ namespace MILELOR
 			return nativeDestroyDebugMessageLogger(handle);
 		}
 
-		public long createConnection( string publicKeyString, EntityDefConstants constants, MILELOR.ServerConnectionParams connectionParams ) {
+		public long createConnection( string publicKeyString, EntityDefConstants constants, BW.ServerConnectionParams connectionParams ) {
 			return nativeCreateConnection( publicKeyString, constants.digest, constants.maxExposedClientMethodCount, constants.maxExposedBaseMethodCount, constants.maxExposedCellMethodCount, connectionParams.MinSendInterval, connectionParams.UpdateFrequency );
 		}
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// Like SpacePropertyEventArgs but without a property id; IsSlice tells handlers whether the

@@ -1,7 +1,7 @@
 using System;
-using Types = MILELOR.Types;
+using Types = BW.Types;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// Carries the state needed to restore the client: its id, space, vehicle, pose and extra

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using Types = MILELOR.Types;
+using Types = BW.Types;
 using UnityEngine;
 
-namespace MILELOR
+namespace BW
 {
     /// <summary>
     /// Bridges native connection notifications to an IServerConnectionHandler; the native side

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using MILELOR.Types;
+using BW.Types;
 
-namespace MILELOR
+namespace BW
 {
     /// <summary>
     /// Receives the native message callbacks NativeInterfaceMono forwards: copies the bw_stream,

@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// The default constructor leaves both ids at zero until Set is called.

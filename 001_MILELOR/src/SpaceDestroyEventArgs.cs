@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// Only the space id is carried, and it is zero until Set is called.

@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// Carries one property of a space as raw stream data, keyed by space and property id.

@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR
+namespace BW
 {
 	/// <summary>
 	/// Carries a completed stream's id, description and data; Set lets one instance be reused.

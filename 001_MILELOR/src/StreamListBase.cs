@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace MILELOR
+namespace BW
 {
     public interface IStreamable
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace MILELOR.Types
+namespace BW.Types
 {
     /// <summary>
     /// Wire Vector2: two float32, x then y (world x, z on the arena plane).

@@ -1,14 +1,14 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using System;
 using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
 
 public class EntityBehaviour : MonoBehaviour
 {
-    private MILELOR.Entity entity_;
+    private BW.Entity entity_;
 
-    public MILELOR.Entity entity
+    public BW.Entity entity
     {
         get { return this.entity_; }
         set
@@ -35,7 +35,7 @@ public class EntityBehaviour : MonoBehaviour
     {
     }
 
-    public void onEnterAoI(ref MILELOR.EntityEntryBlocker blocker)
+    public void onEnterAoI(ref BW.EntityEntryBlocker blocker)
     {
     }
 

@@ -3,21 +3,21 @@ using UnityEngine;
 /// <summary>
 /// Shows the entity 0.1 s behind server time and lerps x and z between the last two samples.
 /// </summary>
-public class MovementFilterV1 : MILELOR.MovementFilter
+public class MovementFilterV1 : BW.MovementFilter
 {
-    MILELOR.Types.Vector3 pos;
-    MILELOR.MovementFilter.Sample previousState;
-    MILELOR.MovementFilter.Sample state;
-    MILELOR.Entity _vehicle;
-    MILELOR.Types.Direction3D _direction;
+    BW.Types.Vector3 pos;
+    BW.MovementFilter.Sample previousState;
+    BW.MovementFilter.Sample state;
+    BW.Entity _vehicle;
+    BW.Types.Direction3D _direction;
     private bool entityInterpolationEnabled = true;
-    public MovementFilterV1(MILELOR.IFilterEnvironment environment)
+    public MovementFilterV1(BW.IFilterEnvironment environment)
         : base(environment)
     {
 
     }
 
-    protected override void input(double time, MILELOR.Entity vehicle, MILELOR.Types.Vector3 position, MILELOR.Types.Vector3 positionError, MILELOR.Types.Direction3D direction)
+    protected override void input(double time, BW.Entity vehicle, BW.Types.Vector3 position, BW.Types.Vector3 positionError, BW.Types.Direction3D direction)
     {
         _vehicle = vehicle;
         // Keeps the two most recent samples as the interpolation window.
@@ -58,16 +58,16 @@ public class MovementFilterV1 : MILELOR.MovementFilter
     {
     }
 
-    protected override MILELOR.Entity filteredVehicle
+    protected override BW.Entity filteredVehicle
     {
         get { return this._vehicle; }
     }
-    protected override MILELOR.Types.Vector3 filteredPosition
+    protected override BW.Types.Vector3 filteredPosition
     {
         get { return pos; }
     }
 
-    protected override MILELOR.Types.Direction3D filteredDirection
+    protected override BW.Types.Direction3D filteredDirection
     {
         get { return _direction; }
     }

@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using MILELOR.Types;
+using BW.Types;
 using UnityEngine;
 using System.Linq;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ using App.Game.Requesting.Requests;
 using App.Game.Requesting;
 using App.Game.Arena.Model;
 using App.Game.Model;
-using MILELOR;
+using BW;
 
 /// <summary>
 /// Visitor that turns each request type into one server command on the account or avatar

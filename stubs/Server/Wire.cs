@@ -1,6 +1,6 @@
 // Stand-in for the game server's wire (not the original protocol): the loopback framing shared with
 // stubs/bw_connection_marshal ([u32 len][u8 kind][body], len = 1 + body size, little-endian; a frame
-// string is [u32 len][UTF-8]) and the MILELOR byte layout of values inside entity streams
+// string is [u32 len][UTF-8]) and the BW byte layout of values inside entity streams
 // (notes/network.md 2.6: little-endian scalars, packedInt counts, string/Blob = packedInt length + bytes).
 using System;
 using System.IO;
@@ -19,7 +19,7 @@ namespace GameServerStandIn
 		EntitiesReset, RestoreClient, EnableEntitiesRejected, Time
 	}
 
-	/// <summary>Writes values in the MILELOR stream layout; also builds frames (Frame/Str32/ToFrame).</summary>
+	/// <summary>Writes values in the BW stream layout; also builds frames (Frame/Str32/ToFrame).</summary>
 	public sealed class BwWriter
 	{
 		readonly MemoryStream ms = new MemoryStream();
@@ -64,7 +64,7 @@ namespace GameServerStandIn
 		}
 	}
 
-	/// <summary>Reads values in the MILELOR stream layout (and frame strings). Short input throws EndOfStreamException.</summary>
+	/// <summary>Reads values in the BW stream layout (and frame strings). Short input throws EndOfStreamException.</summary>
 	public sealed class BwReader
 	{
 		readonly BinaryReader r;

@@ -1,10 +1,10 @@
 /* Stand-in for the native connection library "bw_connection_marshal" (not the original): it exports
- * the 46 functions MILELOR.NativeInterfaceMono imports and talks to stubs/Server over one loopback TCP
+ * the 46 functions BW.NativeInterfaceMono imports and talks to stubs/Server over one loopback TCP
  * connection. Callbacks are only called inside nativeUpdate / nativeUpdateServer, on the caller's thread.
  *
  * Framing (both ways): [u32 len][u8 kind][body], len = 1 + body size, all little-endian.
  * A "str" in a frame is [u32 len][bytes]; "rest" is the remaining body, handed to callbacks as a
- * bw_stream (MILELOR byte layout, notes/network.md 2.6). Kinds are listed in the enums below and
+ * bw_stream (BW byte layout, notes/network.md 2.6). Kinds are listed in the enums below and
  * in stubs/Server/Wire.cs. */
 #include <stdint.h>
 #include <stdlib.h>

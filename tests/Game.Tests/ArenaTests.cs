@@ -34,7 +34,7 @@ namespace Game.Tests
                 if (type == LogType.Warning) lock (errors) warnings.Add(text);
                 else if (type != LogType.Log) lock (errors) errors.Add(text + "\n" + trace);
             };
-            MILELOR.Log.addLogger((level, text) => { if (level >= MILELOR.Log.LogLevel.Error) lock (errors) errors.Add(text); });
+            BW.Log.addLogger((level, text) => { if (level >= BW.Log.LogLevel.Error) lock (errors) errors.Add(text); });
         }
 
         static ArenaController Arena { get { return (ArenaController)AppConfigurator.Instance.Game.ArenaController; } }

@@ -1,4 +1,4 @@
-using MILELOR;
+using BW;
 using Xunit;
 
 namespace Game.Tests

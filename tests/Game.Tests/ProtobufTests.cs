@@ -97,7 +97,7 @@ namespace Game.Tests
                 Assert.NotEmpty(banners);
 
                 var server = NewConfigurator();
-                server.ServerDataUpdate(new MILELOR.Types.Blob(GameServerStandIn.GameData.ConfigInitialData(configs)));
+                server.ServerDataUpdate(new BW.Types.Blob(GameServerStandIn.GameData.ConfigInitialData(configs)));
                 var cached = NewConfigurator();
                 Assert.True(cached.ClientDataUpdate());
                 foreach (var c in new[] { server, cached })
@@ -123,14 +123,14 @@ namespace Game.Tests
             int updates = 0;
             model.WhenPDataUpdated += _ => updates++;
 
-            model.sendClientDiff(new MILELOR.Types.Blob(pdata.ToByteArray()), 1, 0);
+            model.sendClientDiff(new BW.Types.Blob(pdata.ToByteArray()), 1, 0);
             Assert.Equal(pdata, model.Data);
             Assert.Equal(pdata.Stats.DatabaseID, model.DataBaseID);
 
             var stats = pdata.Stats.Clone();
             stats.Gold += 5;
             var diff = new PData.PData { Stats = stats, Inventory = new PData.Inventory(), ChangedFields = { PData.PData.StatsFieldNumber } };
-            model.sendClientDiff(new MILELOR.Types.Blob(diff.ToByteArray()), 0, 0);
+            model.sendClientDiff(new BW.Types.Blob(diff.ToByteArray()), 0, 0);
             var expected = pdata.Clone();
             expected.Stats = stats;
             Assert.Equal(expected, model.Data); // Inventory, present in the diff but not listed, is kept

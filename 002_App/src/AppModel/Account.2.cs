@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -15,7 +15,7 @@ namespace BaseMB
 public class Account : ServerEntityMailBox
 {
 
-	public Account(MILELOR.Entity entity):
+	public Account(BW.Entity entity):
 		base(entity)
 	{}
 
@@ -24,11 +24,11 @@ public class Account : ServerEntityMailBox
 	/// The method indices (0 to 7) are not in declaration order. Each one must match the server's
 	/// method numbering.
 	/// </summary>
-	public void doCmdBlob(short arg0, short arg1, MILELOR.Types.Blob arg2)
+	public void doCmdBlob(short arg0, short arg1, BW.Types.Blob arg2)
 	{
 		// A null stream means the message could not be started; the call is then dropped without
 		// any error.
-		MILELOR.BinaryOStream stream = startMessage(3, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(3, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -39,7 +39,7 @@ public class Account : ServerEntityMailBox
         
 	public void doCmdStr(short arg0, short arg1, string arg2)
 	{
-		MILELOR.BinaryOStream stream = startMessage(4, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(4, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -50,7 +50,7 @@ public class Account : ServerEntityMailBox
         
 	public void doCmdInt2(short arg0, short arg1, long arg2, long arg3)
 	{
-		MILELOR.BinaryOStream stream = startMessage(0, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(0, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -62,7 +62,7 @@ public class Account : ServerEntityMailBox
         
 	public void doCmdInt3(short arg0, short arg1, long arg2, long arg3, long arg4)
 	{
-		MILELOR.BinaryOStream stream = startMessage(1, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(1, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -78,7 +78,7 @@ public class Account : ServerEntityMailBox
 	/// </summary>
 	public void doCmdInt4(short arg0, short arg1, long arg2, long arg3, int arg4, int arg5)
 	{
-		MILELOR.BinaryOStream stream = startMessage(2, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(2, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -92,7 +92,7 @@ public class Account : ServerEntityMailBox
         
 	public void doCmdInt2Str(short arg0, short arg1, long arg2, long arg3, string arg4)
 	{
-		MILELOR.BinaryOStream stream = startMessage(5, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(5, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -103,9 +103,9 @@ public class Account : ServerEntityMailBox
 		stream.write(arg4);
 	}
         
-	public void doCmdIntArr(short arg0, short arg1, MILELOR.StreamList<int> arg2)
+	public void doCmdIntArr(short arg0, short arg1, BW.StreamList<int> arg2)
 	{
-		MILELOR.BinaryOStream stream = startMessage(6, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(6, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -114,9 +114,9 @@ public class Account : ServerEntityMailBox
 		stream.write(arg2);
 	}
         
-	public void doCmdIntArrStrArr(short arg0, short arg1, MILELOR.StreamList<long> arg2, MILELOR.StringList arg3)
+	public void doCmdIntArrStrArr(short arg0, short arg1, BW.StreamList<long> arg2, BW.StringList arg3)
 	{
-		MILELOR.BinaryOStream stream = startMessage(7, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(7, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 

@@ -1,13 +1,13 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using AppModel.CellMB;
 using BaseAccount = AppModel.BaseMB.Account;
 
 namespace AppModel
 {
-    public class Account : MILELOR.Entity
+    public class Account : BW.Entity
     {
-        public Account(MILELOR.ConnectionWithModel connection):
+        public Account(BW.ConnectionWithModel connection):
             base(connection)
         {
             base_ = new BaseAccount(this);
@@ -52,7 +52,7 @@ namespace AppModel
             return !stream.error;
         }
 
-        protected override void createExtension(MILELOR.EntityExtensionFactoryBase factory)
+        protected override void createExtension(BW.EntityExtensionFactoryBase factory)
         {
             EntityExtensionFactory factoryEx = factory as EntityExtensionFactory;
             if (factoryEx == null)
@@ -88,7 +88,7 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
+                        BW.Types.Blob data = default(BW.Types.Blob);
                         stream.read(ref data);
                         onCmdResponse(cmdID, status, data);
                         break;
@@ -99,16 +99,16 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
+                        BW.Types.Blob data = default(BW.Types.Blob);
                         stream.read(ref data);
-                        MILELOR.Types.Blob dataEx = default(MILELOR.Types.Blob);
+                        BW.Types.Blob dataEx = default(BW.Types.Blob);
                         stream.read(ref dataEx);
                         onCmdResponseExt(cmdID, status, data, dataEx);
                         break;
                     }
 
                 case 5: { // sendClientDiff
-                        MILELOR.Types.Blob pdata = default(MILELOR.Types.Blob);
+                        BW.Types.Blob pdata = default(BW.Types.Blob);
                         stream.read(ref pdata);
                         ushort isFull = default(ushort);
                         stream.read(ref isFull);
@@ -135,7 +135,7 @@ namespace AppModel
                     }
 
                 case 4: { // onShowNotification
-                        MILELOR.Types.Blob notification = default(MILELOR.Types.Blob);
+                        BW.Types.Blob notification = default(BW.Types.Blob);
                         stream.read(ref notification);
                         onShowNotification(notification);
                         break;
@@ -186,10 +186,10 @@ namespace AppModel
                     return 0;
             };
         }
-        protected override void onExtensionAdded(int slot, MILELOR.IEntityExtension ext) {
+        protected override void onExtensionAdded(int slot, BW.IEntityExtension ext) {
             refreshCallableExtensions();
         }
-        protected override void onExtensionRemoved(int slot, MILELOR.IEntityExtension ext) {
+        protected override void onExtensionRemoved(int slot, BW.IEntityExtension ext) {
             refreshCallableExtensions();
         }
         protected override void onExtensionsCleared() {
@@ -206,19 +206,19 @@ namespace AppModel
                 }
             }
         }
-        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2) {
+        void onCmdResponse(short arg0, short arg1, BW.Types.Blob arg2) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponse(arg0, arg1, arg2);
             }
         }
-        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3) {
+        void onCmdResponseExt(short arg0, short arg1, BW.Types.Blob arg2, BW.Types.Blob arg3) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponseExt(arg0, arg1, arg2, arg3);
             }
         }
-        void sendClientDiff(MILELOR.Types.Blob pdata, ushort isFull, ushort isBattleResults) {
+        void sendClientDiff(BW.Types.Blob pdata, ushort isFull, ushort isBattleResults) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.sendClientDiff(pdata, isFull, isBattleResults);
@@ -236,7 +236,7 @@ namespace AppModel
                 callee.onJoinArenaFailure();
             }
         }
-        void onShowNotification(MILELOR.Types.Blob notification) {
+        void onShowNotification(BW.Types.Blob notification) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAccountExtension callee = callableExtensions_[ i ];
                 callee.onShowNotification(notification);

@@ -1,5 +1,5 @@
 using System;
-using MILELOR;
+using BW;
 
 namespace AppModel
 {
@@ -15,7 +15,7 @@ namespace AppModel
         public float duration;
         public float cooldown;
 
-        public bool initFromStream(MILELOR.BinaryIStream stream)
+        public bool initFromStream(BW.BinaryIStream stream)
         {
             stream.read(ref extraID);
             stream.read(ref level);
@@ -25,7 +25,7 @@ namespace AppModel
             return !stream.error;
         }
 
-        public bool addToStream(MILELOR.BinaryOStream stream)
+        public bool addToStream(BW.BinaryOStream stream)
         {
             stream.write(extraID);
             stream.write(level);

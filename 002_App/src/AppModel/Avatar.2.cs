@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -14,7 +14,7 @@ namespace BaseMB
 public class Avatar : ServerEntityMailBox
 {
 
-	public Avatar(MILELOR.Entity entity):
+	public Avatar(BW.Entity entity):
 		base(entity)
 	{}
 
@@ -26,21 +26,21 @@ public class Avatar : ServerEntityMailBox
 	public void ping( )
 	{
 		// Has no arguments; starting the message is the whole send.
-		MILELOR.BinaryOStream stream = startMessage(0, true, MILELOR.ReliableType.Unreliable, true);
+		BW.BinaryOStream stream = startMessage(0, true, BW.ReliableType.Unreliable, true);
 		if (stream == null)
 			return;
 	}
         
 	public void leaveArena( )
 	{
-		MILELOR.BinaryOStream stream = startMessage(1, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(1, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 	}
         
-	public void input(MILELOR.Types.Vector2 position)
+	public void input(BW.Types.Vector2 position)
 	{
-		MILELOR.BinaryOStream stream = startMessage(2, true, MILELOR.ReliableType.Unreliable, true);
+		BW.BinaryOStream stream = startMessage(2, true, BW.ReliableType.Unreliable, true);
 		if (stream == null)
 			return;
 
@@ -50,9 +50,9 @@ public class Avatar : ServerEntityMailBox
 	/// <summary>
 	/// Same payload as input, but sent with the final startMessage flag off.
 	/// </summary>
-	public void inputNoImmediate(MILELOR.Types.Vector2 position)
+	public void inputNoImmediate(BW.Types.Vector2 position)
 	{
-		MILELOR.BinaryOStream stream = startMessage(3, true, MILELOR.ReliableType.Unreliable, false);
+		BW.BinaryOStream stream = startMessage(3, true, BW.ReliableType.Unreliable, false);
 		if (stream == null)
 			return;
 
@@ -63,9 +63,9 @@ public class Avatar : ServerEntityMailBox
 	/// The command indices here (4 to 11) differ from the Account ones, so the same command name
 	/// maps to a different index.
 	/// </summary>
-	public void doCmdBlob(short arg0, short arg1, MILELOR.Types.Blob arg2)
+	public void doCmdBlob(short arg0, short arg1, BW.Types.Blob arg2)
 	{
-		MILELOR.BinaryOStream stream = startMessage(7, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(7, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -76,7 +76,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void doCmdStr(short arg0, short arg1, string arg2)
 	{
-		MILELOR.BinaryOStream stream = startMessage(8, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(8, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -87,7 +87,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void doCmdInt2(short arg0, short arg1, long arg2, long arg3)
 	{
-		MILELOR.BinaryOStream stream = startMessage(4, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(4, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -99,7 +99,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void doCmdInt3(short arg0, short arg1, long arg2, long arg3, long arg4)
 	{
-		MILELOR.BinaryOStream stream = startMessage(5, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(5, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -112,7 +112,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void doCmdInt4(short arg0, short arg1, long arg2, long arg3, int arg4, int arg5)
 	{
-		MILELOR.BinaryOStream stream = startMessage(6, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(6, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -126,7 +126,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void doCmdInt2Str(short arg0, short arg1, long arg2, long arg3, string arg4)
 	{
-		MILELOR.BinaryOStream stream = startMessage(9, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(9, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -137,9 +137,9 @@ public class Avatar : ServerEntityMailBox
 		stream.write(arg4);
 	}
         
-	public void doCmdIntArr(short arg0, short arg1, MILELOR.StreamList<int> arg2)
+	public void doCmdIntArr(short arg0, short arg1, BW.StreamList<int> arg2)
 	{
-		MILELOR.BinaryOStream stream = startMessage(10, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(10, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -148,9 +148,9 @@ public class Avatar : ServerEntityMailBox
 		stream.write(arg2);
 	}
         
-	public void doCmdIntArrStrArr(short arg0, short arg1, MILELOR.StreamList<long> arg2, MILELOR.StringList arg3)
+	public void doCmdIntArrStrArr(short arg0, short arg1, BW.StreamList<long> arg2, BW.StringList arg3)
 	{
-		MILELOR.BinaryOStream stream = startMessage(11, true, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(11, true, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -174,7 +174,7 @@ namespace CellMB
 public class Avatar : ServerEntityMailBox
 {
 
-	public Avatar(MILELOR.Entity entity):
+	public Avatar(BW.Entity entity):
 		base(entity)
 	{}
 
@@ -182,9 +182,9 @@ public class Avatar : ServerEntityMailBox
 	/// <summary>
 	/// Writes the ushort, then the int target, then the variable-length list.
 	/// </summary>
-	public void activateAbility(ushort extraIdx, int targetID, MILELOR.StreamList<MILELOR.Types.Vector3> coordinates)
+	public void activateAbility(ushort extraIdx, int targetID, BW.StreamList<BW.Types.Vector3> coordinates)
 	{
-		MILELOR.BinaryOStream stream = startMessage(4, false, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(4, false, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -195,7 +195,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void activateConsumable(ushort consumableTypeID)
 	{
-		MILELOR.BinaryOStream stream = startMessage(0, false, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(0, false, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -204,7 +204,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void deactivateConsumable(ushort consumableTypeID)
 	{
-		MILELOR.BinaryOStream stream = startMessage(1, false, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(1, false, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -213,7 +213,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void continuePlaying(int resurrectType)
 	{
-		MILELOR.BinaryOStream stream = startMessage(3, false, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(3, false, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 
@@ -222,7 +222,7 @@ public class Avatar : ServerEntityMailBox
         
 	public void requestEmotion(ushort emotionID)
 	{
-		MILELOR.BinaryOStream stream = startMessage(2, false, MILELOR.ReliableType.Reliable, false);
+		BW.BinaryOStream stream = startMessage(2, false, BW.ReliableType.Reliable, false);
 		if (stream == null)
 			return;
 

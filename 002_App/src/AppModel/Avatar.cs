@@ -1,15 +1,15 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using AppModel.CellMB;
 using BaseAvatar = AppModel.BaseMB.Avatar;
 using CellAvatar = AppModel.CellMB.Avatar;
 
 namespace AppModel
 {
-    public class Avatar : MILELOR.Entity
+    public class Avatar : BW.Entity
     {
-        public Avatar(MILELOR.ConnectionWithModel connection):
+        public Avatar(BW.ConnectionWithModel connection):
             base(connection)
         {
             cell_ = new CellAvatar(this);
@@ -98,7 +98,7 @@ namespace AppModel
             return !stream.error;
         }
 
-        protected override void createExtension(MILELOR.EntityExtensionFactoryBase factory)
+        protected override void createExtension(BW.EntityExtensionFactoryBase factory)
         {
             EntityExtensionFactory factoryEx = factory as EntityExtensionFactory;
             if (factoryEx == null)
@@ -166,7 +166,7 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
+                        BW.Types.Blob data = default(BW.Types.Blob);
                         stream.read(ref data);
                         onCmdResponse(cmdID, status, data);
                         break;
@@ -177,9 +177,9 @@ namespace AppModel
                         stream.read(ref cmdID);
                         short status = default(short);
                         stream.read(ref status);
-                        MILELOR.Types.Blob data = default(MILELOR.Types.Blob);
+                        BW.Types.Blob data = default(BW.Types.Blob);
                         stream.read(ref data);
-                        MILELOR.Types.Blob dataEx = default(MILELOR.Types.Blob);
+                        BW.Types.Blob dataEx = default(BW.Types.Blob);
                         stream.read(ref dataEx);
                         onCmdResponseExt(cmdID, status, data, dataEx);
                         break;
@@ -200,7 +200,7 @@ namespace AppModel
                     }
 
                 case 14: { // updateArena
-                        MILELOR.Types.Blob message = default(MILELOR.Types.Blob);
+                        BW.Types.Blob message = default(BW.Types.Blob);
                         stream.read(ref message);
                         updateArena(message);
                         break;
@@ -228,7 +228,7 @@ namespace AppModel
                     }
 
                 case 12: { // askForContinue
-                        MILELOR.Types.Blob request = default(MILELOR.Types.Blob);
+                        BW.Types.Blob request = default(BW.Types.Blob);
                         stream.read(ref request);
                         askForContinue(request);
                         break;
@@ -282,7 +282,7 @@ namespace AppModel
                     }
 
                 case 13: { // updateLeftTime
-                        MILELOR.Types.Blob message = default(MILELOR.Types.Blob);
+                        BW.Types.Blob message = default(BW.Types.Blob);
                         stream.read(ref message);
                         updateLeftTime(message);
                         break;
@@ -367,10 +367,10 @@ namespace AppModel
                     return 0;
             };
         }
-        protected override void onExtensionAdded(int slot, MILELOR.IEntityExtension ext) {
+        protected override void onExtensionAdded(int slot, BW.IEntityExtension ext) {
             refreshCallableExtensions();
         }
-        protected override void onExtensionRemoved(int slot, MILELOR.IEntityExtension ext) {
+        protected override void onExtensionRemoved(int slot, BW.IEntityExtension ext) {
             refreshCallableExtensions();
         }
         protected override void onExtensionsCleared() {
@@ -387,13 +387,13 @@ namespace AppModel
                 }
             }
         }
-        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2) {
+        void onCmdResponse(short arg0, short arg1, BW.Types.Blob arg2) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponse(arg0, arg1, arg2);
             }
         }
-        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3) {
+        void onCmdResponseExt(short arg0, short arg1, BW.Types.Blob arg2, BW.Types.Blob arg3) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.onCmdResponseExt(arg0, arg1, arg2, arg3);
@@ -411,7 +411,7 @@ namespace AppModel
                 callee.updateJointInfo(jointIdx, direction);
             }
         }
-        void updateArena(MILELOR.Types.Blob message) {
+        void updateArena(BW.Types.Blob message) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.updateArena(message);
@@ -435,7 +435,7 @@ namespace AppModel
                 callee.showEarnings(position, earnings);
             }
         }
-        void askForContinue(MILELOR.Types.Blob request) {
+        void askForContinue(BW.Types.Blob request) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.askForContinue(request);
@@ -471,7 +471,7 @@ namespace AppModel
                 callee.showCompletedQuest(questTypeID, percents);
             }
         }
-        void updateLeftTime(MILELOR.Types.Blob message) {
+        void updateLeftTime(BW.Types.Blob message) {
             for (int i = 0; i < callableExtensionsNum_; ++i) {
                 IAvatarExtension callee = callableExtensions_[ i ];
                 callee.updateLeftTime(message);

@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Blob entity: the cell stream fills its state, property updates
 /// overwrite fields by ID, and remote method calls fan out to every attached IBlobExtension.
 /// </summary>
-public class Blob : MILELOR.Entity
+public class Blob : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -21,22 +21,22 @@ public class Blob : MILELOR.Entity
 
 
 	protected string region_;
-	protected MILELOR.Types.Blob name_;
+	protected BW.Types.Blob name_;
 	protected uint position2_;
 	protected float size_;
 	protected ushort blobTypeID_;
 	protected ushort teamID_;
-	protected MILELOR.StreamList<ushort> eqs_ = new StreamList<ushort>();
+	protected BW.StreamList<ushort> eqs_ = new StreamList<ushort>();
 	protected int cellAvatarParentID_;
 	protected int mainBlobID_;
 	protected long flagsActiveExtras_;
-	protected MILELOR.StreamList<int> massSoakBlobID_ = new StreamList<int>();
+	protected BW.StreamList<int> massSoakBlobID_ = new StreamList<int>();
 	protected float splitByTail_;
 	protected ushort division_;
 	protected uint referrerLevel_;
 	protected uint extraData_;
 
-    public Blob(MILELOR.ConnectionWithModel connection):
+    public Blob(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -51,7 +51,7 @@ public class Blob : MILELOR.Entity
 		get { return region_; }
 	}
 
-	public MILELOR.Types.Blob name
+	public BW.Types.Blob name
 	{
 		get { return name_; }
 	}
@@ -76,7 +76,7 @@ public class Blob : MILELOR.Entity
 		get { return teamID_; }
 	}
 
-	public MILELOR.StreamList<ushort> eqs
+	public BW.StreamList<ushort> eqs
 	{
 		get { return eqs_; }
 	}
@@ -96,7 +96,7 @@ public class Blob : MILELOR.Entity
 		get { return flagsActiveExtras_; }
 	}
 
-	public MILELOR.StreamList<int> massSoakBlobID
+	public BW.StreamList<int> massSoakBlobID
 	{
 		get { return massSoakBlobID_; }
 	}
@@ -259,39 +259,39 @@ public class Blob : MILELOR.Entity
 		switch(methodID)
 		{
 			case 2:
-				MILELOR.Types.Blob arg2_0 = null;
+				BW.Types.Blob arg2_0 = null;
 				stream.read(ref arg2_0);
 				this.ateBlob(arg2_0);
 				break;
 			case 0:
-				MILELOR.Types.Vector2 arg0_1 = new MILELOR.Types.Vector2();
+				BW.Types.Vector2 arg0_1 = new BW.Types.Vector2();
 				stream.read(ref arg0_1);
 				ushort arg1_1 = 0;
 				stream.read(ref arg1_1);
 				this.onLightning(arg0_1, arg1_1);
 				break;
 			case 3:
-				MILELOR.StreamList<long> arg0_2 = new StreamList<long>();
+				BW.StreamList<long> arg0_2 = new StreamList<long>();
 				stream.read(arg0_2);
 				this.onKnockedBubbles(arg0_2);
 				break;
 			case 1:
 				ushort arg0_4 = 0;
 				stream.read(ref arg0_4);
-				MILELOR.Types.Vector2 arg1_4 = new MILELOR.Types.Vector2();
+				BW.Types.Vector2 arg1_4 = new BW.Types.Vector2();
 				stream.read(ref arg1_4);
 				this.onHit(arg0_4, arg1_4);
 				break;
 			case 4:
 				int arg0_5 = 0;
 				stream.read(ref arg0_5);
-				MILELOR.StreamList<int> arg1_5 = new StreamList<int>();
+				BW.StreamList<int> arg1_5 = new StreamList<int>();
 				stream.read(arg1_5);
 				this.onAteSeeds(arg0_5, arg1_5);
 				break;
 
 			default:
-				MILELOR.Log.ERROR_MSG("Blob.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Blob.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -333,7 +333,7 @@ public class Blob : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Blob.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Blob.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -378,7 +378,7 @@ public class Blob : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Blob.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Blob.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -419,7 +419,7 @@ public class Blob : MILELOR.Entity
 		}
 	}
 
-	private void ateBlob(MILELOR.Types.Blob message)
+	private void ateBlob(BW.Types.Blob message)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -428,7 +428,7 @@ public class Blob : MILELOR.Entity
 		}
 	}
 
-	private void onLightning(MILELOR.Types.Vector2 targetPosition, ushort lightningType)
+	private void onLightning(BW.Types.Vector2 targetPosition, ushort lightningType)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -437,7 +437,7 @@ public class Blob : MILELOR.Entity
 		}
 	}
 
-	private void onKnockedBubbles(MILELOR.StreamList<long> bubbles)
+	private void onKnockedBubbles(BW.StreamList<long> bubbles)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -446,7 +446,7 @@ public class Blob : MILELOR.Entity
 		}
 	}
 
-	private void onHit(ushort bulletTypeID, MILELOR.Types.Vector2 position)
+	private void onHit(ushort bulletTypeID, BW.Types.Vector2 position)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -455,7 +455,7 @@ public class Blob : MILELOR.Entity
 		}
 	}
 
-	private void onAteSeeds(int seedControllerID, MILELOR.StreamList<int> seeds)
+	private void onAteSeeds(int seedControllerID, BW.StreamList<int> seeds)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -479,7 +479,7 @@ public class Blob : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		// 15 is the number of Blob properties (IDs 0 to 14), which bounds the index read from the
 		// change path.
 		int propertyID = (int)nestedPropertyChange.readNextIndex (15);
@@ -527,7 +527,7 @@ public class Blob : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		// There is no isFinished check, because a slice always targets a list, and only IDs 13 and
 		// 14 are lists.
 		int propertyID = (int)nestedPropertyChange.readNextIndex (15);

@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Bullet: three cell properties and one explosion event, passed on to
 /// IBulletExtension implementations.
 /// </summary>
-public class Bullet : MILELOR.Entity
+public class Bullet : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -24,7 +24,7 @@ public class Bullet : MILELOR.Entity
 	protected int cellAvatarParentID_;
 	protected uint position2_;
 
-    public Bullet(MILELOR.ConnectionWithModel connection):
+    public Bullet(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -113,13 +113,13 @@ public class Bullet : MILELOR.Entity
 		switch(methodID)
 		{
 			case 0:
-				MILELOR.Types.Vector2 arg0_0 = new MILELOR.Types.Vector2();
+				BW.Types.Vector2 arg0_0 = new BW.Types.Vector2();
 				stream.read(ref arg0_0);
 				this.onExplosion(arg0_0);
 				break;
 
 			default:
-				MILELOR.Log.ERROR_MSG("Bullet.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Bullet.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -148,7 +148,7 @@ public class Bullet : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Bullet.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Bullet.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -168,7 +168,7 @@ public class Bullet : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Bullet.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Bullet.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -200,7 +200,7 @@ public class Bullet : MILELOR.Entity
 		}
 	}
 
-	private void onExplosion(MILELOR.Types.Vector2 position)
+	private void onExplosion(BW.Types.Vector2 position)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -220,7 +220,7 @@ public class Bullet : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		// 3 is the Bullet property count. None of them is a container, so only a whole-property
 		// replacement is valid.
 		int propertyID = (int)nestedPropertyChange.readNextIndex (3);
@@ -237,7 +237,7 @@ public class Bullet : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		// The index is read only so that it can be logged; Bullet has no list property to slice.
 		int propertyID = (int)nestedPropertyChange.readNextIndex (3);
 

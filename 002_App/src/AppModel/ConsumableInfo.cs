@@ -1,5 +1,5 @@
 using System;
-using MILELOR;
+using BW;
 
 namespace AppModel
 {
@@ -11,14 +11,14 @@ namespace AppModel
         public UInt16 consumableTypeID;
         public UInt16 count;
 
-        public bool initFromStream(MILELOR.BinaryIStream stream)
+        public bool initFromStream(BW.BinaryIStream stream)
         {
             stream.read(ref consumableTypeID);
             stream.read(ref count);
             return !stream.error;
         }
 
-        public bool addToStream(MILELOR.BinaryOStream stream)
+        public bool addToStream(BW.BinaryOStream stream)
         {
             stream.write(consumableTypeID);
             stream.write(count);

@@ -5,9 +5,9 @@ namespace AppModel
     /// </summary>
     public static class DefsDigest
     {
-        public static MILELOR.EntityDefConstants get()
+        public static BW.EntityDefConstants get()
         {
-            return new MILELOR.EntityDefConstants( "852BEE19F8EDD68810C14E06BF70298E", 15U, 12U, 5U );
+            return new BW.EntityDefConstants( "852BEE19F8EDD68810C14E06BF70298E", 15U, 12U, 5U );
         }
     }
 }

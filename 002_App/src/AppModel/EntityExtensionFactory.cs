@@ -5,64 +5,64 @@ namespace AppModel
 /// Every overload returns null. Subclasses override only the entity types they extend, and entities
 /// skip a null extension.
 /// </summary>
-public class EntityExtensionFactory: MILELOR.EntityExtensionFactoryBase
+public class EntityExtensionFactory: BW.EntityExtensionFactoryBase
 {
-	public virtual MILELOR.IEntityExtension createForEntity(Account entity)
+	public virtual BW.IEntityExtension createForEntity(Account entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Avatar entity)
+	public virtual BW.IEntityExtension createForEntity(Avatar entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Blob entity)
+	public virtual BW.IEntityExtension createForEntity(Blob entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Bullet entity)
+	public virtual BW.IEntityExtension createForEntity(Bullet entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Login entity)
+	public virtual BW.IEntityExtension createForEntity(Login entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Mine entity)
+	public virtual BW.IEntityExtension createForEntity(Mine entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(MovingBody entity)
+	public virtual BW.IEntityExtension createForEntity(MovingBody entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Portal entity)
+	public virtual BW.IEntityExtension createForEntity(Portal entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(SeedController entity)
+	public virtual BW.IEntityExtension createForEntity(SeedController entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Vortex entity)
+	public virtual BW.IEntityExtension createForEntity(Vortex entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Wall entity)
+	public virtual BW.IEntityExtension createForEntity(Wall entity)
 	{
 		return null;
 	}
 
-	public virtual MILELOR.IEntityExtension createForEntity(Wave entity)
+	public virtual BW.IEntityExtension createForEntity(Wave entity)
 	{
 		return null;
 	}
@@ -71,7 +71,7 @@ public class EntityExtensionFactory: MILELOR.EntityExtensionFactoryBase
 	/// Returns whatever extension sits in this factory's slot on the entity, or whatever
 	/// extensionInSlot gives for an empty slot.
 	/// </summary>
-	public MILELOR.IEntityExtension getForEntity(MILELOR.Entity entity)
+	public BW.IEntityExtension getForEntity(BW.Entity entity)
 	{
 		return entity.extensionInSlot(this.slot);
 	}

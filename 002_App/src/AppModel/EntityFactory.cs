@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MILELOR;
+using BW;
 
 namespace AppModel
 {

@@ -1,8 +1,8 @@
-using MILELOR.Types;
+using BW.Types;
 
 namespace AppModel
 {
-    public class FilterEnvironment : MILELOR.IFilterEnvironment
+    public class FilterEnvironment : BW.IFilterEnvironment
     {
         /// <summary>
         /// Both hooks always return false. No drop point is filtered and no ground position is

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -11,7 +11,7 @@ namespace AppModel
         /// <summary>
         /// Returns the extension in this factory's slot on the space.
         /// </summary>
-        public ISpaceExtension getForSpace(MILELOR.Space space)
+        public ISpaceExtension getForSpace(BW.Space space)
         {
             return space.extensionInSlot(this.slot);
         }
@@ -24,16 +24,16 @@ namespace AppModel
     public class PlayerMarker: IEntityProperty
     {
         public float yaw;
-        public MILELOR.Types.Blob name;
+        public BW.Types.Blob name;
 
-        public bool initFromStream(MILELOR.BinaryIStream stream)
+        public bool initFromStream(BW.BinaryIStream stream)
         {
             stream.read(ref yaw);
             stream.read(ref name);
             return !stream.error;
         }
 
-        public bool addToStream(MILELOR.BinaryOStream stream)
+        public bool addToStream(BW.BinaryOStream stream)
         {
             stream.write(yaw);
             stream.write(name);
@@ -77,7 +77,7 @@ namespace AppModel
                             bool ret = change.apply(ref prop);
 
                             if (ret)
-                                this.name = (MILELOR.Types.Blob)prop;
+                                this.name = (BW.Types.Blob)prop;
 
                             return ret;
                         }
@@ -104,7 +104,7 @@ namespace AppModel
         public UInt16 type;
         public float value;
 
-        public bool initFromStream(MILELOR.BinaryIStream stream)
+        public bool initFromStream(BW.BinaryIStream stream)
         {
             stream.read(ref action);
             stream.read(ref type);
@@ -112,7 +112,7 @@ namespace AppModel
             return !stream.error;
         }
 
-        public bool addToStream(MILELOR.BinaryOStream stream)
+        public bool addToStream(BW.BinaryOStream stream)
         {
             stream.write(action);
             stream.write(type);

@@ -1,4 +1,4 @@
-using MILELOR.Types;
+using BW.Types;
 
 namespace AppModel
 {
@@ -10,20 +10,20 @@ namespace AppModel
         /// <summary>
         /// Command replies carry two short codes and a blob payload; Ext adds a second blob.
         /// </summary>
-        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2);
+        void onCmdResponse(short arg0, short arg1, BW.Types.Blob arg2);
 
-        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3);
+        void onCmdResponseExt(short arg0, short arg1, BW.Types.Blob arg2, BW.Types.Blob arg3);
 
         /// <summary>
         /// isFull and isBattleResults are ushort flags.
         /// </summary>
-        void sendClientDiff(MILELOR.Types.Blob pdata, ushort isFull, ushort isBattleResults);
+        void sendClientDiff(BW.Types.Blob pdata, ushort isFull, ushort isBattleResults);
 
         void onKickedFromServer(string arg0, ushort arg1, uint arg2);
 
         void onJoinArenaFailure();
 
-        void onShowNotification(MILELOR.Types.Blob notification);
+        void onShowNotification(BW.Types.Blob notification);
 
         void onPropertyChange(string propertyName);
     }

@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 namespace AppModel
 {
@@ -8,9 +8,9 @@ namespace AppModel
     /// </summary>
     public interface IAvatarExtension : IEntityExtension, IEntityStateCallbacks
     {
-        void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2);
+        void onCmdResponse(short arg0, short arg1, BW.Types.Blob arg2);
 
-        void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3);
+        void onCmdResponseExt(short arg0, short arg1, BW.Types.Blob arg2, BW.Types.Blob arg3);
 
         void onLowPlayersCount();
 
@@ -19,7 +19,7 @@ namespace AppModel
         /// </summary>
         void updateJointInfo(short jointIdx, ushort direction);
 
-        void updateArena(MILELOR.Types.Blob message);
+        void updateArena(BW.Types.Blob message);
 
         void pong();
 
@@ -27,7 +27,7 @@ namespace AppModel
 
         void showEarnings(Vector2 position, StreamList<Earning> earnings);
 
-        void askForContinue(MILELOR.Types.Blob request);
+        void askForContinue(BW.Types.Blob request);
 
         /// <summary>
         /// Reply to a continue request, with the session time left and the limit.
@@ -45,7 +45,7 @@ namespace AppModel
 
         void showCompletedQuest(ushort questTypeID, ushort percents);
 
-        void updateLeftTime(MILELOR.Types.Blob message);
+        void updateLeftTime(BW.Types.Blob message);
 
         void onPropertyChange(string propertyName);
     }

@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 namespace AppModel
 {
@@ -8,7 +8,7 @@ namespace AppModel
     /// </summary>
     public interface IBlobExtension : IEntityExtension, IEntityStateCallbacks
     {
-        void ateBlob(MILELOR.Types.Blob message);
+        void ateBlob(BW.Types.Blob message);
 
         void onLightning(Vector2 targetPosition, ushort lightningType);
 

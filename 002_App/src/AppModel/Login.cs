@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of the login entity. Its data arrives in the base-player stream, and its two
 /// server events go to ILoginExtension implementations.
 /// </summary>
-public class Login : MILELOR.Entity
+public class Login : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -20,9 +20,9 @@ public class Login : MILELOR.Entity
 
 
 	protected string accountDBID_s_;
-	protected MILELOR.Types.Blob hardwareToken_;
+	protected BW.Types.Blob hardwareToken_;
 
-    public Login(MILELOR.ConnectionWithModel connection):
+    public Login(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -37,7 +37,7 @@ public class Login : MILELOR.Entity
 		get { return accountDBID_s_; }
 	}
 
-	public MILELOR.Types.Blob hardwareToken
+	public BW.Types.Blob hardwareToken
 	{
 		get { return hardwareToken_; }
 	}
@@ -116,7 +116,7 @@ public class Login : MILELOR.Entity
 				break;
 
 			default:
-				MILELOR.Log.ERROR_MSG("Login.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Login.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -144,7 +144,7 @@ public class Login : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Login.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Login.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -162,7 +162,7 @@ public class Login : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Login.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Login.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -220,7 +220,7 @@ public class Login : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		// 2 is the Login property count (IDs 0 and 1).
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 		
@@ -235,7 +235,7 @@ public class Login : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		// Neither Login property is a list, so every slice change is logged as invalid.
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 

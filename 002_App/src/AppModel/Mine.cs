@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Mine: its type and packed position, a jump and a lightning strike,
 /// passed on to IMineExtension implementations.
 /// </summary>
-public class Mine : MILELOR.Entity
+public class Mine : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -19,7 +19,7 @@ public class Mine : MILELOR.Entity
 	protected ushort mineTypeID_;
 	protected uint position2_;
 
-    public Mine(MILELOR.ConnectionWithModel connection):
+    public Mine(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -94,7 +94,7 @@ public class Mine : MILELOR.Entity
 				break;
 
 			case 1:
-				MILELOR.Types.Vector2 arg1_0 = default(MILELOR.Types.Vector2);
+				BW.Types.Vector2 arg1_0 = default(BW.Types.Vector2);
 				stream.read(ref arg1_0);
 				ushort arg1_1 = default(ushort);
 				stream.read(ref arg1_1);
@@ -102,7 +102,7 @@ public class Mine : MILELOR.Entity
 				break;
 
 			default:
-				MILELOR.Log.ERROR_MSG("Mine.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Mine.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -130,7 +130,7 @@ public class Mine : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Mine.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Mine.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -145,7 +145,7 @@ public class Mine : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Mine.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Mine.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -183,7 +183,7 @@ public class Mine : MILELOR.Entity
 		}
 	}
 
-	private void onLightning(MILELOR.Types.Vector2 targetPosition, ushort lightningType)
+	private void onLightning(BW.Types.Vector2 targetPosition, ushort lightningType)
 	{
 		for(int i = 0; i < callableExtensionsNum_; ++i)
 		{
@@ -203,7 +203,7 @@ public class Mine : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		if (nestedPropertyChange.isFinished)
@@ -217,7 +217,7 @@ public class Mine : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		Log.ERROR_MSG("Invalid sliced property change on Mine, index = " + propertyID);

@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server MovingBody: its type and packed position, passed on to
 /// IMovingBodyExtension implementations.
 /// </summary>
-public class MovingBody : MILELOR.Entity
+public class MovingBody : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -19,7 +19,7 @@ public class MovingBody : MILELOR.Entity
 	protected ushort kbodyTypeID_;
 	protected uint position2_;
 
-    public MovingBody(MILELOR.ConnectionWithModel connection):
+    public MovingBody(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -90,7 +90,7 @@ public class MovingBody : MILELOR.Entity
 		switch(methodID)
 		{
 			default:
-				MILELOR.Log.ERROR_MSG("MovingBody.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("MovingBody.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -114,7 +114,7 @@ public class MovingBody : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("MovingBody.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("MovingBody.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -129,7 +129,7 @@ public class MovingBody : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("MovingBody.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("MovingBody.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -169,7 +169,7 @@ public class MovingBody : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		if (nestedPropertyChange.isFinished)
@@ -183,7 +183,7 @@ public class MovingBody : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		Log.ERROR_MSG("Invalid sliced property change on MovingBody, index = " + propertyID);

@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Portal: it has no client properties or methods, only the state
 /// callbacks of IPortalExtension.
 /// </summary>
-public class Portal : MILELOR.Entity
+public class Portal : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -17,7 +17,7 @@ public class Portal : MILELOR.Entity
 
 
 
-    public Portal(MILELOR.ConnectionWithModel connection):
+    public Portal(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -68,7 +68,7 @@ public class Portal : MILELOR.Entity
 		switch(methodID)
 		{
 			default:
-				MILELOR.Log.ERROR_MSG("Portal.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Portal.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -92,7 +92,7 @@ public class Portal : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Portal.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Portal.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -103,7 +103,7 @@ public class Portal : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Portal.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Portal.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -143,7 +143,7 @@ public class Portal : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (0);
 
 		if (nestedPropertyChange.isFinished)
@@ -157,7 +157,7 @@ public class Portal : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (0);
 
 		Log.ERROR_MSG("Invalid sliced property change on Portal, index = " + propertyID);

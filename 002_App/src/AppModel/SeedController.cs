@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server SeedController: the seed grid of an arena, yLines x xLines cells, each
 /// a list of packed seed descriptors, passed on to ISeedControllerExtension implementations.
 /// </summary>
-public class SeedController : MILELOR.Entity
+public class SeedController : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -18,9 +18,9 @@ public class SeedController : MILELOR.Entity
 
 	protected ushort xLines_;
 	protected ushort yLines_;
-	protected MILELOR.StreamList<MILELOR.StreamList<MILELOR.StreamList<int>>> packedSeedsQuads_ = new MILELOR.StreamList<MILELOR.StreamList<MILELOR.StreamList<int>>>();
+	protected BW.StreamList<BW.StreamList<BW.StreamList<int>>> packedSeedsQuads_ = new BW.StreamList<BW.StreamList<BW.StreamList<int>>>();
 
-    public SeedController(MILELOR.ConnectionWithModel connection):
+    public SeedController(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -40,7 +40,7 @@ public class SeedController : MILELOR.Entity
 		get { return yLines_; }
 	}
 
-	public MILELOR.StreamList<MILELOR.StreamList<MILELOR.StreamList<int>>> packedSeedsQuads
+	public BW.StreamList<BW.StreamList<BW.StreamList<int>>> packedSeedsQuads
 	{
 		get { return packedSeedsQuads_; }
 	}
@@ -101,7 +101,7 @@ public class SeedController : MILELOR.Entity
 		switch(methodID)
 		{
 			default:
-				MILELOR.Log.ERROR_MSG("SeedController.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("SeedController.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -125,7 +125,7 @@ public class SeedController : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("SeedController.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("SeedController.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -142,7 +142,7 @@ public class SeedController : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("SeedController.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("SeedController.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -182,7 +182,7 @@ public class SeedController : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (3);
 
 		if (nestedPropertyChange.isFinished)
@@ -212,7 +212,7 @@ public class SeedController : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (3);
 
 		switch(propertyID)

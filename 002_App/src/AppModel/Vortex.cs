@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Vortex: its type and radius, passed on to IVortexExtension
 /// implementations.
 /// </summary>
-public class Vortex : MILELOR.Entity
+public class Vortex : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -19,7 +19,7 @@ public class Vortex : MILELOR.Entity
 	protected ushort typeVortex_;
 	protected float size_;
 
-    public Vortex(MILELOR.ConnectionWithModel connection):
+    public Vortex(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -90,7 +90,7 @@ public class Vortex : MILELOR.Entity
 		switch(methodID)
 		{
 			default:
-				MILELOR.Log.ERROR_MSG("Vortex.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Vortex.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -114,7 +114,7 @@ public class Vortex : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Vortex.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Vortex.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -129,7 +129,7 @@ public class Vortex : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Vortex.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Vortex.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -169,7 +169,7 @@ public class Vortex : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		if (nestedPropertyChange.isFinished)
@@ -183,7 +183,7 @@ public class Vortex : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		Log.ERROR_MSG("Invalid sliced property change on Vortex, index = " + propertyID);

@@ -1,6 +1,6 @@
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 
 namespace AppModel
@@ -9,7 +9,7 @@ namespace AppModel
 /// Client mirror of a server Wall: its angle (radians) and 2D size (x width, y depth), passed on to
 /// IWallExtension implementations.
 /// </summary>
-public class Wall : MILELOR.Entity
+public class Wall : BW.Entity
 {
 
 	private int callableExtensionsNum_ = 0;
@@ -17,9 +17,9 @@ public class Wall : MILELOR.Entity
 
 
 	protected float angle_;
-	protected MILELOR.Types.Vector2 size_;
+	protected BW.Types.Vector2 size_;
 
-    public Wall(MILELOR.ConnectionWithModel connection):
+    public Wall(BW.ConnectionWithModel connection):
         base(connection)
     {
     }
@@ -34,7 +34,7 @@ public class Wall : MILELOR.Entity
 		get { return angle_; }
 	}
 
-	public MILELOR.Types.Vector2 size
+	public BW.Types.Vector2 size
 	{
 		get { return size_; }
 	}
@@ -90,7 +90,7 @@ public class Wall : MILELOR.Entity
 		switch(methodID)
 		{
 			default:
-				MILELOR.Log.ERROR_MSG("Wall.onMethod: Unknown method " + methodID);
+				BW.Log.ERROR_MSG("Wall.onMethod: Unknown method " + methodID);
                 break;
         }
 	}
@@ -114,7 +114,7 @@ public class Wall : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Wall.getMethodStreamSize: Unknown method " + methodID);
+		BW.Log.ERROR_MSG("Wall.getMethodStreamSize: Unknown method " + methodID);
 		return 0;
 	}
 
@@ -129,7 +129,7 @@ public class Wall : MILELOR.Entity
 
 		}
 
-		MILELOR.Log.ERROR_MSG("Wall.getPropertyStreamSize: Unknown property " + propertyID);
+		BW.Log.ERROR_MSG("Wall.getPropertyStreamSize: Unknown property " + propertyID);
 		return 0;
 	}
 
@@ -169,7 +169,7 @@ public class Wall : MILELOR.Entity
 
 	private void onSinglePropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Single, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		if (nestedPropertyChange.isFinished)
@@ -183,7 +183,7 @@ public class Wall : MILELOR.Entity
 
 	private void onSlicedPropertyChange(BinaryIStream stream, bool shouldCallback)
 	{
-		MILELOR.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
+		BW.NestedPropertyChange nestedPropertyChange = new NestedPropertyChange (NestedPropertyChange.ChangeType.Slice, stream);
 		int propertyID = (int)nestedPropertyChange.readNextIndex (2);
 
 		Log.ERROR_MSG("Invalid sliced property change on Wall, index = " + propertyID);

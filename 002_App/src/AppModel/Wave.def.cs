@@ -1,7 +1,7 @@
 #pragma warning disable 0642
 using System;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 namespace AppModel
 {
 /// <summary>
@@ -10,7 +10,7 @@ namespace AppModel
 /// </summary>
 public class Wave : Entity
 {
-    protected MILELOR.StreamList<Vector3> coordinates_ = new MILELOR.StreamList<Vector3> ();
+    protected BW.StreamList<Vector3> coordinates_ = new BW.StreamList<Vector3> ();
     protected Single width_ = 0.0f;
     private int callableExtensionsNum_ = 0;
     /// <summary>
@@ -27,7 +27,7 @@ public class Wave : Entity
     }
 
 
-    public MILELOR.StreamList<Vector3> coordinates
+    public BW.StreamList<Vector3> coordinates
     {
         get{ return this.coordinates_; }
     }
@@ -38,7 +38,7 @@ public class Wave : Entity
     }
 
 
-    protected override bool initBasePlayerFromStream (MILELOR.BinaryIStream stream)
+    protected override bool initBasePlayerFromStream (BW.BinaryIStream stream)
     {
         return !stream.error;
     }
@@ -48,14 +48,14 @@ public class Wave : Entity
     /// Cell data arrives as coordinates then width, and the reads must keep that order to match the
     /// stream.
     /// </summary>
-    protected override bool initCellPlayerFromStream (MILELOR.BinaryIStream stream)
+    protected override bool initCellPlayerFromStream (BW.BinaryIStream stream)
     {
         stream.read (this.coordinates_);
         stream.read (ref width_);
         return !stream.error;
     }
 
-    protected override void createExtension (MILELOR.EntityExtensionFactoryBase factory)
+    protected override void createExtension (BW.EntityExtensionFactoryBase factory)
     {
         
         // Only EntityExtensionFactory subclasses can build Wave extensions. Other factories, a
@@ -75,7 +75,7 @@ public class Wave : Entity
     /// Property IDs are 1 for coordinates and 0 for width. Extensions are notified only when
     /// shouldCallback is set.
     /// </summary>
-    protected override void onProperty (int propertyID, MILELOR.BinaryIStream stream, bool shouldCallback)
+    protected override void onProperty (int propertyID, BW.BinaryIStream stream, bool shouldCallback)
     {
         switch (propertyID)
         {
@@ -96,7 +96,7 @@ public class Wave : Entity
         }
     }
 
-    protected override void onMethod (int methodID, MILELOR.BinaryIStream stream)
+    protected override void onMethod (int methodID, BW.BinaryIStream stream)
     {
          switch(methodID)
          {
@@ -106,7 +106,7 @@ public class Wave : Entity
          }
     }
 
-    protected override void onNestedProperty (MILELOR.BinaryIStream stream, bool isSlice, bool shouldCallback)
+    protected override void onNestedProperty (BW.BinaryIStream stream, bool isSlice, bool shouldCallback)
     {
         if (isSlice) {
             onSlicedPropertyChange (stream, shouldCallback);
@@ -143,12 +143,12 @@ public class Wave : Entity
         return 0;
     }
 
-    protected override void onExtensionAdded (int slot, MILELOR.IEntityExtension ext)
+    protected override void onExtensionAdded (int slot, BW.IEntityExtension ext)
     {
         refreshCallableExtensions ();
     }
 
-    protected override void onExtensionRemoved (int slot, MILELOR.IEntityExtension ext)
+    protected override void onExtensionRemoved (int slot, BW.IEntityExtension ext)
     {
         refreshCallableExtensions ();
     }
@@ -183,7 +183,7 @@ public class Wave : Entity
         }
     }
 
-    private void onSinglePropertyChange (MILELOR.BinaryIStream stream, bool shouldCallback)
+    private void onSinglePropertyChange (BW.BinaryIStream stream, bool shouldCallback)
     {
         var propertyChange = new NestedPropertyChange(NestedPropertyChange.ChangeType.SingleField, stream);
         // Two top-level properties, so the index is read against 2. If the path ends here, the
@@ -215,7 +215,7 @@ public class Wave : Entity
         }
     }
 
-    private void onSlicedPropertyChange (MILELOR.BinaryIStream stream, bool shouldCallback)
+    private void onSlicedPropertyChange (BW.BinaryIStream stream, bool shouldCallback)
     {
         var propertyChange = new NestedPropertyChange(NestedPropertyChange.ChangeType.Slice, stream);
         // Slices apply only to the list property, coordinates.

@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using ConfigAchievementTypes;
 using ConfigAdsTypes;
 using ConfigArenaTypes;

@@ -53,7 +53,7 @@ namespace  App.Login {
 			}
 		}
 		
-		public override void EntityUpdate(MILELOR.Entity serverEntity)
+		public override void EntityUpdate(BW.Entity serverEntity)
 		{
 			base.EntityUpdate(serverEntity);
 

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using MILELOR;
+using BW;
 using UnityEngine;
 
 namespace App.Net
 {
     /// <summary>
-    /// The client's game-server connection: owns the MILELOR ConnectionWithModel and the GameProtocol
+    /// The client's game-server connection: owns the BW ConnectionWithModel and the GameProtocol
     /// models, picks a server entry (auto, from PlayerPrefs, or by the player after a reachability
     /// check), and runs the login as steps, one per Update: CheckInternet, ServerEntryUpdate (DNS),
     /// LoginTokenUpdate (the subclass hook), LoginStart, LoginProcessing, Connected. A lost

@@ -1,5 +1,5 @@
 using App.Game.Arena.Model;
-using MILELOR;
+using BW;
 using AppModel;
 
 namespace App.Net {

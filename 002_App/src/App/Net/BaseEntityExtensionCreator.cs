@@ -1,7 +1,7 @@
 using App.Game.Arena.Model;
 using App.Game.Model;
 using AppModel;
-using MILELOR;
+using BW;
 using UnityEngine;
 
 namespace App.Net {

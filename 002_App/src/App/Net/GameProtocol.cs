@@ -2,8 +2,8 @@ using System;
 using App.Game;
 using App.Game.Arena.Model;
 using AppModel;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using Requesting = App.Game.Requesting;
 
 namespace App.Net
@@ -236,7 +236,7 @@ namespace App.Net
             Requesting.Requester.Complete<Requesting.Requests.R_ArenaEnter>(Requesting.Requests.eRequestResult.Failure);
         }
         
-        void ServerCommandResponse(short requestId, AccountCommands.ERRORS result, MILELOR.Types.Blob arg1, MILELOR.Types.Blob arg2)
+        void ServerCommandResponse(short requestId, AccountCommands.ERRORS result, BW.Types.Blob arg1, BW.Types.Blob arg2)
         {
             // Completes the request by id with both blob payloads and the raw error code.
             Requesting.Requester.Complete(requestId, Requesting.RequesterEx.ToRequestResult(result), 

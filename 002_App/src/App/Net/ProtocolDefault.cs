@@ -1,5 +1,5 @@
 using System;
-using MILELOR;
+using BW;
 
 namespace App.Net
 {

@@ -11,7 +11,7 @@ public class LoggerConfigurator : ScriptableSingleton<LoggerConfigurator> {
 	/// Kept in static fields so the registered delegate instances stay reachable after Configurate
 	/// returns.
 	/// </summary>
-	private static MILELOR.Log.DLogger dLogger = null;
+	private static BW.Log.DLogger dLogger = null;
 	private static Application.LogCallback applicationLogger = null;
 
 	public LoggerConfigurator() { }
@@ -25,12 +25,12 @@ public class LoggerConfigurator : ScriptableSingleton<LoggerConfigurator> {
 	/// every engine message twice.
 	/// </summary>
 	public void Configurate() {
-		MILELOR.Log.setLogLevel(MILELOR.Log.LogLevel.Debug);
+		BW.Log.setLogLevel(BW.Log.LogLevel.Debug);
 
 		dLogger = (level ,message) => {
-			LoggingPlugin.Logger.Log(level.ToCurrentLevel(), "[MILELOR.Log]", message);
+			LoggingPlugin.Logger.Log(level.ToCurrentLevel(), "[BW.Log]", message);
 		};
-		MILELOR.Log.addLogger(dLogger);
+		BW.Log.addLogger(dLogger);
 
 		applicationLogger = (condition, trace, type) => {
 			// Exceptions keep condition and trace apart through the plugin's exception call. Other
@@ -48,7 +48,7 @@ public class LoggerConfigurator : ScriptableSingleton<LoggerConfigurator> {
 namespace Common.Logging {
 	public static class LoggerEx {
 		/// <summary>
-		/// Indexed by the numeric value of MILELOR.Log.LogLevel. Values 0 to 3 map to Debug, 4 to
+		/// Indexed by the numeric value of BW.Log.LogLevel. Values 0 to 3 map to Debug, 4 to
 		/// Info, 5 to Warning, and 6 and 7 to Error.
 		/// </summary>
 		private static readonly LogLevel[] LogLevelsFromBw = {
@@ -62,9 +62,9 @@ namespace Common.Logging {
 			LogLevel.Error
 		};
 
-		public static LogLevel ToCurrentLevel(this MILELOR.Log.LogLevel logType) {
+		public static LogLevel ToCurrentLevel(this BW.Log.LogLevel logType) {
 			// Fatal and anything above it map to Error before the table is read.
-			if(logType >= MILELOR.Log.LogLevel.Fatal) {
+			if(logType >= BW.Log.LogLevel.Fatal) {
 					return LogLevel.Error;
 			}
 

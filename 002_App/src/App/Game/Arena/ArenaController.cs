@@ -4,8 +4,8 @@ using AppModel;
 using UI.Model;
 using System.Collections.Generic;
 using Common;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using App.Net;
 using App.Game.Arena.Model;
 using App.Game.Arena.View;
@@ -240,7 +240,7 @@ namespace App.Game.Arena
 			Model.onSeedsEaten += OnSeedsEaten;
 		}
 
-		void OnPlayerActivateAbility(Byte id, StreamList<MILELOR.Types.Vector3> streamList)
+		void OnPlayerActivateAbility(Byte id, StreamList<BW.Types.Vector3> streamList)
 		{
 			Requesting.Requester.Add<Requesting.Requests.R_ArenaActivateAbility>(id, streamList);
 		}

@@ -72,18 +72,18 @@ namespace App.Game.Arena
 		/// <summary>
 		/// Creates an active view with no type id or name, using the default container.
 		/// </summary>
-		static public IEntityView CreateWorldView(String type, MILELOR.Types.Vector3 position, params object[] init)
+		static public IEntityView CreateWorldView(String type, BW.Types.Vector3 position, params object[] init)
 		{
 			return instance.CreateView(type, null, position, String.Empty, true, null, init);
 		}
 
-		static public IEntityView CreateView(String entityId, MILELOR.Types.Vector2 position, 
+		static public IEntityView CreateView(String entityId, BW.Types.Vector2 position, 
 			String name = "", Boolean active = true, Transform parent = null, params object[] init)
 		{
 			return instance.CreateView(entityId, position, name, active, parent, init);
 		}
 
-		static public IEntityView CreateView(String type, Int32? id, MILELOR.Types.Vector3 position, 
+		static public IEntityView CreateView(String type, Int32? id, BW.Types.Vector3 position, 
 			String name = "", Boolean active = true, Transform parent = null, params object[] init)
 		{
 			return instance.CreateView(type, id, position, name, active, parent, init);

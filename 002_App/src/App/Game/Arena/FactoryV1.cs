@@ -14,7 +14,7 @@ namespace App.Game.Arena
 		/// use.
 		/// </summary>
 		static private Vector3 POSITION = Vector3.zero;
-		static private MILELOR.Types.Vector3 POSITION_BW = new MILELOR.Types.Vector3();
+		static private BW.Types.Vector3 POSITION_BW = new BW.Types.Vector3();
 
 		static private Vector3 LOCAL_EULER_ANGLES = new Vector3(90,0,0);
 		static private Vector3 LOCAL_POSITION = new Vector3(0f,0f,0f);
@@ -208,7 +208,7 @@ namespace App.Game.Arena
 			return creator();
 		}
 
-		public IEntityView CreateView(String entityId, MILELOR.Types.Vector2 position, 
+		public IEntityView CreateView(String entityId, BW.Types.Vector2 position, 
 			String name = "", Boolean active = true, Transform parent = null, params object[] init)
 		{
 			// Maps a 2D position onto the ground plane: y becomes z, and y is left at the scratch
@@ -218,7 +218,7 @@ namespace App.Game.Arena
 			return CreateView(entityId, POSITION_BW, name, active, parent, init);
 		}
 
-		public IEntityView CreateView(String type, Int32? id, MILELOR.Types.Vector3 position, 
+		public IEntityView CreateView(String type, Int32? id, BW.Types.Vector3 position, 
 			String name = "", Boolean active = true, Transform parent = null, params object[] init)
 		{
 			// Typed ids become keys like "Blob_3"; with no id the bare type is the key.
@@ -253,7 +253,7 @@ namespace App.Game.Arena
 			return view;
 		}
 
-		public IEntityView CreateView(String entityId, MILELOR.Types.Vector3 position, 
+		public IEntityView CreateView(String entityId, BW.Types.Vector3 position, 
 			String name = "", Boolean active = true, Transform parent = null, params object[] init)
 		{
 			var view  = Pool.Get(entityId);

@@ -1,10 +1,10 @@
 using App.Game.Arena.Model;
 using App.Game.Arena.View;
-using MILELOR.Types;
+using BW.Types;
 using System;
 using UnityEngine;
-using Vector2 = MILELOR.Types.Vector2;
-using Vector3 = MILELOR.Types.Vector3;
+using Vector2 = BW.Types.Vector2;
+using Vector3 = BW.Types.Vector3;
 
 namespace App.Game.Arena
 {

@@ -1,9 +1,9 @@
 using App.Game.Arena.Model;
-using MILELOR.Types;
+using BW.Types;
 using System;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Vector2 = MILELOR.Types.Vector2;
+using Vector2 = BW.Types.Vector2;
 namespace App.Game.Arena
 {
     /// <summary>

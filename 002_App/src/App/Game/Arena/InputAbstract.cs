@@ -2,7 +2,7 @@ using System;
 using App.Game.Arena.Model;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Vector2 = MILELOR.Types.Vector2;
+using Vector2 = BW.Types.Vector2;
 
 namespace App.Game.Arena
 {

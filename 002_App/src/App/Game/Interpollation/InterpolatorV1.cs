@@ -1,7 +1,7 @@
 using UnityEngine;
-using MILELOR;
-using MILELOR.Types;
-using Vector3 = MILELOR.Types.Vector3;
+using BW;
+using BW.Types;
+using Vector3 = BW.Types.Vector3;
 
 namespace App.Game.Interpollation
 {

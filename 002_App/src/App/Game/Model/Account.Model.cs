@@ -3,11 +3,11 @@ using System;
 
 using AppModel;
 
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using Google.Protobuf;
 
-using Blob = MILELOR.Types.Blob;
+using Blob = BW.Types.Blob;
 using App.Game.Arena.Model;
 
 

@@ -1,4 +1,4 @@
-using MILELOR;
+using BW;
 using UnityEngine;
 namespace App.Game.Model
 {

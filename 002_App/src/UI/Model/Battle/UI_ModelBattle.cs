@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using App.Game.Arena;
-using MILELOR;
+using BW;
 using App.Game.Arena.Model;
 using UI.Model.Battle.Ladder;
 using Google.Protobuf.Collections;

@@ -7,7 +7,7 @@ using UnityEngine;
 using Logger = Common.Logging.LogToSerializable;
 using LogLevel = LoggingPlugin.LogLevel;
 using Spine;
-using MILELOR.Types;
+using BW.Types;
 
 namespace App.Game.Arena.Animation
 {

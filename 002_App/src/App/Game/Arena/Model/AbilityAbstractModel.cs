@@ -1,5 +1,5 @@
 using System;
-using MILELOR.Types;
+using BW.Types;
 
 namespace App.Game.Arena.Model
 {

@@ -1,5 +1,5 @@
 using System;
-using MILELOR;
+using BW;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -12,7 +12,7 @@ namespace App.Game.Arena.Model
     /// </summary>
     public class AbilityActiveModel : AbilityAbstractModel, IAbilityActiveModel
     {
-        protected StreamList<MILELOR.Types.Vector3> inputPositions
+        protected StreamList<BW.Types.Vector3> inputPositions
         {
             get;
             private set;
@@ -24,7 +24,7 @@ namespace App.Game.Arena.Model
         public event Action<float> onCooldownStart = (float time) => { };
         public event Action<float, float> onCooldownUpdate = (float progress, float time) => { };
         public event Action onCooldownFinish = () => { };
-        public event Action<byte, StreamList<MILELOR.Types.Vector3>> onActivate = (byte id, StreamList<MILELOR.Types.Vector3> positions) => { };
+        public event Action<byte, StreamList<BW.Types.Vector3>> onActivate = (byte id, StreamList<BW.Types.Vector3> positions) => { };
 
         public bool IsInteractable { get; protected set; }
         public InputPointer InputMovementPointer { get; set; }
@@ -111,7 +111,7 @@ namespace App.Game.Arena.Model
         public override void Configurate (ConfigExtras.Extra config)
         {
             base.Configurate(config);
-            inputPositions = new StreamList<MILELOR.Types.Vector3>();
+            inputPositions = new StreamList<BW.Types.Vector3>();
             InputAbilityPointer = new InputPointer();
             IsInteractable = true;
         }

@@ -19,7 +19,7 @@ namespace App.Game.Arena.Model
 
         public Func<List<BlobModel>> PlayerAvatarBlobs { get; set; }
 
-        public Func<MILELOR.Types.Vector2> InputDirection { get; set; }
+        public Func<BW.Types.Vector2> InputDirection { get; set; }
 
         /// <summary>
         /// Setting the same value again does nothing, so the sector view is created once per press
@@ -108,7 +108,7 @@ namespace App.Game.Arena.Model
             // Guards the call made from the setter path before any sector view exists.
             if (this.sector == null) { return; }
 
-            MILELOR.Types.Vector2 direction = this.InputDirection();
+            BW.Types.Vector2 direction = this.InputDirection();
             this.sector.StateUpdate(this.ParentUpdate(), this.length, this.delta, direction.x, direction.y);
         }
 

@@ -1,6 +1,6 @@
 namespace App.Game.Arena.Model
 {
-    using MILELOR.Types;
+    using BW.Types;
     using System;
     using UnityEngine.EventSystems;
 
@@ -19,9 +19,9 @@ namespace App.Game.Arena.Model
         /// </summary>
         public override void Activate(PointerEventData eventData)
         {
-            MILELOR.Types.Vector2 direction = this.InputDirection();
+            BW.Types.Vector2 direction = this.InputDirection();
             this.inputPositions.Clear();
-            this.inputPositions.Add(new MILELOR.Types.Vector3(direction.x, 0, direction.y));
+            this.inputPositions.Add(new BW.Types.Vector3(direction.x, 0, direction.y));
 
             base.Activate(eventData);
         }

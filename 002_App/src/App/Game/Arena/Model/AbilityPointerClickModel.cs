@@ -38,7 +38,7 @@ namespace App.Game.Arena.Model
             this.inputPositions.Clear();
             // The single input position is the tap point converted from screen space into
             // arena-field coordinates.
-            this.inputPositions.Add((MILELOR.Types.Vector3)ConvertToArenaFieldPosition(eventData.position));
+            this.inputPositions.Add((BW.Types.Vector3)ConvertToArenaFieldPosition(eventData.position));
 
             base.Activate(eventData);
         }

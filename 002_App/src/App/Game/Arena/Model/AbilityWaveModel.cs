@@ -1,7 +1,7 @@
 namespace App.Game.Arena.Model
 {
     using App.Game.Arena.View;
-    using MILELOR.Types;
+    using BW.Types;
     using UnityEngine.EventSystems;
 
     /// <summary>
@@ -50,8 +50,8 @@ namespace App.Game.Arena.Model
                 {
                     this.inputPositions.Clear();
                     // Sends two positions, the line's start followed by its end.
-                    this.inputPositions.Add((MILELOR.Types.Vector3)this.Line.PositionStart);
-                    this.inputPositions.Add((MILELOR.Types.Vector3)this.Line.PositionEnd);
+                    this.inputPositions.Add((BW.Types.Vector3)this.Line.PositionStart);
+                    this.inputPositions.Add((BW.Types.Vector3)this.Line.PositionEnd);
 
                     this.FireEventActivate();
                 }

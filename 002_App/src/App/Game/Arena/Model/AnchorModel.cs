@@ -1,7 +1,7 @@
 namespace App.Game.Arena.Model
 {
     using App.Game.Arena.View;
-    using MILELOR;
+    using BW;
     /// <summary>
     /// A moving body with no behaviour beyond its base.
     /// </summary>

@@ -1,5 +1,5 @@
 using AppModel;
-using MILELOR;
+using BW;
 using BW.Extensions;
 using Game;
 using System;

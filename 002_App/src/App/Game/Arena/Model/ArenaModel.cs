@@ -1,8 +1,8 @@
 namespace App.Game.Arena.Model
 {
     using App.Game.Arena.View;
-    using MILELOR;
-    using MILELOR.Types;
+    using BW;
+    using BW.Types;
     using Common;
     using ConfigArenaTypes;
     using ConfigGame;
@@ -153,7 +153,7 @@ namespace App.Game.Arena.Model
         public void Configurate(AvatarModel avatar, ArenaType config)
         {
             this.PlayerAvatar = avatar;
-            this.PlayerAvatar.MovementDirection = MILELOR.Types.Vector3.zero;
+            this.PlayerAvatar.MovementDirection = BW.Types.Vector3.zero;
             this.Config = config;
 
             // Every slot gets a state object. A missing config entry gets an empty state instead
@@ -409,7 +409,7 @@ namespace App.Game.Arena.Model
                     long fxId = MathEx.CreateInt64(target.ID, blobFoodId);
                     if (!this.FxMassSoakViews.ContainsKey(fxId))
                     {
-                        IEntityView fxMassSoak = Factory.CreateView("FXMassSoak", MILELOR.Types.Vector2.zero, string.Empty, true, null, target.View, huntedModel.View);
+                        IEntityView fxMassSoak = Factory.CreateView("FXMassSoak", BW.Types.Vector2.zero, string.Empty, true, null, target.View, huntedModel.View);
                         this.FxMassSoakViews.Add(fxId, fxMassSoak);
                     }
                     else
@@ -439,7 +439,7 @@ namespace App.Game.Arena.Model
             this.FxMassSoaks[target.ID] = newFx;
         }
 
-        public void PlayerAvatarInputDirectionUpdate(MILELOR.Types.Vector2 inputDirection)
+        public void PlayerAvatarInputDirectionUpdate(BW.Types.Vector2 inputDirection)
         {
             if (!this.PlayerAvatar.IsPlayer) { return; }
 
@@ -449,7 +449,7 @@ namespace App.Game.Arena.Model
             // the current direction.
             if (MathEx.IsOpposite(inputDirection.x, this.PlayerAvatar.MovementDirection.x))
             {
-                this.PlayerAvatar.MovementDirection = new MILELOR.Types.Vector3(inputDirection.x, 0.0f, inputDirection.y);
+                this.PlayerAvatar.MovementDirection = new BW.Types.Vector3(inputDirection.x, 0.0f, inputDirection.y);
                 List<BlobModel> subblobs = this.PlayerAvatarBlobs;
                 for (int i = 0; i < subblobs.Count; i++)
                 {

@@ -22,11 +22,11 @@ namespace App.Game.Arena.Model
         public event System.Action<ushort /*success*/, short /*sessionTimeLeft*/, short /*sessionTimeLimit*/>
             onServerContinueSuccess = (success, sessionTimeLeft, sessionTimeLimit) => { };
 
-        public event System.Action<short /*reqid*/, AccountCommands.ERRORS /*result*/, MILELOR.Types.Blob /*arg1*/,
-                MILELOR.Types.Blob /*arg2*/>
+        public event System.Action<short /*reqid*/, AccountCommands.ERRORS /*result*/, BW.Types.Blob /*arg1*/,
+                BW.Types.Blob /*arg2*/>
             onServerCommandResponse = (reqid, result, arg1, arg2) => { };
 
-        public MILELOR.Types.Vector3 MovementDirection { get; set; }
+        public BW.Types.Vector3 MovementDirection { get; set; }
 
         #region Entity
 
@@ -62,7 +62,7 @@ namespace App.Game.Arena.Model
 
         #region Entity callbacks
 
-        public override void EntityUpdate(MILELOR.Entity entity)
+        public override void EntityUpdate(BW.Entity entity)
         {
             // Cached before the base call so ServerAvatar is set by the time any later callback
             // reads it.
@@ -102,14 +102,14 @@ namespace App.Game.Arena.Model
             onServerBecameNonPlayer();
         }
 
-        public void onCmdResponse(short arg0, short arg1, MILELOR.Types.Blob arg2)
+        public void onCmdResponse(short arg0, short arg1, BW.Types.Blob arg2)
         {
             // The short form has no second blob, so Blob.Zero fills that slot and both response
             // kinds share one event.
-            onServerCommandResponse(arg0, (AccountCommands.ERRORS) arg1, arg2, MILELOR.Types.Blob.Zero);
+            onServerCommandResponse(arg0, (AccountCommands.ERRORS) arg1, arg2, BW.Types.Blob.Zero);
         }
 
-        public void onCmdResponseExt(short arg0, short arg1, MILELOR.Types.Blob arg2, MILELOR.Types.Blob arg3)
+        public void onCmdResponseExt(short arg0, short arg1, BW.Types.Blob arg2, BW.Types.Blob arg3)
         {
             onServerCommandResponse(arg0, (AccountCommands.ERRORS) arg1, arg2, arg3);
         }
@@ -146,7 +146,7 @@ namespace App.Game.Arena.Model
             onServerContinueSuccess(success, sessionTimeLeft, maxTimeLimit);
         }
 
-        public void updateArena(MILELOR.Types.Blob message)
+        public void updateArena(BW.Types.Blob message)
         {
             if (!InArena)
             {
@@ -179,7 +179,7 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public void updateLeftTime(MILELOR.Types.Blob message)
+        public void updateLeftTime(BW.Types.Blob message)
         {
             if (!InArena)
             {
@@ -232,7 +232,7 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public void showEarnings(MILELOR.Types.Vector2 position, MILELOR.StreamList<AppModel.Earning> earnings)
+        public void showEarnings(BW.Types.Vector2 position, BW.StreamList<AppModel.Earning> earnings)
         {
             if (!InArena)
             {
@@ -243,7 +243,7 @@ namespace App.Game.Arena.Model
         /// <summary>
         /// Unlike the other callbacks, this runs whether or not the avatar is in the arena.
         /// </summary>
-        public void askForContinue(MILELOR.Types.Blob request)
+        public void askForContinue(BW.Types.Blob request)
         {
             var continueMsg = AccountCommands.AskForContinueMessage.Parser.ParseFrom(request.buffer);
 

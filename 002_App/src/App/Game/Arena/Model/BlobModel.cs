@@ -3,8 +3,8 @@ using App.Game.Arena.View;
 using App.Game.Interpollation;
 using App.Game.Model;
 using App.Net;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using UnityEngine;
 using LoggingPlugin;
 
@@ -23,7 +23,7 @@ namespace App.Game.Arena.Model
         public System.Collections.Generic.Stack<System.Tuple<BlobModel, StreamList<long>>> knockedBubblesData;
         private string nick;
         private ConfigLadderDivisions.Divisions division;
-        private MILELOR.Types.Vector3 direction = MILELOR.Types.Vector3.zero;
+        private BW.Types.Vector3 direction = BW.Types.Vector3.zero;
         private Region region = App.Region.N;
 
         #region AppModel.IBlobExtension
@@ -38,7 +38,7 @@ namespace App.Game.Arena.Model
             }
             set
             {
-                direction = (MILELOR.Types.Vector3) value;
+                direction = (BW.Types.Vector3) value;
             }
         }
 
@@ -177,7 +177,7 @@ namespace App.Game.Arena.Model
 
         #region AppModel.IBlobExtension
 
-        public void onKnockedBubbles(MILELOR.StreamList<long> bubbles)
+        public void onKnockedBubbles(BW.StreamList<long> bubbles)
         {
             knockedBubblesData?.Push(new System.Tuple<BlobModel, StreamList<long>>(this, bubbles));
         }
@@ -201,7 +201,7 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public void ateBlob(MILELOR.Types.Blob message)
+        public void ateBlob(BW.Types.Blob message)
         {
             if (!State.ArenaIn)
             {
@@ -211,7 +211,7 @@ namespace App.Game.Arena.Model
             var messageData = AccountCommands.AteBlobMessage.Parser.ParseFrom(message.buffer);
 
             // Expects at least two position values; fewer throw on indexing.
-            var position = new MILELOR.Types.Vector2 {x = messageData.Position[0], y = messageData.Position[1]};
+            var position = new BW.Types.Vector2 {x = messageData.Position[0], y = messageData.Position[1]};
 
             // The skeleton effect is created even when this blob has no view.
             var skel = Factory.CreateView("FXSkeletonFish", position, string.Empty, true, null,
@@ -226,7 +226,7 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public void onLightning(MILELOR.Types.Vector2 targetPosition, ushort lightningType)
+        public void onLightning(BW.Types.Vector2 targetPosition, ushort lightningType)
         {
             if (!State.ArenaIn)
             {
@@ -240,7 +240,7 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public void onHit(ushort bulletTypeID, MILELOR.Types.Vector2 position)
+        public void onHit(ushort bulletTypeID, BW.Types.Vector2 position)
         {
             if (!State.ArenaIn)
             {

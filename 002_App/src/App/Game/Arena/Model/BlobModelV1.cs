@@ -1,5 +1,5 @@
 using App.Game.Interpollation;
-using MILELOR.Types;
+using BW.Types;
 using UnityEngine;
 
 namespace App.Game.Arena.Model

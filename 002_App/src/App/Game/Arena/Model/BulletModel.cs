@@ -1,7 +1,7 @@
 using App.Game.Arena.View;
 using App.Game.Interpollation;
 using App.Game.Model;
-using MILELOR.Types;
+using BW.Types;
 using UnityEngine;
 
 namespace App.Game.Arena.Model
@@ -67,7 +67,7 @@ namespace App.Game.Arena.Model
 
         #region AppModel.IBulletExtension
         
-        public void onExplosion(MILELOR.Types.Vector2 position)
+        public void onExplosion(BW.Types.Vector2 position)
         {
             if (!State.ArenaIn)
             {

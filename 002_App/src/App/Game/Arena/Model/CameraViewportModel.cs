@@ -1,6 +1,6 @@
 namespace App.Game.Arena.Model
 {
-    using MILELOR.Types;
+    using BW.Types;
     using UnityEngine;
 
     /// <summary>
@@ -18,11 +18,11 @@ namespace App.Game.Arena.Model
         private float minZ;
         private float maxZ;
         private float sizeAll;
-        private MILELOR.Types.Vector3 position;
+        private BW.Types.Vector3 position;
 
         public CameraViewPortModel() { }
 
-        public MILELOR.Types.Vector3 Position { get; private set; }
+        public BW.Types.Vector3 Position { get; private set; }
 
         public float Size { get; private set; }
 
@@ -38,14 +38,14 @@ namespace App.Game.Arena.Model
             this.sizeAll = 0.0f;
         }
 
-        public void Init(float blobSize, MILELOR.Types.Vector3 blobPosition)
+        public void Init(float blobSize, BW.Types.Vector3 blobPosition)
         {
             this.TrackStart();
             this.Track(blobSize, blobPosition);
             this.TrackStop();
         }
 
-        public void Track(float blobSize, MILELOR.Types.Vector3 blobPosition)
+        public void Track(float blobSize, BW.Types.Vector3 blobPosition)
         {
             this.sizeAll += blobSize * blobSize;
 

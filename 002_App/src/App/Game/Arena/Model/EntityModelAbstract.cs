@@ -1,6 +1,6 @@
 using App.Game.Arena.View;
 using App.Game.Model;
-using MILELOR;
+using BW;
 
 namespace App.Game.Arena.Model
 {

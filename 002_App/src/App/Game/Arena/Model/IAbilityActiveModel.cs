@@ -1,5 +1,5 @@
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 using System;
 using UnityEngine.EventSystems;
 

@@ -1,5 +1,5 @@
 using App.Game.Arena.View;
-using MILELOR;
+using BW;
 using System;
 using UnityEngine;
 

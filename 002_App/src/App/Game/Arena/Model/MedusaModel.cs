@@ -86,7 +86,7 @@ namespace App.Game.Arena.Model
             jump = true;
         }
 
-        public void onLightning(MILELOR.Types.Vector2 targetPosition, ushort lightningType)
+        public void onLightning(BW.Types.Vector2 targetPosition, ushort lightningType)
         {
             if (!State.ArenaActive)
             {

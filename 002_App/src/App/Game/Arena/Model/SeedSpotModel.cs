@@ -1,8 +1,8 @@
 using App.Game.Arena.Model.SeedSpot;
 using App.Game.Arena.View;
 using AppModel;
-using MILELOR;
-using Types = MILELOR.Types;
+using BW;
+using Types = BW.Types;
 using BW.Extensions;
 using Common;
 using System.Collections.Generic;
@@ -29,7 +29,7 @@ namespace App.Game.Arena.Model
 
         private App.Game.Arena.View.ISeedView seedView;
 
-        private MILELOR.Types.Vector3 seedPositionTemp;
+        private BW.Types.Vector3 seedPositionTemp;
 
         private CellData[,] cells;
 

@@ -1,7 +1,7 @@
 using BW.Extensions;
 namespace App.Game.Arena.Model
 {
-    public class TaskTimerModel: MILELOR.ITask
+    public class TaskTimerModel: BW.ITask
     {
         public float period;
 
@@ -47,12 +47,12 @@ namespace App.Game.Arena.Model
             }
         }
 
-        public MILELOR.ITask Init(params object[] args)
+        public BW.ITask Init(params object[] args)
         {
             return this;
         }
 
-        public MILELOR.ITask Next
+        public BW.ITask Next
         {
             get;
             set;

@@ -1,6 +1,6 @@
 using AppModel;
-using MILELOR;
-using Types = MILELOR.Types;
+using BW;
+using Types = BW.Types;
 using BW.Extensions;
 using UnityEngine;
 namespace App.Game.Arena.Model

@@ -1,6 +1,6 @@
 using AppModel;
-using MILELOR;
-using Types = MILELOR.Types;
+using BW;
+using Types = BW.Types;
 using BW.Extensions;
 using UnityEngine;
 namespace App.Game.Arena.Model
@@ -51,7 +51,7 @@ namespace App.Game.Arena.Model
 
             // Needs at least two coordinates; the wave runs from the first to the second point
             // projected on the XZ plane.
-            MILELOR.Types.Vector3 vector3 =new MILELOR.Types.Vector3(coordinates[1].x - coordinates[0].x, 0, coordinates[1].z - coordinates[0].z);
+            BW.Types.Vector3 vector3 =new BW.Types.Vector3(coordinates[1].x - coordinates[0].x, 0, coordinates[1].z - coordinates[0].z);
             Length = vector3.length();
             // Degrees, negated because Unity rotates clockwise about Y: direction (1,0,1) gives
             // -45.

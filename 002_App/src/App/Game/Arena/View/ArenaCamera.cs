@@ -74,7 +74,7 @@ namespace App.Game.Arena.View
             }
         }
 
-        public void Init(float size, MILELOR.Types.Vector3 position)
+        public void Init(float size, BW.Types.Vector3 position)
         {
             // Non-positive sizes are ignored so the orthographic camera never gets an invalid
             // size.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
-using MILELOR.Types;
+using BW.Types;
 
 namespace App.Game.Arena.View
 {
@@ -100,7 +100,7 @@ namespace App.Game.Arena.View
 		{
 			base.Init(param);
 
-            MILELOR.Types.Vector2 v2 = (MILELOR.Types.Vector2)param[0];
+            BW.Types.Vector2 v2 = (BW.Types.Vector2)param[0];
 			Transform.localEulerAngles = Vector3.zero;
 
             // The target shares the effect's current height, so the beam stays flat.

@@ -1,4 +1,4 @@
-using MILELOR;
+using BW;
 
 namespace App.Game.Requesting.Requests
 {

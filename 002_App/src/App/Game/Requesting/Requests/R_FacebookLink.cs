@@ -2,7 +2,7 @@ using System;
 using App.Net;
 using App.Net.Social;
 using App.UI.Native;
-using MILELOR;
+using BW;
 using BelteDex;
 
 namespace App.Game.Requesting.Requests

@@ -1,4 +1,4 @@
-using MILELOR.Types;
+using BW.Types;
 using UI.Model.Commercy.Loans;
 
 namespace App.Game.Requesting.Requests

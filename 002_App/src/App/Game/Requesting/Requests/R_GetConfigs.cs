@@ -1,6 +1,6 @@
 using System.Text;
-using MILELOR;
-using MILELOR.Types;
+using BW;
+using BW.Types;
 
 namespace App.Game.Requesting.Requests
 {

@@ -1,4 +1,4 @@
-using MILELOR.Types;
+using BW.Types;
 
 namespace App.Game.Requesting.Requests
 {

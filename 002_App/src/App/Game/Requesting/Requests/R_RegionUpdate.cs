@@ -1,5 +1,5 @@
 using System.Text;
-using MILELOR.Types;
+using BW.Types;
 
 namespace App.Game.Requesting.Requests
 {

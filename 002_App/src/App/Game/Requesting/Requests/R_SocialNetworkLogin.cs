@@ -1,6 +1,6 @@
 using App.Net;
 using App.Net.Social;
-using MILELOR;
+using BW;
 using UnityEngine;
 
 namespace App.Game.Requesting.Requests

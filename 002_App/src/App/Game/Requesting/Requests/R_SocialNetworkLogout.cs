@@ -1,5 +1,5 @@
 using App.Net.Social;
-using MILELOR;
+using BW;
 using UnityEngine;
 
 namespace App.Game.Requesting.Requests

@@ -4,7 +4,7 @@ using App.Net.Social;
 using App.Game.Requesting;
 using UnityEngine;
 using Ladder;
-using MILELOR;
+using BW;
 
 namespace App.Game.Requesting.Requests
 {

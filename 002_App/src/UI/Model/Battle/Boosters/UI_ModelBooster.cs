@@ -1,7 +1,7 @@
 using System;
 using ConfigConsumableTypes;
 using UnityEngine;
-using MILELOR;
+using BW;
 
 namespace UI.Model.Battle.Boosters
 {

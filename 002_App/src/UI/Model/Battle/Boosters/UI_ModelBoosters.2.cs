@@ -1,5 +1,5 @@
 using System;
-using MILELOR;
+using BW;
 using System.Collections.Generic;
 using System.Linq;
 using UI.Model.Common;

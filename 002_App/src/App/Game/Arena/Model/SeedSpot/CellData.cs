@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using App.Game.Arena.View;
-using MILELOR;
+using BW;
 
 namespace App.Game.Arena.Model.SeedSpot
 {
