@@ -110,21 +110,6 @@ namespace BelteDex {
 			}
 		}
 
-		/// <summary>
-		/// Goes through the normal completion path, so the lock and callback handling match a
-		/// server reply.
-		/// </summary>
-		void GetInfoCustomError(ServiceErrorList.Error error){
-			var customErrorResponse = new Response<GetFacebookInfoResponse>() {
-				Success = false,
-				Error = error.text,
-				Code = error.code,
-				Data = new GetFacebookInfoResponse()
-			};
-			
-			OnGetInfoResponse (customErrorResponse);
-		}
-
 		private void GetInfoRejected(ServiceErrorList.Error error, FacebookServiceCallback<UserInfoFacebookResult> callback)
 		{
 			if (callback != null) callback(new UserInfoFacebookResult(false, (int)error.code, ""));
@@ -404,17 +389,6 @@ namespace BelteDex {
 			onUnLinkResponse += OnUnLinkResponse;
 			
 			UnLinkRequest();
-		}
-
-		void UnLinkCustomError(ServiceErrorList.Error error){
-			var customErrorResponse = new Response<UnlinkFacebookResponse>() {
-				Success = false,
-				Error = error.text,
-				Code = error.code,
-				Data= new UnlinkFacebookResponse()
-			};
-
-			OnUnLinkResponse(customErrorResponse);
 		}
 
 		private void UnLinkRejected(ServiceErrorList.Error error, FacebookServiceCallback<UnlinkFacebookResult> callback)

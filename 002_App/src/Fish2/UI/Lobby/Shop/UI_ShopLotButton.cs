@@ -252,8 +252,7 @@ namespace Fish2.UI.Lobby.Shop
 			else if (ItemModel != null)
 			{
 				lotName = Language.Get(ItemModel.VisualData.UiData.UiName);
-				return new UI_OperationDetailsData(lotName, Language.Get(ItemModel.VisualData.UiData.UiName),
-					ItemModel.VisualData.UiData.UiIcon);
+				return new UI_OperationDetailsData(lotName, lotName, ItemModel.VisualData.UiData.UiIcon);
 			}
 
 			// ShopLotModel supplies the name and icon when the tile has a shop lot.
