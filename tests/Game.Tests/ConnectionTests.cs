@@ -43,6 +43,22 @@ namespace Game.Tests
             Assert.Empty(game.Errors);
         }
 
+        [Fact] // job 2: a server that takes the ping's connection and never answers: the ping's time limit ends it, frames go on
+        public void PingWithoutReplyEndsAtTimeLimit()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var ping = new PingByTCPSocket("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port, 1f);
+            var accepted = listener.AcceptTcpClientAsync();
+            var frames = Task.Run(() => { while (!ping.HasCompleted) { AppThreadWatcher.Update(); Thread.Sleep(30); } }); // AppConfigurator.Update
+            try
+            {
+                Assert.True(frames.Wait(TimeSpan.FromSeconds(5)), "the frame waits for the ping's thread");
+                Assert.False(ping.CompletedSuccess);
+            }
+            finally { accepted.Result.Close(); listener.Stop(); frames.Wait(); }
+        }
+
         [Fact] // job 3
         public void ReLoginFailsThenRetriesFromPopUp()
         {

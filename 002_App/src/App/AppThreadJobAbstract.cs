@@ -50,22 +50,24 @@ namespace App
         }
 
         /// <summary>
-        /// Static lock, so Start and Finish of all jobs are serialized against each other.
+        /// Static lock, so Finish of all jobs and the clean-up after a failed Start are serialized
+        /// against each other. StartInternal runs outside it, so a timed-out job can be finished
+        /// (and its Clear release what the work waits on) while the work still runs.
         /// </summary>
         private static readonly object locker = new object();
 
         public void Start()
         {
-            lock (locker)
+            try
             {
-                try
-                {
-                    // Timing starts just before the work, so it excludes the wait before the
-                    // thread began.
-                    stopWatch = Stopwatch.StartNew();
-                    StartInternal();
-                }
-                catch (Exception e)
+                // Timing starts just before the work, so it excludes the wait before the
+                // thread began.
+                stopWatch = Stopwatch.StartNew();
+                StartInternal();
+            }
+            catch (Exception e)
+            {
+                lock (locker)
                 {
                     // An exception from StartInternal marks the job done, so the watcher can
                     // finish it.
@@ -73,10 +75,10 @@ namespace App
                     error += e;
                     Clear();
                 }
-                finally
-                {
+            }
+            finally
+            {
 
-                }
             }
         }
 
