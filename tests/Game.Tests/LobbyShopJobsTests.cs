@@ -1,3 +1,4 @@
+using System.Reflection;
 using App.Game;
 using App.Game.Requesting;
 using App.Game.Requesting.Requests;
@@ -133,6 +134,23 @@ namespace Game.Tests
             var request = Done(Requester.Add<R_OpenBonusSkill>(skill.SkillID));
             Assert.Equal(eRequestResult.Success, request.Result);
             Assert.Equal(new long[] { skill.SkillID, Crc(Skills) }, SentOnce(5).Ints);
+        }
+
+        [Fact] // job 7: a shop tile the category despawns (UI_ShopLot.Clear) and spawns again (MountShopEntry) still answers its info button
+        public void ShopLotTileReusedKeepsInfoClick()
+        {
+            var go = new UnityEngine.GameObject("UI_ShopLot");
+            go.SetActive(false);
+            var tile = go.AddComponent<Fish2.UI.Lobby.Shop.UI_ShopLot>();
+            var trigger = go.AddComponent<UIEventTrigger>();
+            foreach (var (name, value) in new (string, object)[] { ("infoBtn", new UnityEngine.GameObject("info")), ("infoBtnTrigger", trigger), ("lotWidget", go.AddComponent<UIWidget>()) })
+                typeof(Fish2.UI.Lobby.Shop.UI_ShopLot).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tile, value);
+            go.SetActive(true);
+            typeof(UI.Common.UI_Behaviour).GetMethod("OnSpawned", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tile, null); // as the pool spawns it
+            tile.Clear();
+            tile.MountShopEntry(new UI.Model.Mediators.GameShop.UI_ModelShopEntry());
+            Assert.Single(trigger.onClick);
+            UnityEngine.Object.Destroy(go);
         }
 
         [Fact] // job 7: a consumable from the shop's consumables category

@@ -82,8 +82,8 @@ namespace Fish2.UI.Lobby.Shop
 			attentionTween.rewind(true);
 			hideTween.rewind(true);
 
-			// The info handler added in InitialPrepare is removed here. A pooled tile that is
-			// spawned again without a fresh InitialPrepare has no info click.
+			// The info handler added in InitialPrepare is removed here; MountShopEntry adds it
+			// again when the pooled tile is spawned again.
 			EventDelegate.Remove(infoBtnTrigger.onClick, OnInfoBtnClick);
 			tweenElements.ForEach(x => x.Clear());
 		}
@@ -113,6 +113,7 @@ namespace Fish2.UI.Lobby.Shop
 		{
 			IsHide = false;
 			this.shopEntry = new WeakReference(shopEntry);
+			EventDelegate.Add(infoBtnTrigger.onClick, OnInfoBtnClick);
 			// The priority is set on mount so that sorting is correct before the first
 			// UpdateModel.
 			UpdateLotPriority(shopEntry);
